@@ -1,0 +1,9 @@
+namespace Core
+{
+   public enum EmployeeMountType
+    {
+        PrevMount,            //قبلی
+        CurrentMount,        //جاری
+        NextMont,              //بعدی
+    }
+}

@@ -1,0 +1,4 @@
+namespace ZENMEFEN.WebSetup.UC
+{
+    public delegate void EventHandlerMoveLevel(object sender, EventHandlerMoveLevelArg e);
+}

@@ -1,0 +1,7 @@
+namespace SeldaFen.Personeli
+{
+    public partial class ShowPersonelBySection
+    {
+        protected global::System.Web.UI.WebControls.GridView GridView1;
+    }
+}

@@ -1,0 +1,21 @@
+using System;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+using Common;
+using Core;
+
+namespace SeldaFen
+{
+    public partial class Popup : System.Web.UI.MasterPage
+    {
+        protected void Page_Load(object sender, EventArgs e)
+        {
+          
+        }
+
+    }
+}

@@ -1,0 +1,13 @@
+namespace SeldaFen
+{
+    public partial class PositionEdit
+    {
+        protected global::System.Web.UI.WebControls.Label lblHeader;
+        protected global::System.Web.UI.WebControls.Label lblPersNo;
+        protected global::ZalroRio.Web.UI.Controls.TextBox txtGradeNo;
+        protected global::System.Web.UI.WebControls.Label lblTitle;
+        protected global::ZalroRio.Web.UI.Controls.TextBox txtTitle;
+        protected global::System.Web.UI.WebControls.Button btnOk;
+        protected global::System.Web.UI.WebControls.Label lblMessage;
+    }
+}

@@ -1,0 +1,7 @@
+namespace SeldaFen.UserControls
+{
+    public partial class UserTimes
+    {
+        protected global::System.Web.UI.WebControls.GridView gridView;
+    }
+}

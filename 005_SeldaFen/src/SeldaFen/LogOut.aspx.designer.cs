@@ -1,0 +1,7 @@
+namespace SeldaFen
+{
+    public partial class LogOut
+    {
+        protected global::SeldaFen.UserControls.UcLogout UcLogout1;
+    }
+}

@@ -1,0 +1,7 @@
+namespace SeldaFen
+{
+    public partial class AccessDenied
+    {
+        protected global::System.Web.UI.WebControls.Label lbl;
+    }
+}

@@ -1,0 +1,6 @@
+namespace SeldaFen
+{
+    public partial class DefaultReport
+    {
+    }
+}

@@ -1,0 +1,40 @@
+using System;
+using System.Linq;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+ 
+using ZalroRio.Security;
+using Common;
+using xLink;
+using Core;
+using ZalroRio.Web.UI.Controls;
+
+
+
+namespace SeldaFen
+{
+    public class SearchEmployee : System.Web.UI.Page
+    {
+        protected HiddenField hdSections;
+        protected Label lblTop;
+        protected Panel pnlMain;
+        protected ZalroRio.Web.UI.Controls.TextBox txtCardNo;
+        protected ZalroRio.Web.UI.Controls.TextBox txtEmpNo;
+        protected ZalroRio.Web.UI.Controls.TextBox txtName;
+        protected ZalroRio.Web.UI.Controls.TextBox txtFamil;
+
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            if (!IsPostBack)
+            {
+                var Sections = string.Concat("SEC_No in(", Session["SectionsNo"].ToString(), ")");
+                hdSections.Value = Sections;
+
+            }
+        }
+    }
+}

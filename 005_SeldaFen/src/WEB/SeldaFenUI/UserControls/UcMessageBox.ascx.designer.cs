@@ -1,0 +1,7 @@
+namespace SeldaFen.UserControls
+{
+    public partial class UcMessageBox
+    {
+        protected global::System.Web.UI.WebControls.Label lblMessage;
+    }
+}
