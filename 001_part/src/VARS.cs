@@ -706,6 +706,16 @@ namespace Vars
         public int C_KASR_B_H5 { get; set; }
         public int C_KASR_BIM5 { get; set; }
         public int C_KASR_GH5 { get; set; }
+        public double Balance_Date { get; set; }
+        public int DBL_ABS_PAY { get; set; }
+        public bool KarxSdaysPlus { get; set; }
+        public int KasrBalance { get; set; }
+        public string KasrBalanceStr { get; set; }
+        public System.Collections.Generic.Dictionary<int, Core.MORKHASINAGHES> MORKHASINAGHES { get; set; } = new System.Collections.Generic.Dictionary<int, Core.MORKHASINAGHES>();
+        public int NOF_SHIFT { get; set; }
+        public int NOSHIFT_FOOD { get; set; }
+        public int NOSHIFT_PAY { get; set; }
+        public int TTimeFoodSat { get; set; }
 
     }
 

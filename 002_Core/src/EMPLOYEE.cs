@@ -93,6 +93,8 @@ namespace Core
 		
 		private short _FIX_KAR;
 		
+		private short _NOSHIFT_CONT;
+		
 		private bool _H_EZ_NEED;
 		
 		private bool _IS_UNIQ;
@@ -1197,6 +1199,24 @@ namespace Core
 					this.SendPropertyChanging();
 					this._FIX_KAR = value;
 					this.SendPropertyChanged("FIX_KAR");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_NOSHIFT_CONT", DbType="SmallInt NOT NULL")]
+		public short NOSHIFT_CONT
+		{
+			get
+			{
+				return this._NOSHIFT_CONT;
+			}
+			set
+			{
+				if ((this._NOSHIFT_CONT != value))
+				{
+					this.SendPropertyChanging();
+					this._NOSHIFT_CONT = value;
+					this.SendPropertyChanged("NOSHIFT_CONT");
 				}
 			}
 		}

@@ -1,6 +1,3 @@
-using Core.BLL;
-using Core.DAL;
-using CSharpScript;
 using System;
 
 namespace Core

@@ -7,7 +7,6 @@ using System.Data.SqlClient;
 using System.Net.Mail;
 using System.Data.OleDb;
 
-using Varables;
 using Common;
 
 namespace Core

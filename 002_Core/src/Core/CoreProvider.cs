@@ -7,7 +7,6 @@ using System.Linq.Expressions;
 using System.Linq;
 using System.Data.Linq;
 using System.Data;
-using ZaltaVel.Vars;
 using System.Data.SqlClient;
 
 namespace Core

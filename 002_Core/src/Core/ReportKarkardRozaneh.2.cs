@@ -192,7 +192,6 @@ namespace Core
                                 Inc_Abs_R(v.Emp_Sh_Typ[v.DAY_SER_NO]);
                             }
                         }
-                    MonthProcedure prc = new MonthProcedure(v, _DayList, C_Emp, p, emp, _EmpSpecList, _CurrentUserID, _stProvider, _C_MonthShiftandGroup);
                     if (p.getMazadDay == 0)
                     {
                         _grp = _stProvider.GetGroupByID(_C_MonthShiftandGroup.GroupsArray[v.DateBaze]);
@@ -244,9 +243,9 @@ namespace Core
                             v.TC_HURRY_TIM = 0;
                         }
 
-                    prc.JOBRAN_PROC();
+                    JOBRAN_PROC();
 
-                    prc.SET_NOWBAT();
+                    SET_NOWBAT();
 
                     v.NOSHIFT_PAY = Convert.ToInt16(v.DateBaze - v.No_Emp_Days - v.NOF_SHIFT);
 
@@ -268,7 +267,7 @@ namespace Core
                         v.NOSHIFT_FOOD = v.NOF_SHIFT * 2 + (v.DateBaze - v.No_Emp_Days - v.NOF_SHIFT);
                     }
 
-                    prc.SET_EZ_PAY();
+                    SET_EZ_PAY();
 
                     if (p.ABS_CARDEX == 3 && p.MAX_DELAY != null && v.TABS_S <= p.MAX_DELAY && v.TABS_S > 0)
                     {
@@ -282,7 +281,7 @@ namespace Core
                     v.TC_EXIT_TIM = v.TC_EXIT_TIM > v.TC_HURRY_TIM
                              ? csFunctions.TimeSub(v.TC_EXIT_TIM, v.TC_HURRY_TIM) : 0;
 
-                    prc.SetMandeh();
+                    SetMandeh();
 
                     if (p.DEC_MOR.Value && v.MONTH_BAR != 0 && v.CanEditfrm)
                     {
@@ -301,7 +300,7 @@ namespace Core
                                 _stProvider.Mor_Mam_Update(morMam);
                             }
                         }
-                        prc.NEGA_MOR();
+                        _NEGA_MOR();
                     }
 
                     if (p.RunScript && p.ScriptDLL == 1 && p.MonthProc)
@@ -344,8 +343,8 @@ namespace Core
                     }
 
                     if (p.DEC_MOR.Value && v.MONTH_BAR != 0 && v.CanEditfrm)
-                        prc.RECORD_MOR();
-                    prc.SetMandeh();
+                        RECORD_MOR();
+                    SetMandeh();
 
                     _SummaryforPrint.C_EMP_NO = v.C_EMP_NO;
                     _SummaryforPrint.C_FullName = v.C_FullName;
@@ -608,7 +607,7 @@ namespace Core
                     }
                     if (p.AUTOCARDEX.Value && v.MONTH_BAR != 0)
                     {
-                        prc.AUTO_INC();
+                        AUTO_INC();
 
                         if (v.MOR_INC_TIM > 0)
                         {

@@ -15,7 +15,7 @@ using System.Data;
 
 namespace Core
 {
-    public class CoreProvider
+    public partial class CoreProvider
     {
         public List<CARD> GetCardAllDataforReport()
         {

@@ -366,15 +366,15 @@ namespace Core
                 {
                     if (_DayList.A_Is_H[v.DAY_SER_NO] == 2 && _DayList.A_Is_H[v.DAY_SER_NO + 1] == 2)
                     {
-                        v.HOLIDAY_W = Funcs.TimePlus(Funcs.TimePlus(Funcs.TimePlus(Funcs.TimePlus(Funcs.EXISTIME(v.IO_TIME[1], v.IO_TIME[v.NOF_CARD], 0, v), Funcs.EXISTIME(v.IO_TIME[1], v.IO_TIME[v.NOF_CARD], 9, v)), Funcs.EXISTIME(v.IO_TIME[1], v.IO_TIME[v.NOF_CARD], 10, v)), Funcs.EXISTIME(v.IO_TIME[1], v.IO_TIME[v.NOF_CARD], 11, v)), Funcs.EXISTIME(v.IO_TIME[1], v.IO_TIME[v.NOF_CARD], 12, v));
+                        v.HOLIDAY_W = Funcs.TimePlus(Funcs.TimePlus(Funcs.TimePlus(Funcs.TimePlus(EXISTIME(v.IO_TIME[1], v.IO_TIME[v.NOF_CARD], 0), EXISTIME(v.IO_TIME[1], v.IO_TIME[v.NOF_CARD], 9)), EXISTIME(v.IO_TIME[1], v.IO_TIME[v.NOF_CARD], 10)), EXISTIME(v.IO_TIME[1], v.IO_TIME[v.NOF_CARD], 11)), EXISTIME(v.IO_TIME[1], v.IO_TIME[v.NOF_CARD], 12));
                     }
                     else if (_DayList.A_Is_H[v.DAY_SER_NO] == 2 && _DayList.A_Is_H[v.DAY_SER_NO + 1] == 1)
                     {
-                        v.HOLIDAY_W = Funcs.TimePlus(Funcs.TimePlus(Funcs.TimePlus(Funcs.TimePlus(Funcs.EXISTIME(v.IO_TIME[1], 2400, 0, v), Funcs.EXISTIME(v.IO_TIME[1], 2400, 9, v)), Funcs.EXISTIME(v.IO_TIME[1], 2400, 10, v)), EXISTIME(v.IO_TIME[1], 2400, 11)), Funcs.EXISTIME(v.IO_TIME[1], 2400, 12, v));
+                        v.HOLIDAY_W = Funcs.TimePlus(Funcs.TimePlus(Funcs.TimePlus(Funcs.TimePlus(EXISTIME(v.IO_TIME[1], 2400, 0), EXISTIME(v.IO_TIME[1], 2400, 9)), EXISTIME(v.IO_TIME[1], 2400, 10)), EXISTIME(v.IO_TIME[1], 2400, 11)), EXISTIME(v.IO_TIME[1], 2400, 12));
                     }
                     else if (_DayList.A_Is_H[v.DAY_SER_NO] == 1 && _DayList.A_Is_H[v.DAY_SER_NO + 1] == 2)
                     {
-                        v.HOLIDAY_W = Funcs.TimePlus(Funcs.TimePlus(Funcs.TimePlus(Funcs.TimePlus(Funcs.EXISTIME(2400, v.IO_TIME[v.NOF_CARD], 0, v), Funcs.EXISTIME(2400, v.IO_TIME[v.NOF_CARD], 9, v)), EXISTIME(2400, v.IO_TIME[v.NOF_CARD], 10)), Funcs.EXISTIME(2400, v.IO_TIME[v.NOF_CARD], 11, v)), Funcs.EXISTIME(2400, v.IO_TIME[v.NOF_CARD], 12, v));
+                        v.HOLIDAY_W = Funcs.TimePlus(Funcs.TimePlus(Funcs.TimePlus(Funcs.TimePlus(EXISTIME(2400, v.IO_TIME[v.NOF_CARD], 0), EXISTIME(2400, v.IO_TIME[v.NOF_CARD], 9)), EXISTIME(2400, v.IO_TIME[v.NOF_CARD], 10)), EXISTIME(2400, v.IO_TIME[v.NOF_CARD], 11)), EXISTIME(2400, v.IO_TIME[v.NOF_CARD], 12));
                     }
                 }
             }
@@ -453,9 +453,9 @@ namespace Core
             av = 0;
             if ((v.LunchS * v.LunchE) > 0)
             {
-                db = Funcs.EXISTIME(v.LunchS, v.LunchE, 0, v);
+                db = EXISTIME(v.LunchS, v.LunchE, 0);
                 if (db == 0 && v.C_E_Time > 2400)
-                    db = Funcs.EXISTIME(v.LunchS + 2400, v.LunchE + 2400, 0, v);
+                    db = EXISTIME(v.LunchS + 2400, v.LunchE + 2400, 0);
 
 
                 v.LunchTimeHozor = db;
@@ -467,9 +467,9 @@ namespace Core
                     {
                         if ((bool)p!.LNC_FRM_EZ && v.DurationL > 0)
                         {
-                            db = Funcs.EXISTIME(v.LunchS, v.LunchE, -2, v);
+                            db = EXISTIME(v.LunchS, v.LunchE, -2);
                             if (db == 0 && v.C_E_Time > 2400)
-                                db = Funcs.EXISTIME(v.LunchS + 2400, v.LunchE + 2400, -2, v);
+                                db = EXISTIME(v.LunchS + 2400, v.LunchE + 2400, -2);
                             v.LUNCH_EZ = Math.Min(v.DurationL, db);
                         }
                     }
@@ -477,9 +477,9 @@ namespace Core
             }
             if ((v.DinnerS * v.DinnerE) > 0)
             {
-                db = Funcs.EXISTIME(v.DinnerS, v.DinnerE, 0, v);
+                db = EXISTIME(v.DinnerS, v.DinnerE, 0);
                 if (db == 0 && v.C_E_Time > 2400)
-                    db = Funcs.EXISTIME(v.DinnerS + 2400, v.DinnerE + 2400, 0, v);
+                    db = EXISTIME(v.DinnerS + 2400, v.DinnerE + 2400, 0);
 
                 v.DinnerTimeHozor = db;
                 if (db > 0)
@@ -488,18 +488,18 @@ namespace Core
                     v.NOF_DINER = v.NOF_DINER + 1;
                     if ((bool)p!.LNC_FRM_EZ && v.DurationD > 0)
                     {
-                        db = Funcs.EXISTIME(v.DinnerS, v.DinnerE, -2, v);
+                        db = EXISTIME(v.DinnerS, v.DinnerE, -2);
                         if (db == 0 && v.C_E_Time > 2400)
-                            db = Funcs.EXISTIME(v.DinnerS + 2400, v.DinnerE + 2400, -2, v);
+                            db = EXISTIME(v.DinnerS + 2400, v.DinnerE + 2400, -2);
                         v.DINER_EZ = Math.Min(v.DurationD, db);
                     }
                 }
             }
             if ((v.BreakFastS * v.BreakFastE) > 0)
             {
-                db = Funcs.EXISTIME(v.BreakFastS, v.BreakFastE, 0, v);
+                db = EXISTIME(v.BreakFastS, v.BreakFastE, 0);
                 if (db == 0 && v.C_E_Time > 2400)
-                    db = Funcs.EXISTIME(v.BreakFastS + 2400, v.BreakFastE + 2400, 0, v);
+                    db = EXISTIME(v.BreakFastS + 2400, v.BreakFastE + 2400, 0);
 
                 v.BreakFastTimeHozor = db;
                 if (db > 0)
@@ -510,9 +510,9 @@ namespace Core
                     {
                         if ((bool)p!.LNC_FRM_EZ && v.DurationB > 0)
                         {
-                            db = Funcs.EXISTIME(v.BreakFastS, v.BreakFastE, -2, v);
+                            db = EXISTIME(v.BreakFastS, v.BreakFastE, -2);
                             if (db == 0 && v.C_E_Time > 2400)
-                                db = Funcs.EXISTIME(v.BreakFastS + 2400, v.BreakFastE + 2400, -2, v);
+                                db = EXISTIME(v.BreakFastS + 2400, v.BreakFastE + 2400, -2);
                             v.BreakFast_EZ = Math.Min(v.DurationB, db);
                         }
                     }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data.Linq;
 using Vars;
 using Common;
-using CSharpScript;
 
 namespace Core
 {

@@ -1,9 +1,5 @@
 using System;
-using VarsEnvironment;
 using System.Data.Linq;
-using VarsEnvironment.Tables;
-using CSharpScript;
-using Varsenv2;
 
 namespace Core
 {

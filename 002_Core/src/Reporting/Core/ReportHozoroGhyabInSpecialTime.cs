@@ -68,7 +68,7 @@ namespace Core
                 }
                 if (tempDataFile.Count > 0)
                 {
-                    _stProvider.findGrpsByEmpAndDate(row.EMP_NO, DateTime.FromOADate(DateE), (int)row.GRP_NO, ref get_emzaGroup);
+                    _stProvider.findGrpsByEmpAndDate(row.EMP_NO, DateTime.FromOADate(DateE), (short)row.GRP_NO, ref get_emzaGroup);
 
                     getGroup = get_emzaGroup;
                     if (CountData % 2 != 0)
@@ -96,14 +96,14 @@ namespace Core
                     }
                     if (_typ == 0)
                     {
-                        _stProvider.findGrpsByEmpAndDate(row.EMP_NO, DateTime.FromOADate(DateE), (int)row.GRP_NO, ref get_emzaGroup);
+                        _stProvider.findGrpsByEmpAndDate(row.EMP_NO, DateTime.FromOADate(DateE), (short)row.GRP_NO, ref get_emzaGroup);
                         getGroup = get_emzaGroup;
                         get_IsClockIn = false;
                     }
                     else
                     {
                         typ = _typ;
-                        _stProvider.findGrpsByEmpAndDate(row.EMP_NO, DateTime.FromOADate(DateE), (int)row.GRP_NO, ref get_emzaGroup);
+                        _stProvider.findGrpsByEmpAndDate(row.EMP_NO, DateTime.FromOADate(DateE), (short)row.GRP_NO, ref get_emzaGroup);
                         getGroup = get_emzaGroup;
                         get_IsClockIn = true;
                     }

@@ -1,13 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using TypeHiddens;
 using System.Data.Linq;
-using DAL;
 using System.Data;
 using System.Data.Sql;
 using System.Configuration;
-using ErrorServices;
 
 namespace Core
 {

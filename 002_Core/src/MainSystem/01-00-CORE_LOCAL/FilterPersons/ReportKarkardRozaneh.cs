@@ -1,5 +1,4 @@
 using Core;
-using Engine;
 using Vars;
 using System;
 using System.Collections.Generic;

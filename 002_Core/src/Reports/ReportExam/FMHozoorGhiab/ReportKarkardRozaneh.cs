@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Linq;
 
 using Vars;
-using PWToll;
 using Common;
 
 namespace Core

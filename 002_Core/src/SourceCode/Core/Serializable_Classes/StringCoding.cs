@@ -58,5 +58,13 @@ namespace Core
             }
             return string.Empty;
         }
+
+        /// <summary>
+        /// XOR text coding of PelbeLixProperties, as an extension of string
+        /// </summary>
+        public static string ConvertXorToString(this string text)
+        {
+            return PelbeLixProperties.ConvertXorToString(text);
+        }
     }
 }

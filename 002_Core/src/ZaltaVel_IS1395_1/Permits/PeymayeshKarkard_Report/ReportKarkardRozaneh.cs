@@ -256,7 +256,7 @@ namespace Core
                     PREV_EZ = (Int16?)item.PREV_EZ,
                     PREV_EZ2 = (Int16?)item.PREV_EZ2,
                     AFTER_EZ = (Int16?)item.AFTER_EZ2,
-                    TAKHIR_S = (Int16?)item.TAKHIR_S,
+                    TAKHIR_S = (Int16)item.TAKHIR_S,
                     Abs_S = (Int16?)item.Abs_S,
                     C_Delay_Tim = (Int16?)item.C_Delay_Tim,
                     C_Hurry_Tim = (Int16?)item.C_Hurry_Tim,

@@ -1,0 +1,6 @@
+namespace Core
+{
+	public partial class GetRangeofShiftResult
+	{
+	}
+}

@@ -1,0 +1,9 @@
+using System.Data.Linq.Mapping;
+
+namespace Core
+{
+	[Table(Name="dbo.View_DailyWork")]
+	public partial class View_DailyWork
+	{
+	}
+}
