@@ -13,8 +13,8 @@ namespace SeldaFen
         {
             CheckUserAccess1.FormName = "AcGrades74";
             CheckUserAccess1.CheckAccess();
-            Vars.ViewType Access = CheckUserAccess1.UserAccessLevel;
-            if (Access == Vars.ViewType.None)
+            Core.ViewType Access = CheckUserAccess1.UserAccessLevel;
+            if (Access == Core.ViewType.None)
             {
                 hdAccess.Value = "1";
                 btnInsert.Enabled = false;

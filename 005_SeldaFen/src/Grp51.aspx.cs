@@ -14,8 +14,8 @@ namespace SeldaFen
         {
             CheckUserAccess1.FormName = "acN36";
             CheckUserAccess1.CheckAccess();
-            Vars.ViewType Access = CheckUserAccess1.UserAccessLevel;
-            if (Access == Vars.ViewType.None)
+            Core.ViewType Access = CheckUserAccess1.UserAccessLevel;
+            if (Access == Core.ViewType.None)
             {
                 hdAccess.Value = "1";
             }

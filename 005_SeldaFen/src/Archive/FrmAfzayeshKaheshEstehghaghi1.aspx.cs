@@ -48,8 +48,8 @@ namespace SeldaFen
             {
                 CheckUserAccess1.FormName = "acAfzayeshVaKaheshMorkhasiN13";
                 CheckUserAccess1.CheckAccess();
-                Vars.ViewType UserAccess = CheckUserAccess1.UserAccessLevel;
-                if (UserAccess == Vars.ViewType.Unknown) btnOk.Enabled = false;
+                Core.ViewType UserAccess = CheckUserAccess1.UserAccessLevel;
+                if (UserAccess == Core.ViewType.Unknown) btnOk.Enabled = false;
 
 
                 dpdate.SelectedDateTime = DateTime.Now;

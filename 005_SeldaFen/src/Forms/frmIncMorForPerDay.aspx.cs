@@ -8,7 +8,6 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using Common;
 using Core;
-using Core.UserAccess;
 using System.Linq;
 using SeldaFen.Class;
 

@@ -5,7 +5,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using Core;
 using System.IO;
-using App_Code;
 
 namespace SeldaFen.Hardware
 {

@@ -10,7 +10,7 @@ using System.Xml;
 using Vars;
 using xLink;
 using ZalroRio.Web.UI.Controls;
-using msgBox;
+using DropDownList = System.Web.UI.WebControls.DropDownList;
 using SeldaFen.UserControls;
 namespace SeldaFen
 {
@@ -19,6 +19,7 @@ namespace SeldaFen
         private XmlDocument xd;
 
         private static Int32[] local_Shift;
+        private static string oprationstr = "";
         List<troubleshootingItems> _troubleshootingItems;
 
         protected CheckStatus CheckStatus1;

@@ -13,7 +13,6 @@ using SeldaFen.Class;
 using SeldaFen.UserControls;
 using Common;
 using System.IO;
-using HardWare;
 using Core;
 using System.DirectoryServices;
 

@@ -5,9 +5,7 @@ using System.Web.UI.WebControls;
 using Core;
 using Common;
 using ZalroRio.Web.UI.Controls;
-using ZalroRio.Code;
 using SeldaFen.Class;
-using ZalroRio.Web.Data;
 using SeldaFen.UserControls;
 
 namespace SeldaFen
@@ -79,14 +77,14 @@ namespace SeldaFen
 
         private void ConfirmCancel_Click(object sender, EventArgs e)
         {
-            UcConfirm1.ShowMsg(false);
+            UcConfirm1.ShowMsg(false, BtnCaps.OkCancel);
             ActiveObjectes(true);
         }
 
         private void Confirm_Click(object sender, EventArgs e)
         {
             Save();
-            UcConfirm1.ShowMsg(false);
+            UcConfirm1.ShowMsg(false, BtnCaps.OkCancel);
         }
 
         private CoreProvider _stProvider = new CoreProvider();

@@ -6,7 +6,6 @@ using ZalroRio.Web.UI.Controls;
 using Common;
 using Core;
 using SeldaFen.Class;
-using ZalroRio.Code;
 
 namespace SeldaFen
 {
@@ -97,14 +96,14 @@ namespace SeldaFen
 
         private void ConfirmCancel_Click(object sender, EventArgs e)
         {
-            UcConfirm1.ShowMsg(false);
+            UcConfirm1.ShowMsg(false, BtnCaps.OkCancel);
             ActiveObjectes(true);
         }
 
         private void Confirm_Click(object sender, EventArgs e)
         {
             Save();            
-            UcConfirm1.ShowMsg(false);
+            UcConfirm1.ShowMsg(false, BtnCaps.OkCancel);
         }
 
         protected void ActiveObjectes(bool _ActiveDisactive)
@@ -222,7 +221,7 @@ namespace SeldaFen
             {
                 ActiveObjectes(false);
                 UcConfirm1.SetMsg("مرخصی در روز تعطیل در نظر گرفته نشده لطفا تاریخ خود را چک کنید و یا برای ادامه تائید را بفشارید");
-                UcConfirm1.ShowMsg(true);
+                UcConfirm1.ShowMsg(true, BtnCaps.OkCancel);
                 return;
             }
             var parm = _stProvider.useParmfileDate();
@@ -238,7 +237,7 @@ namespace SeldaFen
                 {
                     ActiveObjectes(false);
                     UcConfirm1.SetMsg("مانده مرخصي اين فرد منفي ميباشد آيا مايل به ثبت مرخصي ميباشيد");
-                    UcConfirm1.ShowMsg(true);
+                    UcConfirm1.ShowMsg(true, BtnCaps.OkCancel);
                     return;
                 }
             }
@@ -257,7 +256,7 @@ namespace SeldaFen
                 }
                 ActiveObjectes(false);
                 UcConfirm1.SetMsg("در ماه فوق تردد وجود دارد،آیا تمایل به ثبت مرخصی دارید<br>" + time);
-                UcConfirm1.ShowMsg(true);
+                UcConfirm1.ShowMsg(true, BtnCaps.OkCancel);
             }
             else
             {

@@ -4,7 +4,6 @@ using System.Web.Security;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using Core;
-using SeldaFen.pwDataSetTableAdapters;
 using System.Data.SqlClient;
 using Telerik.Web.UI;
 using CheckBox = System.Web.UI.WebControls.CheckBox;

@@ -5,7 +5,6 @@ using System.Web.Security;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using Core;
-using SeldaFen.pwDataSetTableAdapters;
 using System.Data.SqlClient;
 using System.Data;
 using Telerik.Web.UI;

@@ -18,6 +18,8 @@ namespace SeldaFen
 {
     public partial class RepKarkerd : System.Web.UI.Page
     {
+        private CoreProvider _stProvider = new CoreProvider();
+
         protected void Page_Load(object sender, EventArgs e)
         {
             
@@ -578,7 +580,7 @@ namespace SeldaFen
 
                 List<SHIFT> lstshift = new List<SHIFT>();
                 lstshift = _stProvider.GetShiftAllData();
-                local_Shift = new int[lstshift.Count + 3];
+                Shift = new int[lstshift.Count + 3];
 
                 int cnt = 0;
                 foreach (SHIFT ks in lstshift)
@@ -589,7 +591,7 @@ namespace SeldaFen
                     else
                         drpShift.Items.Add(string.Format(" شیفت {0} از {1} تا {2}", ks.SHIFT_NO.ToString(), csFunctions.TimeForm(ks.START_TIME.Value % 2400), csFunctions.TimeForm(ks.END_TIME.Value % 2400)));
 
-                    local_Shift[cnt] = ks.SHIFT_NO;
+                    Shift[cnt] = ks.SHIFT_NO;
                     cnt++;
                 }
                 if (CurrenRep == ReportEnum.ParsNoKar)

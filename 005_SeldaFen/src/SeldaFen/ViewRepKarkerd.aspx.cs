@@ -14,7 +14,7 @@ using System.IO;
 
 namespace SeldaFen
 {
-    public partial class ViewRepKarkerd : System.Web.UI.Page
+    public partial class ViewRepKarkerd1 : System.Web.UI.Page
     {
       
         protected void btnView_Click(object sender, EventArgs e)

@@ -5,7 +5,6 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using Core;
-using ACTPwBin;
 using SeldaFen.Class;
 namespace SeldaFen
 {

@@ -13,6 +13,8 @@ namespace SeldaFen
     using System.Web.UI.WebControls;
     using Vars;
     using ZalroRio.Web.UI.Controls;
+    using Button = System.Web.UI.WebControls.Button;
+    using TextBox = System.Web.UI.WebControls.TextBox;
 
     public class frmTradoddarYekRozKhas : Page
     {

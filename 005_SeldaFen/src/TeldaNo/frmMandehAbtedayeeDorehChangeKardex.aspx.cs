@@ -87,7 +87,7 @@ public class frmMandehAbtedayeeDorehChangeKardex : System.Web.UI.Page
                         List<MyTempKardex> listAbsences_Finished = new List<MyTempKardex>(); 
                         var EstehSave_main = _stProvider.KardexRemTime(item.EMP_NO, DateTime.FromOADate(dateStart - 1), out EmpOut, out EmpIn
                                                                        , true, false, DateTime.Now.Date, false, out listAbsences_Finished
-                                                                       , out TotalMandeh, out OverMandeh);
+                                                                       , ref TotalMandeh, ref OverMandeh);
                         _stProvider.EMPLOYEE_SetEstehSave(EstehSave_main, item.EMP_NO);
                         j++;
                     }

@@ -7,6 +7,7 @@ using Common;
 using Core;
 using SeldaFen.Class;
 using ZalroRio.Web.UI.Controls;
+using TextBox = System.Web.UI.WebControls.TextBox;
 using SeldaFen.UserControls;
 
 namespace SeldaFen

@@ -7,14 +7,11 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using System.Web.Configuration;
-using ZaltaVel.BLL;
 using Microsoft.Practices.EnterpriseLibrary.Logging;
 using System.Drawing.Imaging;
 using Microsoft.Reporting.WebForms;
 using Vars;
-using KaraProj;
 using Core;
-using msgBox;
 // Additional namespace references to support LINQ Queries
 using System.Xml;
 using System.Collections.Generic;

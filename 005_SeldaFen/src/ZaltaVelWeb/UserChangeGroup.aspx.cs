@@ -509,7 +509,7 @@ namespace SeldaFen
             foreach (EMPLOYEE _Emp in _lstSelectedEmp)
             {
                 i = i + 1;
-                USER _objAdmin;
+                User _objAdmin;
                 _objAdmin = _stProvider.Get_UserByID(Session["UserName"].ToString());
                 User u = new User();
 

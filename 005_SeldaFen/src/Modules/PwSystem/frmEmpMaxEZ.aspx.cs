@@ -9,7 +9,6 @@ using Core;
 using SeldaFen.Class;
 using Common;
 using System.Drawing;
-using SeldaFen.ModulesClass;
 
 namespace SeldaFen
 {

@@ -8,10 +8,8 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using System.Windows;
 using Core;
-using KarReport;
 using System.Collections.Generic;
 using System.Linq;
-using ClientHR.LeaveClasses;
 
 namespace SeldaFen.UserControls
 {

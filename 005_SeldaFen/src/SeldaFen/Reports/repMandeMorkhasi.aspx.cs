@@ -8,7 +8,6 @@ using SeldaFen.UserControls;
 using Microsoft.Reporting.WebForms;
 using Core;
 using Vars;
-using SeldaFen.repXmlDataSetTableAdapters;
 using Common;
 using System.Data.Linq;
 
@@ -90,7 +89,7 @@ namespace SeldaFen
             List<MandehMorkhasi> mR = new List<MandehMorkhasi>();
             lEmployees.ForEach(item =>
             {
-                double RemTime = _stProvider.KardexRemTime(item.EMP_NO, dpDate.SelectedDateTime.Value, ref mDayTime, ref mHour, false, false, DateTime.Now.Date, false, ref MyTempKardex, ref MinGaybat, ref MaxGaybat);
+                double RemTime = _stProvider.KardexRemTime(item.EMP_NO, dpDate.SelectedDateTime.Value, out mDayTime, out mHour, false, false, DateTime.Now.Date, false, out MyTempKardex, ref MinGaybat, ref MaxGaybat);
                 MandehMorkhasi mandehMorkhasiRow = new MandehMorkhasi();
                 mandehMorkhasiRow.Emp_No = item.EMP_NO;
                 mandehMorkhasiRow.Title = item.TitleSECTION;

@@ -42,7 +42,7 @@ namespace SeldaFen
             }
             Core.ReportVazieyatMorkhasiEstefadeShode _rptObj = new Core.ReportVazieyatMorkhasiEstefadeShode();
             Boolean _isMor_Day = false;
-            _rptObj.startProcedure(_listemp, StartDate, EndDate, out _seclist, out _isMor_Day);
+            _rptObj.startProcedure(_listemp, StartDate, EndDate, ref _seclist, ref _isMor_Day);
             Session.Add("secVazieyatMorkhasiEstefadeShode", _seclist);
             string _SectionToSection = "false";
             if (_seclist != null)

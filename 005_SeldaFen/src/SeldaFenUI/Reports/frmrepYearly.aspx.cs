@@ -58,7 +58,7 @@ namespace SeldaFen
 
 
             Core.ReportYearly rptYearly = new Core.ReportYearly();
-            rptYearly.startProcedure(listemp, int.Parse(txtYear.Text), out _relist);
+            rptYearly.startProcedure(listemp, int.Parse(txtYear.Text), ref _relist);
             
             ReportViewer1.Reset();
             Microsoft.Reporting.WebForms.ReportDataSource rds = new Microsoft.Reporting.WebForms.ReportDataSource();

@@ -4,7 +4,6 @@ using System.Web.UI.WebControls;
 using System.Collections.Generic;
 using Common;
 using Core;
-using NewHardWareInformation;
 using SeldaFen.Class;
 
 namespace SeldaFen

@@ -10,7 +10,6 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using Core;
 using SeldaFen.Class;
-using msgBox;
 using Telerik.Web.UI;
 using Common;
 namespace SeldaFen

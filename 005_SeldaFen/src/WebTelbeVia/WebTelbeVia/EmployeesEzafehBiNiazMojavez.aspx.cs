@@ -6,7 +6,6 @@ using System.Web.UI;
 using Common;
 using Core;
 using NewHardWare;
-using msgBox;
 using SeldaFen.Class;
 using SeldaFen.UserControls;
 

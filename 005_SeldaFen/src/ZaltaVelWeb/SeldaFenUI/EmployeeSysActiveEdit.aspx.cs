@@ -4,7 +4,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using Telerik.Web.UI;
 using xLink;
-using msgBox;
 using System.Security.Principal;
 using Core;
 using System.Data.SqlClient;

@@ -13,11 +13,10 @@ using Common;
 using System.Data.OleDb;
 using Vars;
 using Microsoft.Practices.EnterpriseLibrary.Logging;
-using Microsoft.Practices.EnterpriseLibrary.Logging.Configuration;
 
 namespace SeldaFen
 {
-    public partial class RepKarkerd : System.Web.UI.Page
+    public partial class ViewRepKarkerd1 : System.Web.UI.Page
     {
         private CoreProvider _stProvider = new CoreProvider();
 
@@ -380,10 +379,24 @@ namespace SeldaFen
             EMPLOYEE _EMPLOYEE = _stProvider.EMPLOYEE_GetByID(EmpNo);
 
             Core.ReportKarkardRozaneh _Res = new Core.ReportKarkardRozaneh();
+            List<TabTrafic> tabTrafic = C__TabTrafic;
+            List<GlobalVars> summaryforPrint = C__SummaryforPrint;
+            List<AbsentPresent> absentPresent = C_AbsentPresent;
+            DayList dayList = __DayList;
+            List<AbsentPersonnel> absentPersonnel = List_AbsentPersonnel;
+            List<TradodDarYekRozKhas> tradodDarYekrozKhas = List_TradodDarYekrozKhas;
+            List<HozorKhales> hozorKhales = List_HozorKhales;
             _Res.StartProcedure(FDate.ToOADate(), LDate.ToOADate(), _CardNumber, _EMPLOYEE,
-                                      ref C__TabTrafic,
-            ref C__SummaryforPrint, ref C_AbsentPresent, ref __DayList, ref NId, _Parmfile, NSId, NCountProsenceDay
-            , ref List_AbsentPersonnel, ref List_TradodDarYekrozKhas, ref List_HozorKhales, FirstDayMonth, DayCount);
+                                      ref tabTrafic,
+            ref summaryforPrint, ref absentPresent, ref dayList, ref NId, _Parmfile, NSId, NCountProsenceDay
+            , ref absentPersonnel, ref tradodDarYekrozKhas, ref hozorKhales, FirstDayMonth, DayCount);
+            C__TabTrafic = tabTrafic;
+            C__SummaryforPrint = summaryforPrint;
+            C_AbsentPresent = absentPresent;
+            __DayList = dayList;
+            List_AbsentPersonnel = absentPersonnel;
+            List_TradodDarYekrozKhas = tradodDarYekrozKhas;
+            List_HozorKhales = hozorKhales;
 
 
             if (isFinish)

@@ -10,8 +10,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Collections.Generic;
 using Common;
-using usersInformationWeb;
-using AccessControlClassLibrary;
 using Core;
 using SeldaFen.UserControls;
 using Microsoft.Reporting.WebForms;

@@ -89,7 +89,7 @@ namespace SeldaFen
             int S_remTime, T_remTime;
             double _WarehouseyDays = 0, _SetbandyDays = 0;
             List<MyTempKardex> myList = new List<MyTempKardex>();
-            _stProvider.KardexRemTime(emp.EMP_NO, DateTime.Now.Date.AddDays(714), out S_remTime, out T_remTime, false, false, DateTime.Now.Date, false, out myList, out _WarehouseyDays, out _SetbandyDays);
+            _stProvider.KardexRemTime(emp.EMP_NO, DateTime.Now.Date.AddDays(714), out S_remTime, out T_remTime, false, false, DateTime.Now.Date, false, out myList, ref _WarehouseyDays, ref _SetbandyDays);
             GridView1.DataSource = myList.OrderBy(x => x.S_Date).ThenByDescending(x => x.Inc_Typ);
             GridView1.DataBind();
             if (myList.Count != 0)

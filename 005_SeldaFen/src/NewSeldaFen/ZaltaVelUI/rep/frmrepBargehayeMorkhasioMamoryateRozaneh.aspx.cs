@@ -16,7 +16,6 @@ using System.Configuration;
 using Telerik.Web.UI;
 using Microsoft.Reporting.WebForms;
 using Microsoft.Practices.EnterpriseLibrary.Logging;
-using Microsoft.Practices.EnterpriseLibrary.Logging.Configuration;
 using System.Web.UI.HtmlControls;
 
 namespace SeldaFen

@@ -14,7 +14,6 @@ using Common;
 using Telerik.Web.UI;
 using Microsoft.Reporting.WebForms;
 using Microsoft.Practices.EnterpriseLibrary.Logging;
-using Microsoft.Practices.EnterpriseLibrary.Logging.Configuration;
 
 
 namespace SeldaFen

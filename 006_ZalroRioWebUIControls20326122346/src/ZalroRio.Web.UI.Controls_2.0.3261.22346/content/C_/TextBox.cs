@@ -146,7 +146,7 @@ namespace ZalroRio.Web.UI.Controls
         [Category("ZalroRio")]
         [Bindable(true)]
         [DefaultValue(false)]  
-        public bool ShowAsConfirm { get { return Conversions.ToBoolean(ViewState["ShowAsConfirm"]); } set { ViewState["ShowAsConfirm"] = value; } }
+        public bool ShowAsConfirm { get { return Convert.ToBoolean(ViewState["ShowAsConfirm"]); } set { ViewState["ShowAsConfirm"] = value; } }
 
         /// <summary>     
         /// TextDirection to rander!     
@@ -156,7 +156,7 @@ namespace ZalroRio.Web.UI.Controls
         [Description("Direction of TextBox")]
         [DefaultValue(TextDirection.None)]
         public TextDirection Direction {
-            get { return (TextDirection)Conversions.ToInteger(ViewState["Direction"]); }
+            get { return (TextDirection)Convert.ToInt32(ViewState["Direction"]); }
             set { ViewState["Direction"] = value; }
         }
 
@@ -193,7 +193,7 @@ namespace ZalroRio.Web.UI.Controls
         [Bindable(true)]
         [DefaultValue(TextFormat.None)]
         public TextFormat Format {
-            get { return (TextFormat)Conversions.ToInteger(ViewState["Format"]); }
+            get { return (TextFormat)Convert.ToInt32(ViewState["Format"]); }
             set { ViewState["Format"] = value; }
         }
         /// <summary>
@@ -205,7 +205,7 @@ namespace ZalroRio.Web.UI.Controls
         [DefaultValue(false)]
         public bool IsLanguageChangable
         {
-            get { return Conversions.ToBoolean(ViewState["IsLanguageChangable"]); }
+            get { return Convert.ToBoolean(ViewState["IsLanguageChangable"]); }
             set { ViewState["IsLanguageChangable"] = value; }
         } 
         #endregion
@@ -216,7 +216,7 @@ namespace ZalroRio.Web.UI.Controls
         [DefaultValue(false)] 
         [Category("ZalroRio")]
         public bool AutoFocus {
-            get { return Conversions.ToBoolean(ViewState["AutoFocus"]); }
+            get { return Convert.ToBoolean(ViewState["AutoFocus"]); }
             set { ViewState["AutoFocus"] = value; }
         }
         /// <summary>
@@ -360,7 +360,7 @@ namespace ZalroRio.Web.UI.Controls
         {
             if (!this.Page.ClientScript.IsClientScriptIncludeRegistered("Scripts.js"))
             {
-                this.Page.ClientScript.RegisterClientScriptInclude("Scripts.js", this.Page.ClientScript.GetWebResourceUrl(this.GetType(), "ZalroRio.Web.UI.Controls.Scripts.js"));
+                this.Page.ClientScript.RegisterClientScriptInclude("Scripts.js", this.Page.ClientScript.GetWebResourceUrl(typeof(TextBox), "ZalroRio.Web.UI.Controls.Scripts.js"));
             }
         }
     }

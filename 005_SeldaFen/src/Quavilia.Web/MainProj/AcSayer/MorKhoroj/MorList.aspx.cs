@@ -4,7 +4,6 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using Core;
-using ZalroRio.Utility.Common;
 using Common;
 using SeldaFen.Class;
 using Telerik.Web.UI;

@@ -8,7 +8,6 @@ using System.Web.UI.WebControls.WebParts;
 using Core;
 using System.Data.Linq.SqlClient;
 using System.Data.Linq;
-using ZalroRio.Utility.Common;
 namespace SeldaFen
 {
   public partial class MorTypeList : System.Web.UI.Page

@@ -10,7 +10,6 @@ using System.Collections.Generic;
 using Common;
 using Core;
 using System.Linq;
-using ZalroRio.Security;
 using Microsoft.Reporting.WebForms;
 namespace SeldaFen
 {

@@ -93,7 +93,7 @@ namespace SeldaFen.ReportsForm
                         PropertyInfo propertyInfo1 = Lcom.GetType().GetProperty(NewStr, BindingFlags.Public | BindingFlags.Instance);
                         if (propertyInfo1 != null && propertyInfo1.CanWrite)
                         {
-                            propertyInfo1.SetValue(Lcom, Common.StringCoding.ConvertXorToString((c.AccessType)), null);
+                            propertyInfo1.SetValue(Lcom, Core.StringCoding.ConvertXorToString((c.AccessType)), null);
                         }
                         startIndex++;
                     }
@@ -132,7 +132,7 @@ namespace SeldaFen.ReportsForm
                         PropertyInfo propertyInfo1 = Lcom.GetType().GetProperty(NewStr, BindingFlags.Public | BindingFlags.Instance);
                         if (propertyInfo1 != null && propertyInfo1.CanWrite)
                         {
-                            propertyInfo1.SetValue(Lcom, Common.StringCoding.ConvertXorToString(c.UserName.ToString()), null);
+                            propertyInfo1.SetValue(Lcom, Core.StringCoding.ConvertXorToString(c.UserName.ToString()), null);
                         }
                         startIndex++;
                     }
@@ -145,7 +145,7 @@ namespace SeldaFen.ReportsForm
                         PropertyInfo propertyInfo1 = Lcom.GetType().GetProperty(NewStr, BindingFlags.Public | BindingFlags.Instance);
                         if (propertyInfo1 != null && propertyInfo1.CanWrite)
                         {
-                            propertyInfo1.SetValue(Lcom, Common.StringCoding.ConvertXorToString((c.SuccessFul.ToString())), null);
+                            propertyInfo1.SetValue(Lcom, Core.StringCoding.ConvertXorToString((c.SuccessFul.ToString())), null);
                         }
                         startIndex++;
                     }
@@ -158,7 +158,7 @@ namespace SeldaFen.ReportsForm
                         PropertyInfo propertyInfo1 = Lcom.GetType().GetProperty(NewStr, BindingFlags.Public | BindingFlags.Instance);
                         if (propertyInfo1 != null && propertyInfo1.CanWrite)
                         {
-                            propertyInfo1.SetValue(Lcom, Common.StringCoding.ConvertXorToString(c.Description.ToString()), null);
+                            propertyInfo1.SetValue(Lcom, Core.StringCoding.ConvertXorToString(c.Description.ToString()), null);
                         }
                         startIndex++;
                     }
@@ -171,7 +171,7 @@ namespace SeldaFen.ReportsForm
                         PropertyInfo propertyInfo1 = Lcom.GetType().GetProperty(NewStr, BindingFlags.Public | BindingFlags.Instance);
                         if (propertyInfo1 != null && propertyInfo1.CanWrite)
                         {
-                            propertyInfo1.SetValue(Lcom, Common.StringCoding.ConvertXorToString(c.ChannelType.ToString()), null);
+                            propertyInfo1.SetValue(Lcom, Core.StringCoding.ConvertXorToString(c.ChannelType.ToString()), null);
                         }
                         startIndex++;
                     }
@@ -184,7 +184,7 @@ namespace SeldaFen.ReportsForm
                         PropertyInfo propertyInfo1 = Lcom.GetType().GetProperty(NewStr, BindingFlags.Public | BindingFlags.Instance);
                         if (propertyInfo1 != null && propertyInfo1.CanWrite)
                         {
-                            propertyInfo1.SetValue(Lcom, Common.StringCoding.ConvertXorToString(c.DeviceType.ToString()), null);
+                            propertyInfo1.SetValue(Lcom, Core.StringCoding.ConvertXorToString(c.DeviceType.ToString()), null);
                         }
                         startIndex++;
                     }
@@ -197,7 +197,7 @@ namespace SeldaFen.ReportsForm
                         PropertyInfo propertyInfo1 = Lcom.GetType().GetProperty(NewStr, BindingFlags.Public | BindingFlags.Instance);
                         if (propertyInfo1 != null && propertyInfo1.CanWrite)
                         {
-                            propertyInfo1.SetValue(Lcom, Common.StringCoding.ConvertXorToString(c.FrameLength.ToString()), null);
+                            propertyInfo1.SetValue(Lcom, Core.StringCoding.ConvertXorToString(c.FrameLength.ToString()), null);
                         }
                         startIndex++;
                     }
@@ -210,7 +210,7 @@ namespace SeldaFen.ReportsForm
                         PropertyInfo propertyInfo1 = Lcom.GetType().GetProperty(NewStr, BindingFlags.Public | BindingFlags.Instance);
                         if (propertyInfo1 != null && propertyInfo1.CanWrite)
                         {
-                            propertyInfo1.SetValue(Lcom, Common.StringCoding.ConvertXorToString(c.Link_Status.ToString()), null);
+                            propertyInfo1.SetValue(Lcom, Core.StringCoding.ConvertXorToString(c.Link_Status.ToString()), null);
                         }
                         startIndex++;
                     }
@@ -223,7 +223,7 @@ namespace SeldaFen.ReportsForm
                         PropertyInfo propertyInfo1 = Lcom.GetType().GetProperty(NewStr, BindingFlags.Public | BindingFlags.Instance);
                         if (propertyInfo1 != null && propertyInfo1.CanWrite)
                         {
-                            propertyInfo1.SetValue(Lcom, Common.StringCoding.ConvertXorToString(c.LinkErrorNo.ToString()), null);
+                            propertyInfo1.SetValue(Lcom, Core.StringCoding.ConvertXorToString(c.LinkErrorNo.ToString()), null);
                         }
                         startIndex++;
                     }

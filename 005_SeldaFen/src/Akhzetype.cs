@@ -1,0 +1,8 @@
+namespace SeldaFen
+{
+    public enum Akhzetype
+    {
+        Mamuriyat = 3,
+        Morakhasi = 5
+    }
+}

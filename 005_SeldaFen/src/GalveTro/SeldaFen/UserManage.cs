@@ -1,0 +1,7 @@
+namespace SeldaFen
+{
+    public static class UserManage
+    {
+        public const string IntUserInfo = "USERINFO";
+    }
+}

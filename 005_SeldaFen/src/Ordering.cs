@@ -1,0 +1,7 @@
+namespace SeldaFen
+{
+    public enum Ordering
+    {
+        Personali = 3
+    }
+}

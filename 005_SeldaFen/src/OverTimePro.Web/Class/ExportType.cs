@@ -1,0 +1,8 @@
+namespace SeldaFen.Class
+{
+    public enum ExportType
+    {
+        ExportToExcel,
+        ExportToWord
+    }
+}

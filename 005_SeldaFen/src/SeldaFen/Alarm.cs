@@ -1,0 +1,8 @@
+namespace SeldaFen
+{
+    public enum Alarm
+    {
+        Intersection = 6,
+        LocalSave = 7
+    }
+}

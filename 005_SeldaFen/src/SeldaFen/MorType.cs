@@ -1,0 +1,7 @@
+namespace SeldaFen
+{
+    public enum MorType
+    {
+        Mam = 57
+    }
+}

@@ -1,0 +1,7 @@
+namespace SeldaFen
+{
+    public enum SpBanks
+    {
+        sp_mor_ins = 0
+    }
+}

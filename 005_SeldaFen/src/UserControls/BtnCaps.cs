@@ -1,0 +1,9 @@
+namespace SeldaFen
+{
+    public enum BtnCaps
+    {
+        OkCancel,
+        CancelLikeOk,
+        YesNo
+    }
+}

@@ -1,0 +1,7 @@
+namespace SeldaFen
+{
+    public enum CurrentSession
+    {
+        USERINFO
+    }
+}

@@ -1,0 +1,3 @@
+using System.Web.UI;
+
+[assembly: WebResource("ZalroRio.Web.UI.Controls.Scripts.js", "text/javascript")]
