@@ -31,6 +31,8 @@ namespace SqlServerStandIn
         /// <summary>T-SQL type, e.g. "float", "nvarchar(50)".</summary>
         public string Type;
         public bool IsOutput;
+        /// <summary>The procedure does nothing but run this parameter as dynamic SQL: EXEC (@p).</summary>
+        public bool IsDynamic;
     }
 
     public enum StatementKind
@@ -107,6 +109,9 @@ namespace SqlServerStandIn
         public string PostSql;
         public string[] OutputTargets;
         public int ReturnStatusColumn = -1;
+        /// <summary>Instead of Sql: a MariaDB expression whose value is the T-SQL text of the procedure's IsDynamic parameter;
+        /// the session translates that text and runs it as the procedure would.</summary>
+        public string DynamicSql;
     }
 
     /// <summary>

@@ -152,7 +152,7 @@ namespace SqlServerStandIn
 
 		void InitSession()
 		{
-			Exec("SET SESSION sql_mode = 'STRICT_TRANS_TABLES,ERROR_FOR_DIVISION_BY_ZERO,NO_AUTO_CREATE_USER,NO_ENGINE_SUBSTITUTION,NO_BACKSLASH_ESCAPES', " +
+			Exec("SET SESSION sql_mode = 'STRICT_TRANS_TABLES,ERROR_FOR_DIVISION_BY_ZERO,NO_AUTO_CREATE_USER,NO_ENGINE_SUBSTITUTION,NO_BACKSLASH_ESCAPES,SIMULTANEOUS_ASSIGNMENT', " +
 				"SESSION tx_isolation = 'READ-COMMITTED'", null);
 		}
 
@@ -301,9 +301,10 @@ namespace SqlServerStandIn
 				for (int i = 0; i < list.Count; i++)
 				{
 					var p = list[i];
-					if (p.Name.Length == 0) p.Name = "@__p" + i;
+					sb.Append(i == 0 ? " " : ", ");
+					if (p.Name.Length == 0) sb.Append(p.Name = "@__p" + i);
+					else sb.Append(p.Name).Append(" = ").Append(p.Name);
 					parameters[p.Name] = p;
-					sb.Append(i == 0 ? " " : ", ").Append(p.Name).Append(" = ").Append(p.Name);
 					if (p.IsOutput) sb.Append(" OUTPUT");
 				}
 				ok = Execute(sb.ToString(), parameters, out status);
@@ -480,6 +481,14 @@ namespace SqlServerStandIn
 			else
 			{
 				if (!string.IsNullOrEmpty(st.PreSql)) using (var cmd = Command(st.PreSql, parameters)) Run(cmd);
+				if (!string.IsNullOrEmpty(st.DynamicSql))
+				{
+					string text;
+					using (var cmd = Command("SELECT " + st.DynamicSql, parameters)) text = Convert.ToString(cmd.ExecuteScalar(), CultureInfo.InvariantCulture);
+					inProc = true;
+					try { if (!Execute(text, new Dictionary<string, Param>(StringComparer.OrdinalIgnoreCase), out _)) return false; }
+					finally { inProc = !topLevel; }
+				}
 				if (!string.IsNullOrEmpty(st.Sql))
 					using (var cmd = Command(st.Sql, parameters))
 					using (var reader = Reader(cmd))
@@ -731,12 +740,15 @@ namespace SqlServerStandIn
 			});
 		}
 
-		/// <summary>sp_databases: DATABASE_NAME, DATABASE_SIZE (KB), REMARKS of MariaDB's databases (not its own system schemas).</summary>
+		/// <summary>
+		/// sp_databases: DATABASE_NAME, DATABASE_SIZE (KB), REMARKS of MariaDB's databases (not its own system schemas); the name
+		/// as CREATE DATABASE wrote it (its comment), as MariaDB keeps it in lower case.
+		/// </summary>
 		void SpDatabases()
 		{
-			const string sql = "SELECT s.SCHEMA_NAME AS DATABASE_NAME, CAST(IFNULL(SUM(t.DATA_LENGTH + t.INDEX_LENGTH), 0) / 1024 AS SIGNED) AS DATABASE_SIZE, " +
+			const string sql = "SELECT IF(s.SCHEMA_COMMENT = '', s.SCHEMA_NAME, s.SCHEMA_COMMENT) AS DATABASE_NAME, CAST(IFNULL(SUM(t.DATA_LENGTH + t.INDEX_LENGTH), 0) / 1024 AS SIGNED) AS DATABASE_SIZE, " +
 				"CAST(NULL AS CHAR(254)) AS REMARKS FROM information_schema.SCHEMATA s LEFT JOIN information_schema.TABLES t ON t.TABLE_SCHEMA = s.SCHEMA_NAME " +
-				"WHERE s.SCHEMA_NAME NOT IN ('information_schema', 'mysql', 'performance_schema', 'sys') GROUP BY s.SCHEMA_NAME ORDER BY s.SCHEMA_NAME";
+				"WHERE s.SCHEMA_NAME NOT IN ('information_schema', 'mysql', 'performance_schema', 'sys') GROUP BY s.SCHEMA_NAME, s.SCHEMA_COMMENT ORDER BY s.SCHEMA_NAME";
 			var st = new Statement { Kind = StatementKind.Query, Sql = sql, Command = CommandType.Select, ColumnTypes = new[] { "nvarchar(128)", "int", "varchar(254)" } };
 			using var cmd = Command(sql, null);
 			using var reader = Reader(cmd);
@@ -803,11 +815,11 @@ namespace SqlServerStandIn
 			return true;
 		}
 
-		/// <summary>BACKUP DATABASE: mariadb-dump of the database into the file whose path the statement's expression gives.</summary>
+		/// <summary>BACKUP DATABASE: mariadb-dump of the database into the file whose path the statement's expression gives (without blanks around it).</summary>
 		bool Backup(Statement st, Dictionary<string, Param> parameters)
 		{
 			string path;
-			using (var cmd = Command("SELECT " + st.Sql, parameters)) path = Convert.ToString(cmd.ExecuteScalar(), CultureInfo.InvariantCulture);
+			using (var cmd = Command("SELECT " + st.Sql, parameters)) path = Convert.ToString(cmd.ExecuteScalar(), CultureInfo.InvariantCulture).Trim();
 			string dbName = string.IsNullOrEmpty(st.Name) ? database : Schema.Name(st.Name);
 			var b = new MySqlConnectionStringBuilder(connectionString);
 			try

@@ -27,7 +27,7 @@ namespace SqlServerStandIn
 				case CreateRoutineStmt r: return CreateRoutineSql(r);
 				case CreateIndexStmt ix: return new List<string> { CreateIndexSql(ix) };
 				case DropStmt d: return DropSql(d);
-				case CreateDatabaseStmt db: return new List<string> { "CREATE DATABASE " + Q(db.Name) + " CHARACTER SET utf8mb4" };
+				case CreateDatabaseStmt db: return new List<string> { "CREATE DATABASE " + Q(db.Name) + " CHARACTER SET utf8mb4 COMMENT " + Str(db.Name) };
 			}
 			throw new TranslationException(102, "Unsupported statement.");
 		}
@@ -80,6 +80,8 @@ namespace SqlServerStandIn
 				if (c.Null == false) sb.Append(" NOT NULL"); else sb.Append(" NULL");
 				if (c.Identity) { sb.Append(" AUTO_INCREMENT"); seed = c.Seed; }
 				if (c.Default != null) sb.Append(" DEFAULT ").Append(DefaultSql(c.Default, SqlTypes.Norm(c.Type, false)));
+				string tsql = SqlTypes.Norm(c.Type, false).ToString();
+				if (!Eq(Schema.TSqlType(types[i]), tsql)) sb.Append(" COMMENT ").Append(Str(Schema.TypeComment + tsql));
 				defs.Add(sb.ToString());
 			}
 			if (pk.Count > 0) defs.Add("PRIMARY KEY (" + string.Join(", ", pk.Select(Q)) + ")");
@@ -190,7 +192,12 @@ namespace SqlServerStandIn
 				if (r.IsFunction)
 					sb.Append("CREATE FUNCTION ").Append(name).Append('(').Append(string.Join(", ", ps)).Append(") RETURNS ").Append(SqlTypes.Maria(r.Returns)).Append(" READS SQL DATA\nBEGIN\n");
 				else
-					sb.Append("CREATE PROCEDURE ").Append(name).Append('(').Append(string.Join(", ", ps)).Append(")\n__proc: BEGIN\n");
+				{
+					var body = r.Body.Body.Where(x => !(x is SetOptionStmt)).ToList();
+					string dynamic = body.Count == 1 && body[0] is ExecStmt ex && ex.Dynamic is Var dv && r.Params.Any(p => Eq(p.Name, dv.Name)) ? dv.Name : null;
+					sb.Append("CREATE PROCEDURE ").Append(name).Append('(').Append(string.Join(", ", ps)).Append(')')
+						.Append(dynamic != null ? " COMMENT " + Str(Schema.DynamicComment + dynamic) : "").Append("\n__proc: BEGIN\n");
+				}
 				foreach (var d in declares) sb.Append("DECLARE ").Append(LocalName(d.Name)).Append(' ').Append(SqlTypes.Maria(d.Type)).Append(";\n");
 				if (defaults)
 				{

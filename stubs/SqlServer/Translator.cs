@@ -416,9 +416,11 @@ namespace SqlServerStandIn
 			var post = new List<string> { Ret };
 			var targets = new List<string> { e.ReturnVar };
 			var callArgs = new List<string>();
+			string dynamic = null;
 			int k = 0;
 			foreach (var b in Bind(name, ps, e.Args))
 			{
+				if (b.Param.IsDynamic) dynamic = b.Arg == null ? "NULL" : Assign(SqlTypes.Parse(b.Param.Type), b.Arg.Value, null);
 				if (b.Flags != null) { callArgs.Add(Str(b.Flags)); continue; }
 				var type = SqlTypes.Parse(b.Param.Type);
 				if (b.Param.IsOutput)
@@ -450,7 +452,8 @@ namespace SqlServerStandIn
 				Command = CommandType.Exec,
 				Procedure = name,
 				PreSql = "SET " + string.Join(", ", pre),
-				Sql = "CALL " + RoutineName(e.Proc) + "(" + string.Join(", ", callArgs) + ")",
+				Sql = dynamic == null ? "CALL " + RoutineName(e.Proc) + "(" + string.Join(", ", callArgs) + ")" : null,
+				DynamicSql = dynamic,
 				PostSql = "SELECT " + string.Join(", ", post),
 				OutputTargets = targets.ToArray(),
 				ReturnStatusColumn = 0,

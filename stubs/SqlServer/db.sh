@@ -1,8 +1,9 @@
 #!/bin/bash
 # Stand-in for Microsoft SQL Server: starts and stops MariaDB (own data folder run/mariadb/, port 3307) and the
 # TDS stand-in (127.0.0.1:1433), and loads the database script.
-#   db.sh up    (re)starts both, re-creates the database $DB_NAME and loads 002_Core/src/Database/ZaltaVel.sql
-#   db.sh down  stops both
+#   db.sh up       starts both unless they already run, re-creates the database $DB_NAME from 002_Core/src/Database/ZaltaVel.sql
+#   db.sh restart  the same, but restarts both first (e.g. after rebuilding the stand-in)
+#   db.sh down     stops both
 # Environment: SA_PASSWORD (default SaStandIn_1433), DB_NAME (default ZaltaVel).
 set -u
 ROOT="$(cd "$(dirname "${BASH_SOURCE[0]}")/../.." && pwd)"
@@ -38,8 +39,10 @@ output() { # pattern
 	ls -t $1 2>/dev/null | head -n 1
 }
 
-up() {
-	down
+mariadb_alive() { mariadb-admin --no-defaults --host=127.0.0.1 --port=3307 ping > /dev/null 2>&1; }
+standin_alive() { (exec 3<>/dev/tcp/127.0.0.1/1433) 2>/dev/null; }
+
+start_mariadb() {
 	mkdir -p "$MDIR"
 	if [ ! -d "$MDIR/data/mysql" ]; then
 		rm -rf "$MDIR/data"
@@ -49,44 +52,44 @@ up() {
 	fi
 	mariadbd --no-defaults --user=root --datadir="$MDIR/data" --socket="$SOCK" --port=3307 --bind-address=127.0.0.1 \
 		--pid-file="$MPID" --log-error="$MDIR/error.log" --character-set-server=utf8mb4 --collation-server=utf8mb4_general_ci \
-		--lower-case-table-names=1 --skip-name-resolve > /dev/null 2>&1 &
-	for _ in $(seq 1 300); do
-		mariadb-admin --no-defaults --socket="$SOCK" -uroot ping > /dev/null 2>&1 && break
-		sleep 0.1
-	done
-	mariadb-admin --no-defaults --socket="$SOCK" -uroot ping > /dev/null 2>&1 || { tail -20 "$MDIR/error.log"; echo "MariaDB did not start" >&2; return 1; }
+		--lower-case-table-names=1 --skip-name-resolve > /dev/null 2>&1 9>&- &
+	for _ in $(seq 1 300); do mariadb_alive && break; sleep 0.1; done
+	mariadb_alive || { tail -20 "$MDIR/error.log"; echo "MariaDB did not start" >&2; return 1; }
 	local pw="${SA_PASSWORD//\'/\'\'}"
 	mariadb --no-defaults --socket="$SOCK" -uroot -e "CREATE USER IF NOT EXISTS 'sa'@'%' IDENTIFIED BY '$pw';
-		ALTER USER 'sa'@'%' IDENTIFIED BY '$pw'; GRANT ALL PRIVILEGES ON *.* TO 'sa'@'%' WITH GRANT OPTION;" || return 1
+		ALTER USER 'sa'@'%' IDENTIFIED BY '$pw'; GRANT ALL PRIVILEGES ON *.* TO 'sa'@'%' WITH GRANT OPTION;"
+}
 
-	local dll exe
+start_standin() {
+	local dll
 	dll="$(output "$PROJ/bin/*/net10.0/SqlServer.dll")"
 	[ -n "$dll" ] || { dotnet build "$PROJ/SqlServer.csproj" > "$RUN/build-sqlserver.log" 2>&1 || { tail -30 "$RUN/build-sqlserver.log"; return 1; }; dll="$(output "$PROJ/bin/*/net10.0/SqlServer.dll")"; }
+	dotnet "$dll" --port 1433 --backend "Server=127.0.0.1;Port=3307;User ID=sa;Password=$SA_PASSWORD" > "$SLOG" 2>&1 9>&- &
+	echo $! > "$SPID"
+	for _ in $(seq 1 300); do standin_alive && break; kill -0 "$(cat "$SPID")" 2>/dev/null || break; sleep 0.1; done
+	standin_alive || { cat "$SLOG"; echo "the SQL Server stand-in did not start" >&2; return 1; }
+}
+
+up() {
+	mkdir -p "$RUN"
+	(
+		flock 9
+		mariadb_alive || start_mariadb || exit 1
+		standin_alive || start_standin || exit 1
+	) 9> "$RUN/db.lock" || return 1
+	local exe
 	exe="$(output "$PROJ/RunScript/bin/*/net48/RunScript.exe")"
 	[ -n "$exe" ] || { dotnet build "$PROJ/RunScript/RunScript.csproj" > "$RUN/build-runscript.log" 2>&1 || { tail -30 "$RUN/build-runscript.log"; return 1; }; exe="$(output "$PROJ/RunScript/bin/*/net48/RunScript.exe")"; }
-
-	dotnet "$dll" --port 1433 --backend "Server=127.0.0.1;Port=3307;User ID=sa;Password=$SA_PASSWORD" > "$SLOG" 2>&1 &
-	echo $! > "$SPID"
-	for _ in $(seq 1 300); do
-		(exec 3<>/dev/tcp/127.0.0.1/1433) 2>/dev/null && break
-		kill -0 "$(cat "$SPID")" 2>/dev/null || break
-		sleep 0.1
-	done
-	(exec 3<>/dev/tcp/127.0.0.1/1433) 2>/dev/null || { cat "$SLOG"; echo "the SQL Server stand-in did not start" >&2; return 1; }
-
 	local cs="Data Source=127.0.0.1;user Id=sa;Password=$SA_PASSWORD;Integrated Security=False;"
 	mono "$exe" "${cs}Initial Catalog=master;" --statement "IF DB_ID(N'$DB_NAME') IS NOT NULL DROP DATABASE [$DB_NAME]" || { echo "could not drop $DB_NAME" >&2; return 1; }
 	mono "$exe" "${cs}Initial Catalog=master;" --statement "CREATE DATABASE [$DB_NAME]" || { echo "could not create $DB_NAME" >&2; return 1; }
-	if [ -f "$SCRIPT" ]; then
-		mono "$exe" "${cs}Initial Catalog=$DB_NAME;" "$SCRIPT" || { echo "loading $SCRIPT: some batches failed" >&2; return 1; }
-	else
-		echo "$SCRIPT does not exist: database $DB_NAME left empty"
-	fi
+	mono "$exe" "${cs}Initial Catalog=$DB_NAME;" "$SCRIPT" || { echo "loading $SCRIPT: some batches failed" >&2; return 1; }
 	echo "SQL Server stand-in on 127.0.0.1:1433 (log $SLOG), MariaDB on 127.0.0.1:3307, database $DB_NAME"
 }
 
 case "${1:-}" in
 	up) up ;;
+	restart) down; up ;;
 	down) down ;;
-	*) echo "usage: $0 up|down" >&2; exit 2 ;;
+	*) echo "usage: $0 up|restart|down" >&2; exit 2 ;;
 esac

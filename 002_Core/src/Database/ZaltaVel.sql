@@ -1893,7 +1893,8 @@ GO
 
 -- the single settings row (PARMFILE_GetLast): the settings page's own defaults (0, false, empty), the current
 -- Persian year, months starting on day 1, a 07:20 work day, and no cap where 0 would cap everything.
--- (the first line of names goes with the first line of values; all the other columns are 0, false or empty)
+-- (the first line of names goes with the first line of values; all the other columns are 0, false or empty,
+-- BACK_DRIVE NULL: the code reads it as a char)
 INSERT INTO dbo.PARMFILE (
 	CUR_YEAR, START_DAY, DAY_TIME, NEGA_MOR, ABS_CARDEX, PAY_FORMAT, MAX_JOMEH, MAXSHABKAR, MIN_ABS2R, MIN_MOR2R,
 	MAX_MO_SHA, MAX_EZAFE1, EMP_ESTE, M_Y_ESTE, MaxRetry,
@@ -1937,7 +1938,7 @@ INSERT INTO dbo.PARMFILE (
 	N'', 0, 0, N'', N'', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, N'', 0, 0, N'', 0, 0, 0, 0, 0, 0, N'', 0, 0, 0, N'',
 	N'', N'', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, N'', N'', N'', N'', 0, N'', 0, 0, 0, 0, 0, 0, 0, 0,
 	N'', 0, 0, 0, 0, 0, 0, 0, 0, 0, N'', 0, 0, 0, 0, 0, N'', N'', 0, 0, 0, 0, 0, 0, 0, 0, N'', N'', N'', N'', 0,
-	0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, N'', 0, 0, 0, 0, 0, 0, 0, 0, N'', 0, 0, 0, 0, 0, '', 0, 0, 0, 0, N'', 0,
+	0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, N'', 0, 0, 0, 0, 0, 0, 0, 0, N'', 0, 0, 0, 0, 0, NULL, 0, 0, 0, 0, N'', 0,
 	0, 0, 0, N'', N'', N'', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0,
 	0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, N'', N'', N'', N'', 0, 0, 0, 0, 0, 0, 0, 0, N'', N'', 0,
 	0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0
@@ -2041,10 +2042,9 @@ INSERT INTO dbo.CALEN (
 	(1406, 12, 12, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, 0)
 GO
 
--- the administrator: user admin, password admin. The site stores PasswordUtil.EncryptPassword(password,
+-- the administrator: user admin, password 1234. The site stores PasswordUtil.EncryptPassword(password,
 -- user name, 12): every character XOR the XOR of the bytes of (lower-case user name + 12), here 0x6B, so the
--- stored text of "admin" is the characters 10, 15, 6, 2, 5: a line break ends the line below inside the
--- literal and four control characters begin the next one. admin needs no UserAOPR rows (MainMaster,
+-- stored text of "1234" is "ZYX_". admin needs no UserAOPR rows (MainMaster,
 -- CheckUserAccess and UserAccessTree give admin every menu) and its dates are not checked at login.
 INSERT INTO dbo.USERS (USERS_ID, USERS_PASSWORD, USERS_OnlySelf, MorkhasiMamoryat, Karkerd) VALUES (N'admin', N'ZYX_', 0, 0, 0)
 GO
