@@ -1,0 +1,1 @@
+<%@ Control Language="C#" AutoEventWireup="true" CodeBehind="CheckUserAccess.ascx.cs" Inherits="SeldaFen.UserControls.CheckUserAccess" %>
