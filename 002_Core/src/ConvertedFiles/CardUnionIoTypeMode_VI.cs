@@ -9,6 +9,8 @@ namespace Core
 
 		private System.Nullable<bool> _Sys_Active;
 
+		private string _TITLE;
+
 		public CardUnionIoTypeMode_VI()
 		{
 		}
@@ -41,6 +43,22 @@ namespace Core
 				if ((this._Sys_Active != value))
 				{
 					this._Sys_Active = value;
+				}
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TITLE", DbType="NVarChar(24)")]
+		public string TITLE
+		{
+			get
+			{
+				return this._TITLE;
+			}
+			set
+			{
+				if ((this._TITLE != value))
+				{
+					this._TITLE = value;
 				}
 			}
 		}

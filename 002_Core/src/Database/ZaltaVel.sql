@@ -1952,7 +1952,7 @@ GO
 -- the card kinds: clock input modes (type 0), KARKERD work results (1), overtime punches (2), missions (3),
 -- holidays (4) and leaves (5), hourly (IS_DAY 0; the clock statuses the engine counts) and daily (IS_DAY 1);
 -- CARD_NO are the constants of the report engine; Karkerd_Name is the KARKERD column that holds the month's
--- total, PARM_NAME the DailyWork column of the day.
+-- total, PARM_NAME the engine's variable of the day (the DailyWork column; for daily leave the counter it adds to).
 INSERT INTO dbo.CARDS (CARD_NO, CARD_TYPE, REPORT_NO, R_S_TYPE, TITLE, SUB_TITLE, OneTitle, Karkerd_Name, PARM_NAME,
 	IS_DAY, REP_ACTIVE, SYS_ACTIVE, SELECTED) VALUES
 	(1, 0, 1, 0, N'ورود و خروج', N'ورود و خروج', N'و', N'', N'', 0, 0, 1, 0),
@@ -1966,9 +1966,9 @@ INSERT INTO dbo.CARDS (CARD_NO, CARD_TYPE, REPORT_NO, R_S_TYPE, TITLE, SUB_TITLE
 	(10, 3, 9, 0, N'ماموریت ساعتی نوع ۲', N'ماموریت س۲', N'م', N'S_MA2', N'MA_Saat2', 0, 1, 1, 0),
 	(11, 3, 10, 0, N'ماموریت ساعتی نوع ۳', N'ماموریت س۳', N'م', N'S_MA3', N'MA_Saat3', 0, 1, 1, 0),
 	(12, 3, 11, 0, N'ماموریت ساعتی نوع ۴', N'ماموریت س۴', N'م', N'S_MA4', N'MA_Saat4', 0, 1, 1, 0),
-	(53, 3, 12, 0, N'ماموریت روزانه', N'ماموریت', N'م', N'K_MAM_1', N'', 1, 1, 1, 0),
-	(54, 3, 13, 0, N'ماموریت روزانه نوع ۲', N'ماموریت ۲', N'م۲', N'K_MAM_2', N'', 1, 1, 1, 0),
-	(55, 3, 14, 0, N'ماموریت روزانه نوع ۳', N'ماموریت ۳', N'م۳', N'K_MAM_3', N'', 1, 1, 1, 0),
+	(53, 3, 12, 0, N'ماموریت روزانه', N'ماموریت', N'م', N'K_MAM_1', N'_MAM_1', 1, 1, 1, 0),
+	(54, 3, 13, 0, N'ماموریت روزانه نوع ۲', N'ماموریت ۲', N'م۲', N'K_MAM_2', N'_MAM_2', 1, 1, 1, 0),
+	(55, 3, 14, 0, N'ماموریت روزانه نوع ۳', N'ماموریت ۳', N'م۳', N'K_MAM_3', N'_MAM_3', 1, 1, 1, 0),
 	(56, 3, 15, 0, N'ماموریت روزانه نوع ۴', N'ماموریت ۴', N'م۴', N'', N'', 1, 1, 1, 0),
 	(50, 4, 16, 0, N'تعطیل رسمی', N'تعطیل رسمی', N'ت', N'', N'', 1, 1, 1, 0),
 	(51, 4, 17, 0, N'تعطیل غیر رسمی', N'غیر رسمی', N'غ', N'', N'', 1, 1, 1, 0),
@@ -1977,11 +1977,11 @@ INSERT INTO dbo.CARDS (CARD_NO, CARD_TYPE, REPORT_NO, R_S_TYPE, TITLE, SUB_TITLE
 	(20, 5, 20, 0, N'مرخصی ساعتی جانبازی', N'ساعتی جانباز', N'س', N'S_JAN', N'MO_S_JAN', 0, 1, 1, 0),
 	(25, 5, 21, 0, N'مرخصی ساعتی تحصیلی', N'ساعتی تحصیلی', N'س', N'S_TAHS', N'MO_S_TAHS', 0, 1, 1, 0),
 	(26, 5, 22, 0, N'مرخصی ساعتی بدون حقوق', N'بی حقوق س', N'س', N'S_B_H', N'MO_S_B_H', 0, 1, 1, 0),
-	(57, 5, 23, 0, N'مرخصی استحقاقی', N'استحقاقی', N'ا', N'R_ESTH', N'', 1, 1, 1, 0),
-	(58, 5, 24, 0, N'مرخصی بیماری', N'بیماری', N'ب', N'R_BIM', N'', 1, 1, 1, 0),
-	(59, 5, 25, 0, N'مرخصی بدون حقوق', N'بدون حقوق', N'ح', N'R_B_H', N'', 1, 1, 1, 0),
-	(60, 5, 26, 0, N'مرخصی استعلاجی', N'استعلاجی', N'ع', N'R_ESTE', N'', 1, 1, 1, 0),
-	(61, 5, 27, 0, N'مرخصی زایمان', N'زایمان', N'ز', N'R_ZA', N'', 1, 1, 1, 0),
+	(57, 5, 23, 0, N'مرخصی استحقاقی', N'استحقاقی', N'ا', N'R_ESTH', N'MO_R_ESTH', 1, 1, 1, 0),
+	(58, 5, 24, 0, N'مرخصی بیماری', N'بیماری', N'ب', N'R_BIM', N'MO_R_BIM', 1, 1, 1, 0),
+	(59, 5, 25, 0, N'مرخصی بدون حقوق', N'بدون حقوق', N'ح', N'R_B_H', N'MO_R_B_H', 1, 1, 1, 0),
+	(60, 5, 26, 0, N'مرخصی استعلاجی', N'استعلاجی', N'ع', N'R_ESTE', N'MO_R_ESTE', 1, 1, 1, 0),
+	(61, 5, 27, 0, N'مرخصی زایمان', N'زایمان', N'ز', N'R_ZA', N'MO_R_ZA', 1, 1, 1, 0),
 	(62, 5, 28, 0, N'مرخصی تحصیلی', N'تحصیلی', N'تح', N'R_TAHS', N'', 1, 1, 1, 0),
 	(63, 5, 29, 0, N'مرخصی ورزشی', N'ورزشی', N'ور', N'R_VARZ', N'', 1, 1, 1, 0),
 	(64, 5, 30, 0, N'مرخصی ازدواج', N'ازدواج', N'از', N'R_EZD', N'', 1, 1, 1, 0),
@@ -1990,7 +1990,7 @@ INSERT INTO dbo.CARDS (CARD_NO, CARD_TYPE, REPORT_NO, R_S_TYPE, TITLE, SUB_TITLE
 	(67, 5, 33, 0, N'مرخصی تشویقی', N'تشویقی', N'تش', N'R_TASH', N'', 1, 1, 1, 0),
 	(68, 5, 34, 0, N'مرخصی رسمی', N'رسمی', N'ر', N'R_RASMI', N'', 1, 1, 1, 0),
 	(69, 5, 35, 0, N'مرخصی توافقی', N'توافقی', N'تو', N'', N'', 1, 1, 1, 0),
-	(70, 5, 36, 0, N'مرخصی بدون حقوق نوع ۲', N'بدون حقوق ۲', N'ح۲', N'R_BH2', N'', 1, 1, 1, 0)
+	(70, 5, 36, 0, N'مرخصی بدون حقوق نوع ۲', N'بدون حقوق ۲', N'ح۲', N'R_BH2', N'MO_R_B_H2', 1, 1, 1, 0)
 GO
 
 -- the root section: the login puts the numbers of all sections in the session of admin, and the pages build
