@@ -17,7 +17,8 @@ namespace SeldaFen
             {
                 UserSessionEntity _UserInfo = (UserSessionEntity)Session["USERINFO"];
                 EMPLOYEE EMP = _strProvider.EMPLOYEE_GetByID(_UserInfo.EmpNo);
-                lblNameFamil.Text = EMP.NAME + " " + EMP.FAMILY;
+                if (EMP != null)
+                    lblNameFamil.Text = EMP.NAME + " " + EMP.FAMILY;
 
                 DateStart.SelectedDateTime = DateTime.Now.AddDays(-30);
                 DateEnd.SelectedDateTime =  DateTime.Now;

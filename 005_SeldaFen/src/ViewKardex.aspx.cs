@@ -21,6 +21,8 @@ namespace SeldaFen
             {
                 UserSessionEntity _userInfo = (UserSessionEntity)Session["USERINFO"];
                 EMPLOYEE EMP = _stProvider.EMPLOYEE_GetByID(_userInfo.EmpNo);
+                if (EMP == null)
+                    return;
                 lblNameFamil.Text = EMP.NAME + " " + EMP.FAMILY;
                 hdEmp_No.Value = _userInfo.EmpNo.ToString();
                 InitForm();

@@ -43,6 +43,8 @@ namespace SeldaFen
 
             UserSessionEntity _UserInfo = (UserSessionEntity)Session["USERINFO"];
             EMPLOYEE EMP = _stProvider.EMPLOYEE_GetByID(_UserInfo.EmpNo);
+            if (EMP == null)
+                return;
             lblNameFamil.Text = EMP.NAME + " " + EMP.FAMILY;
             List<EMPLOYEE> strLstEmpNo = new List<EMPLOYEE>();
             strLstEmpNo.Add(EMP);

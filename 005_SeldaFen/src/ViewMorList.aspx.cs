@@ -26,6 +26,8 @@ namespace SeldaFen
         protected void InitForm()
         {
             EMPLOYEE EMP = _stProvider.EMPLOYEE_GetByID(double.Parse(hdEmp_No.Value));
+            if (EMP == null)
+                return;
             lblEmpName.Text = EMP.NAME + " " + EMP.FAMILY + " [" + EMP.PERS_NO.ToString() + "]";
             IEnumerable<MOR_MAM> _Mor = _stProvider.WebSP_DutyList(EMP.EMP_NO, (short)Akhzetype.Morakhasi).OrderBy(c => c.S_DATE);
 

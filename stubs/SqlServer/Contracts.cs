@@ -31,8 +31,6 @@ namespace SqlServerStandIn
         /// <summary>T-SQL type, e.g. "float", "nvarchar(50)".</summary>
         public string Type;
         public bool IsOutput;
-        /// <summary>The procedure does nothing but run this parameter as dynamic SQL: EXEC (@p).</summary>
-        public bool IsDynamic;
     }
 
     public enum StatementKind
@@ -109,9 +107,10 @@ namespace SqlServerStandIn
         public string PostSql;
         public string[] OutputTargets;
         public int ReturnStatusColumn = -1;
-        /// <summary>Instead of Sql: a MariaDB expression whose value is the T-SQL text of the procedure's IsDynamic parameter;
-        /// the session translates that text and runs it as the procedure would.</summary>
-        public string DynamicSql;
+        /// <summary>The index of the PostSql column that holds the T-SQL text the procedure's last statement EXEC (@v) left
+        /// (Translator.DynamicSqlVariable), -1 if none: when it is not null, the session translates it as a batch and runs it,
+        /// its results being the procedure's.</summary>
+        public int DynamicSqlColumn = -1;
     }
 
     /// <summary>

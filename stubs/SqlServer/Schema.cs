@@ -60,9 +60,6 @@ namespace SqlServerStandIn
 		/// </summary>
 		public const string TypeComment = "tsql:";
 
-		/// <summary>A procedure COMMENT 'tsql:exec @p': its body only runs its parameter @p as dynamic SQL (ProcedureParameter.IsDynamic).</summary>
-		public const string DynamicComment = "tsql:exec ";
-
 		/// <summary>"[dbo].[T]", "db.dbo.T", "`t`" -> "T".</summary>
 		public static string Name(string name)
 		{
@@ -97,21 +94,17 @@ namespace SqlServerStandIn
 						list.Add(column);
 						columnTypes[table + "." + column] = comment.StartsWith(TypeComment) ? comment.Substring(TypeComment.Length) : TSqlType(r.GetString(2));
 					});
-					var dynamic = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-					Query(conn, "SELECT ROUTINE_NAME, ROUTINE_TYPE, DTD_IDENTIFIER, ROUTINE_COMMENT FROM information_schema.ROUTINES WHERE ROUTINE_SCHEMA = @db", r =>
+					Query(conn, "SELECT ROUTINE_NAME, ROUTINE_TYPE, DTD_IDENTIFIER FROM information_schema.ROUTINES WHERE ROUTINE_SCHEMA = @db", r =>
 					{
 						if (r.GetString(1) == "PROCEDURE") procedures[r.GetString(0)] = new List<ProcedureParameter>();
 						else functions[r.GetString(0)] = TSqlType(r.IsDBNull(2) ? "" : r.GetString(2));
-						if (r.GetString(3).StartsWith(DynamicComment)) dynamic[r.GetString(0)] = r.GetString(3).Substring(DynamicComment.Length);
 					});
 					Query(conn, "SELECT SPECIFIC_NAME, PARAMETER_NAME, PARAMETER_MODE, DTD_IDENTIFIER FROM information_schema.PARAMETERS " +
 						"WHERE SPECIFIC_SCHEMA = @db AND ROUTINE_TYPE = 'PROCEDURE' AND ORDINAL_POSITION > 0 ORDER BY SPECIFIC_NAME, ORDINAL_POSITION", r =>
 					{
 						if (!procedures.TryGetValue(r.GetString(0), out var list)) return;
 						string mode = r.IsDBNull(2) ? "IN" : r.GetString(2);
-						string name = Translator.ToTSqlName(r.GetString(1));
-						list.Add(new ProcedureParameter { Name = name, Type = TSqlType(r.GetString(3)), IsOutput = mode != "IN",
-							IsDynamic = dynamic.TryGetValue(r.GetString(0), out var d) && d.Equals(name, StringComparison.OrdinalIgnoreCase) });
+						list.Add(new ProcedureParameter { Name = Translator.ToTSqlName(r.GetString(1)), Type = TSqlType(r.GetString(3)), IsOutput = mode != "IN" });
 					});
 				}
 				catch (Exception e)

@@ -481,14 +481,6 @@ namespace SqlServerStandIn
 			else
 			{
 				if (!string.IsNullOrEmpty(st.PreSql)) using (var cmd = Command(st.PreSql, parameters)) Run(cmd);
-				if (!string.IsNullOrEmpty(st.DynamicSql))
-				{
-					string text;
-					using (var cmd = Command("SELECT " + st.DynamicSql, parameters)) text = Convert.ToString(cmd.ExecuteScalar(), CultureInfo.InvariantCulture);
-					inProc = true;
-					try { if (!Execute(text, new Dictionary<string, Param>(StringComparer.OrdinalIgnoreCase), out _)) return false; }
-					finally { inProc = !topLevel; }
-				}
 				if (!string.IsNullOrEmpty(st.Sql))
 					using (var cmd = Command(st.Sql, parameters))
 					using (var reader = Reader(cmd))
@@ -517,6 +509,12 @@ namespace SqlServerStandIn
 									Run(cmd);
 								}
 						}
+					if (values != null && st.DynamicSqlColumn >= 0 && values[st.DynamicSqlColumn] is string text)
+					{
+						inProc = true;
+						try { if (!Execute(text, new Dictionary<string, Param>(StringComparer.OrdinalIgnoreCase), out _)) return false; }
+						finally { inProc = !topLevel; }
+					}
 				}
 				if (st.ChangesSchema) Schema.InvalidateAll();
 			}

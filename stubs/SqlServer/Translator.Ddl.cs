@@ -14,6 +14,8 @@ namespace SqlServerStandIn
 		public bool IsFunction;
 		public TypeRef Returns;
 		public List<ParamDef> Params;
+		/// <summary>The last statement of a procedure body: an EXEC (@v) there leaves its text to the session (Translator.DynamicSqlVariable).</summary>
+		public Stmt LastStatement;
 	}
 
 	sealed partial class Emitter
@@ -168,7 +170,7 @@ namespace SqlServerStandIn
 			vars.Clear();
 			loops.Clear();
 			lastWasSelect = false;
-			routine = new RoutineInfo { Name = Last(r.Name), IsFunction = r.IsFunction, Returns = r.Returns == null ? null : SqlTypes.Norm(r.Returns, false), Params = r.Params };
+			routine = new RoutineInfo { Name = Last(r.Name), IsFunction = r.IsFunction, Returns = r.Returns == null ? null : SqlTypes.Norm(r.Returns, false), Params = r.Params, LastStatement = r.Body.Body.LastOrDefault() };
 			try
 			{
 				var sb = new StringBuilder();
@@ -191,13 +193,7 @@ namespace SqlServerStandIn
 				}
 				if (r.IsFunction)
 					sb.Append("CREATE FUNCTION ").Append(name).Append('(').Append(string.Join(", ", ps)).Append(") RETURNS ").Append(SqlTypes.Maria(r.Returns)).Append(" READS SQL DATA\nBEGIN\n");
-				else
-				{
-					var body = r.Body.Body.Where(x => !(x is SetOptionStmt)).ToList();
-					string dynamic = body.Count == 1 && body[0] is ExecStmt ex && ex.Dynamic is Var dv && r.Params.Any(p => Eq(p.Name, dv.Name)) ? dv.Name : null;
-					sb.Append("CREATE PROCEDURE ").Append(name).Append('(').Append(string.Join(", ", ps)).Append(')')
-						.Append(dynamic != null ? " COMMENT " + Str(Schema.DynamicComment + dynamic) : "").Append("\n__proc: BEGIN\n");
-				}
+				else sb.Append("CREATE PROCEDURE ").Append(name).Append('(').Append(string.Join(", ", ps)).Append(")\n__proc: BEGIN\n");
 				foreach (var d in declares) sb.Append("DECLARE ").Append(LocalName(d.Name)).Append(' ').Append(SqlTypes.Maria(d.Type)).Append(";\n");
 				if (defaults)
 				{
@@ -345,6 +341,7 @@ namespace SqlServerStandIn
 			if (dynamic != null)
 			{
 				if (routine != null && routine.IsFunction) throw new TranslationException(557, "Only functions and some extended stored procedures can be executed from within a function.");
+				if (routine != null && e == routine.LastStatement) { sb.Append("SET ").Append(Translator.DynamicSqlVariable).Append(" = ").Append(X(dynamic, null)).Append(";\n"); return; }
 				string st = Q("__dyn_" + (routine?.Name ?? "batch") + "_" + (++counter));
 				sb.Append("PREPARE ").Append(st).Append(" FROM ").Append(X(dynamic, null)).Append(";\nEXECUTE ").Append(st).Append(";\nDEALLOCATE PREPARE ").Append(st).Append(";\n");
 				return;

@@ -11,6 +11,9 @@ namespace SqlServerStandIn
 		/// <summary>The MariaDB user variable that holds a procedure's RETURN value (its return status).</summary>
 		public const string ReturnStatusVariable = "@__ret";
 
+		/// <summary>The MariaDB user variable into which a procedure whose last statement is EXEC (@v) puts the text of @v.</summary>
+		public const string DynamicSqlVariable = "@__sql";
+
 		/// <summary>
 		/// The extra last parameter of a procedure that has parameter defaults: a string of '1'/'0' flags, one per T-SQL
 		/// parameter in declaration order, saying which arguments the caller supplied (the body applies the defaults).
@@ -412,15 +415,13 @@ namespace SqlServerStandIn
 			}
 			var ps = schema?.ProcedureParameters(name);
 			if (ps == null) throw new TranslationException(2812, "Could not find stored procedure '" + name + "'.");
-			var pre = new List<string> { Ret + " = 0" };
-			var post = new List<string> { Ret };
-			var targets = new List<string> { e.ReturnVar };
+			var pre = new List<string> { Ret + " = 0", Translator.DynamicSqlVariable + " = NULL" };
+			var post = new List<string> { Ret, Translator.DynamicSqlVariable };
+			var targets = new List<string> { e.ReturnVar, null };
 			var callArgs = new List<string>();
-			string dynamic = null;
 			int k = 0;
 			foreach (var b in Bind(name, ps, e.Args))
 			{
-				if (b.Param.IsDynamic) dynamic = b.Arg == null ? "NULL" : Assign(SqlTypes.Parse(b.Param.Type), b.Arg.Value, null);
 				if (b.Flags != null) { callArgs.Add(Str(b.Flags)); continue; }
 				var type = SqlTypes.Parse(b.Param.Type);
 				if (b.Param.IsOutput)
@@ -452,11 +453,11 @@ namespace SqlServerStandIn
 				Command = CommandType.Exec,
 				Procedure = name,
 				PreSql = "SET " + string.Join(", ", pre),
-				Sql = dynamic == null ? "CALL " + RoutineName(e.Proc) + "(" + string.Join(", ", callArgs) + ")" : null,
-				DynamicSql = dynamic,
+				Sql = "CALL " + RoutineName(e.Proc) + "(" + string.Join(", ", callArgs) + ")",
 				PostSql = "SELECT " + string.Join(", ", post),
 				OutputTargets = targets.ToArray(),
 				ReturnStatusColumn = 0,
+				DynamicSqlColumn = 1,
 			});
 		}
 

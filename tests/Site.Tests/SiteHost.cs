@@ -56,10 +56,19 @@ namespace Site.Tests
         public SiteHost()
         {
             Run("bash", "stubs/SqlServer/db.sh up", "DB_NAME", Database);
+            UseDatabase();
             Seed();
             if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("DISPLAY")))
                 StartDisplay();
             MakeCopy();
+        }
+
+        /// <summary>Points this test process's ZaltaVelConnection (App.config) at Database, which SITE_DB may change.</summary>
+        static void UseDatabase()
+        {
+            var cs = System.Configuration.ConfigurationManager.ConnectionStrings["ZaltaVelConnection"];
+            typeof(System.Configuration.ConfigurationElement).GetField("readOnly", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(cs, false);
+            cs.ConnectionString = Regex.Replace(cs.ConnectionString, "Initial Catalog=[^;]*", "Initial Catalog=" + Database);
         }
 
         /// <summary>Besides the database script's rows (admin, section 1, PARMFILE): employee 1, for pages opened with EmpID=1.</summary>

@@ -1953,6 +1953,7 @@ GO
 -- holidays (4) and leaves (5), hourly (IS_DAY 0; the clock statuses the engine counts) and daily (IS_DAY 1);
 -- CARD_NO are the constants of the report engine; Karkerd_Name is the KARKERD column that holds the month's
 -- total, PARM_NAME the engine's variable of the day (the DailyWork column; for daily leave the counter it adds to).
+-- timers and counters (9) come in the order the pages read them: R2T_NAME Timer1..5 (hours), then Counter1..5.
 INSERT INTO dbo.CARDS (CARD_NO, CARD_TYPE, REPORT_NO, R_S_TYPE, TITLE, SUB_TITLE, OneTitle, Karkerd_Name, PARM_NAME,
 	IS_DAY, REP_ACTIVE, SYS_ACTIVE, SELECTED) VALUES
 	(1, 0, 1, 0, N'ورود و خروج', N'ورود و خروج', N'و', N'', N'', 0, 0, 1, 0),
@@ -1991,6 +1992,18 @@ INSERT INTO dbo.CARDS (CARD_NO, CARD_TYPE, REPORT_NO, R_S_TYPE, TITLE, SUB_TITLE
 	(68, 5, 34, 0, N'مرخصی رسمی', N'رسمی', N'ر', N'R_RASMI', N'', 1, 1, 1, 0),
 	(69, 5, 35, 0, N'مرخصی توافقی', N'توافقی', N'تو', N'', N'', 1, 1, 1, 0),
 	(70, 5, 36, 0, N'مرخصی بدون حقوق نوع ۲', N'بدون حقوق ۲', N'ح۲', N'R_BH2', N'MO_R_B_H2', 1, 1, 1, 0)
+INSERT INTO dbo.CARDS (CARD_NO, CARD_TYPE, REPORT_NO, R_S_TYPE, TITLE, SUB_TITLE, OneTitle, Karkerd_Name, PARM_NAME,
+	R2T_NAME, IS_DAY, REP_ACTIVE, SYS_ACTIVE, SELECTED) VALUES
+	(90, 9, 37, 0, N'تایمر ۱', N'تایمر ۱', N'ت۱', N'TIMER1', N'', N'Timer1', 0, 1, 1, 0),
+	(91, 9, 38, 0, N'تایمر ۲', N'تایمر ۲', N'ت۲', N'TIMER2', N'', N'Timer2', 0, 1, 1, 0),
+	(92, 9, 39, 0, N'تایمر ۳', N'تایمر ۳', N'ت۳', N'TIMER3', N'', N'Timer3', 0, 1, 1, 0),
+	(93, 9, 40, 0, N'تایمر ۴', N'تایمر ۴', N'ت۴', N'TIMER4', N'', N'Timer4', 0, 1, 1, 0),
+	(94, 9, 41, 0, N'تایمر ۵', N'تایمر ۵', N'ت۵', N'TIMER5', N'', N'Timer5', 0, 1, 1, 0),
+	(95, 9, 42, 0, N'شمارنده ۱', N'شمارنده ۱', N'ش۱', N'Counter1', N'', N'Counter1', 1, 1, 1, 0),
+	(96, 9, 43, 0, N'شمارنده ۲', N'شمارنده ۲', N'ش۲', N'Counter2', N'', N'Counter2', 1, 1, 1, 0),
+	(97, 9, 44, 0, N'شمارنده ۳', N'شمارنده ۳', N'ش۳', N'Counter3', N'', N'Counter3', 1, 1, 1, 0),
+	(98, 9, 45, 0, N'شمارنده ۴', N'شمارنده ۴', N'ش۴', N'Counter4', N'', N'Counter4', 1, 1, 1, 0),
+	(99, 9, 46, 0, N'شمارنده ۵', N'شمارنده ۵', N'ش۵', N'Counter5', N'', N'Counter5', 1, 1, 1, 0)
 GO
 
 -- the root section: the login puts the numbers of all sections in the session of admin, and the pages build

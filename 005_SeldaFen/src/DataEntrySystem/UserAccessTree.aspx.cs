@@ -22,7 +22,7 @@ namespace SeldaFen
             if (!IsPostBack)
             {
                 string UserID = "";
-                UserID = Session["UserAccessID"].ToString();
+                UserID = (Session["UserAccessID"] ?? Session["UserName"]).ToString();
 
                 if (UserID.ToUpper() == "ADMIN")
                 {
@@ -412,7 +412,7 @@ namespace SeldaFen
         {
             Core.UserAOPR _UserAopr = new Core.UserAOPR();
             string _UserID = "";
-            _UserID = Session["UserAccessID"].ToString();
+            _UserID = (Session["UserAccessID"] ?? Session["UserName"]).ToString();
             switch (e.MenuItem.Value)
             {
                 case "Read":

@@ -13,7 +13,7 @@ namespace SeldaFen.Hardware
         {
             if (!IsPostBack)
             {
-                var k = stCoreProvider.Gate_GetAllNotInDevice_Users((string)Session["DeviceUSERS_ID"]);
+                var k = stCoreProvider.Gate_GetAllNotInDevice_Users((string)(Session["DeviceUSERS_ID"] ?? Session["UserName"]));
                 gdvGate.DataSource = k;
                 gdvGate.DataBind();
                 if (k.Count == 0)
@@ -33,7 +33,7 @@ namespace SeldaFen.Hardware
                     {
                         Device_User stDevice_User = new Device_User();
                         stDevice_User.DEVICENUM = short.Parse(gdRow.Cells[0].Text);
-                        stDevice_User.USERS_ID = (string)Session["DeviceUSERS_ID"];
+                        stDevice_User.USERS_ID = (string)(Session["DeviceUSERS_ID"] ?? Session["UserName"]);
 
                         stCoreProvider.Device_Users_Insert(stDevice_User);
 
@@ -41,7 +41,7 @@ namespace SeldaFen.Hardware
                 }
             }
 
-            var k = stCoreProvider.Gate_GetAllNotInDevice_Users((string)Session["DeviceUSERS_ID"]);
+            var k = stCoreProvider.Gate_GetAllNotInDevice_Users((string)(Session["DeviceUSERS_ID"] ?? Session["UserName"]));
             gdvGate.DataSource = k;
             gdvGate.DataBind();
             if (k.Count == 0)

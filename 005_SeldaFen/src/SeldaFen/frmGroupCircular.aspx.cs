@@ -33,7 +33,7 @@ namespace SeldaFen
                 {
                     validShifts.Value += shift.SHIFT_NO + ",";
                 }
-                validShifts.Value = validShifts.Value.Substring(0, validShifts.Value.Length - 1);
+                validShifts.Value = validShifts.Value.TrimEnd(',');
 
                 List<string> RepetarSource = new List<string>();
                 string stt = "<li> <a href=#'50'> تعطیل  </a></li>";

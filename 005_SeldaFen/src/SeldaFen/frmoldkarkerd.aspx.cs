@@ -30,6 +30,7 @@ public partial class frmoldkarkerd : System.Web.UI.Page
         {
             btnSearch.Attributes.Add("Onclick", string.Format("return ShowForm('{0}',{1},{2});", "OldKarkerdSearch.aspx", 880, 450));
             DropDownList1.Items[csFunctions.GetDateItem(DateTime.Now.Date.ToOADate(),1) - 1].Selected = true;
+            txtYear.Text = csFunctions.GetDateItem(DateTime.Now.Date.ToOADate(), 2).ToString();
             EMPLOYEE _EMPLOYEE;
             _EMPLOYEE = _stProvider.GetEMPLOYEEbyanEmp_No(0, 0);
             setData(_EMPLOYEE);

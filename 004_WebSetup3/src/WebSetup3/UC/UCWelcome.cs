@@ -45,7 +45,10 @@ namespace ZENMEFEN.WebSetup.UC
             WarningMessage = "";
 
             if (!CheckIsUpdate())
+            {
                 Application.Exit();
+                return;
+            }
 
             if (MainClass.IsChoshPath)
                 LevelNextSetup = EnumLevelSetup.ChoosPath;

@@ -25,7 +25,7 @@ namespace SeldaFen.Personeli
                 GridView1.DataBind();
                 lblCount.Text = xEmployees.Count.ToString();
                 GROUP xGroup = _stProvider.GetGroupByID(groupId);
-                lblHeader.Text = string.Format(" لیست پرسنل گروه({0})", xGroup.TITLE);
+                lblHeader.Text = string.Format(" لیست پرسنل گروه({0})", xGroup?.TITLE);
             }
 
         }

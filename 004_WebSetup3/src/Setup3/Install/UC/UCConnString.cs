@@ -105,7 +105,7 @@ namespace ZENMEFEN.WebSetup.UC
             }
             else
             {
-                txtIPAdd.Text = ".";
+                txtIPAdd.Text = MainClass.GetSettingData("sqlServer");
                 txtSqlUser.Text = "sa";
                 cmbDataBase.SelectedIndex = 0;
             }

@@ -1,0 +1,20 @@
+<%@ Page Title="مدرک تحصیلی" Language="C#" MasterPageFile="~/Code/SeldaFen/Popup.Master" AutoEventWireup="true" CodeBehind="GradeEdit.aspx.cs" Inherits="SeldaFen.GradeEdit" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="CPMain" runat="server">
+    <h3><asp:Label ID="lblHeader" runat="server" Text="مدرک تحصیلی" /></h3>
+    <table class="form">
+        <tr>
+            <td><asp:Label ID="lblPersNo" runat="server" Text="کد مدرک" AssociatedControlID="txtGradeNo" /></td>
+            <td><zr:TextBox ID="txtGradeNo" runat="server" AutoPostBack="true" OnTextChanged="txtGradeNo_TextChanged" /></td>
+        </tr>
+        <tr>
+            <td><asp:Label ID="lblDutyKind" runat="server" Text="عنوان" AssociatedControlID="txtTitle" /></td>
+            <td><zr:TextBox ID="txtTitle" runat="server" /></td>
+        </tr>
+        <tr>
+            <td colspan="2"><uc:UcMessageBox ID="Ucmsg" runat="server" /></td>
+        </tr>
+        <tr>
+            <td colspan="2"><asp:Button ID="btnOk" runat="server" Text="ثبت" OnClick="btnOk_Click" /></td>
+        </tr>
+    </table>
+</asp:Content>

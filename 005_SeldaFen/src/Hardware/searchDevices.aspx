@@ -1,0 +1,25 @@
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="searchDevices.aspx.cs" Inherits="SeldaFen.Hardware.searchDevices" %>
+<!DOCTYPE html>
+<html dir="rtl" lang="fa">
+<head runat="server">
+    <meta charset="utf-8" />
+    <title>انتخاب دستگاه</title>
+    <link runat="server" rel="stylesheet" type="text/css" href="~/Styles/Site.css" />
+</head>
+<body>
+    <form id="form1" runat="server">
+        <div class="content">
+            <h3>انتخاب دستگاه</h3>
+            <asp:Panel ID="pnlgrvChannel" runat="server" ScrollBars="Auto">
+                <asp:GridView ID="gdvChannel" runat="server" AutoGenerateColumns="false" DataKeyNames="DEVICENUM" OnSelectedIndexChanged="gdvChannel_SelectedIndexChanged">
+                    <Columns>
+                        <asp:CommandField ShowSelectButton="true" SelectText="انتخاب" />
+                        <asp:BoundField DataField="DEVICENUM" HeaderText="شماره دستگاه" />
+                        <asp:BoundField DataField="INSTALLPLACE" HeaderText="محل نصب" />
+                    </Columns>
+                </asp:GridView>
+            </asp:Panel>
+        </div>
+    </form>
+</body>
+</html>

@@ -1,0 +1,15 @@
+<%@ Page Title="مشاهده پرسنل هر گروه" Language="C#" MasterPageFile="~/SeldaFen/MainMaster.master" AutoEventWireup="true" CodeBehind="../Braronia_kara_ui/Personeli/ShowPersonelByGroup.aspx.cs" Inherits="SeldaFen.Personeli.ShowPersonelByGroup" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="CPMain" runat="server">
+    <h3>مشاهده پرسنل هر گروه</h3>
+    <asp:GridView ID="GridView1" runat="server" AutoGenerateColumns="false" DataKeyNames="GRP_NO" OnRowDataBound="GridView1_RowDataBound">
+        <Columns>
+            <asp:TemplateField HeaderText="پرسنل">
+                <ItemTemplate>
+                    <asp:LinkButton ID="lnkEmployees" runat="server" Text="مشاهده" CausesValidation="false" />
+                </ItemTemplate>
+            </asp:TemplateField>
+            <asp:BoundField DataField="GRP_NO" HeaderText="کد" />
+            <asp:BoundField DataField="TITLE" HeaderText="عنوان" />
+        </Columns>
+    </asp:GridView>
+</asp:Content>
