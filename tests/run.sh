@@ -13,7 +13,7 @@ if ! DB_NAME=ZaltaVelTest bash stubs/SqlServer/db.sh up; then
     echo "0 passed, 1 failed"
     exit 1
 fi
-out=$(dotnet test SeldaFen.sln --no-build -nologo 2>&1)
+out=$(dotnet test SeldaFen.sln --no-build -nologo -m:1 2>&1)
 [ -n "$running" ] || bash stubs/SqlServer/db.sh down
 echo "$out"
 passed=0; failed=0
