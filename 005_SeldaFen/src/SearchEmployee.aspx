@@ -47,8 +47,29 @@
                 <td><zr:TextBox ID="txtFamil" runat="server" /></td>
             </tr>
             <tr>
-                <td colspan="2"><input type="button" value="انتخاب" onclick="SearchOk()" /></td>
+                <td colspan="2"><input type="button" value="انتخاب" onclick="SearchOk()" /> <asp:Button ID="btnFind" runat="server" Text="جستجو" /></td>
             </tr>
         </table>
     </asp:Panel>
+    <asp:GridView ID="grdEmployees" runat="server" AutoGenerateColumns="false" DataSourceID="odsEmployees" EmptyDataText="پرسنلی یافت نشد">
+        <Columns>
+            <asp:TemplateField HeaderText="انتخاب">
+                <ItemTemplate><a href="#" onclick="return okClick('<%# Eval("Emp_No") %>');">انتخاب</a></ItemTemplate>
+            </asp:TemplateField>
+            <asp:BoundField DataField="Emp_No" HeaderText="شماره کارت" />
+            <asp:BoundField DataField="Pers_No" HeaderText="شماره پرسنلی" />
+            <asp:BoundField DataField="Name" HeaderText="نام" />
+            <asp:BoundField DataField="Family" HeaderText="نام خانوادگی" />
+        </Columns>
+    </asp:GridView>
+    <asp:ObjectDataSource ID="odsEmployees" runat="server" TypeName="Core.CoreProvider" SelectMethod="SearchEmployee">
+        <SelectParameters>
+            <asp:ControlParameter Name="EmpName" ControlID="txtName" PropertyName="Text" Type="String" ConvertEmptyStringToNull="false" />
+            <asp:ControlParameter Name="EmpFamily" ControlID="txtFamil" PropertyName="Text" Type="String" ConvertEmptyStringToNull="false" />
+            <asp:ControlParameter Name="EmpNo" ControlID="txtCardNo" PropertyName="Text" Type="String" ConvertEmptyStringToNull="false" />
+            <asp:ControlParameter Name="PersNo" ControlID="txtEmpNo" PropertyName="Text" Type="String" ConvertEmptyStringToNull="false" />
+            <asp:Parameter Name="Top" Type="Int32" DefaultValue="100" />
+            <asp:ControlParameter Name="Sections" ControlID="hdSections" PropertyName="Value" Type="String" ConvertEmptyStringToNull="false" />
+        </SelectParameters>
+    </asp:ObjectDataSource>
 </asp:Content>

@@ -56,6 +56,8 @@ namespace Site.Tests
         public SiteHost()
         {
             Run("bash", "stubs/SqlServer/db.sh up", "DB_NAME", Database);
+            // Mono's HttpUtility reads its encoder from the web configuration, which then replaces this process's App.config
+            System.Web.Util.HttpEncoder.Current = new System.Web.Util.HttpEncoder();
             UseDatabase();
             Seed();
             if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("DISPLAY")))
@@ -192,6 +194,17 @@ namespace Site.Tests
             }
         }
 
+        /// <summary>Calls a public static method in the site's AppDomain, where the stand-ins keep their state (e.g. xLink.xLinkClass.AddRecord).</summary>
+        public object Call(string type, string method, params object[] args)
+        {
+            lock (sync)
+            {
+                if (host == null)
+                    host = (AppHost)ApplicationHost.CreateApplicationHost(typeof(AppHost), "/", Copy);
+                return host.Call(type, method, args);
+            }
+        }
+
         public void Dispose()
         {
             StopDisplay();
@@ -277,6 +290,11 @@ namespace Site.Tests
             HttpRuntime.ProcessRequest(wr);
             wr.Done.WaitOne();
             return wr.Resp;
+        }
+
+        public object Call(string type, string method, object[] args)
+        {
+            return Type.GetType(type, true).GetMethod(method).Invoke(null, args);
         }
 
         public override object InitializeLifetimeService()

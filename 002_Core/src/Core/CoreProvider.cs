@@ -56,7 +56,8 @@ namespace Core
         private static string BuildInList(string list, List<object> values)
         {
             List<string> placeholders = new List<string>();
-            foreach (string part in (list ?? "").Split(','))
+            // commas inside quotes belong to the item (XOR-coded texts hold them)
+            foreach (string part in System.Text.RegularExpressions.Regex.Split(list ?? "", ",(?=(?:[^']*'[^']*')*[^']*$)"))
             {
                 string item = part.Trim();
                 if (item.Length >= 2 && item[0] == '\'' && item[item.Length - 1] == '\'')

@@ -44,6 +44,7 @@ namespace Core
                 _card.SELECTED = OldCard.SELECTED;
                 _card.SUB_TITLE = OldCard.SUB_TITLE;
                 _card.SYS_ACTIVE = OldCard.SYS_ACTIVE;
+                _card.TITLE = OldCard.TITLE;
                 _zaltaVelDBDataContext.SubmitChanges();
                 return true;
             }

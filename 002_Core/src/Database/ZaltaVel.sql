@@ -1949,6 +1949,14 @@ GO
 INSERT INTO dbo.Conf (blklen) VALUES (100)
 GO
 
+-- the communication log report (frmClockCom, XReps_No 2) fills its seven columns from the active rows, in
+-- XReps_RowNo order: 1 row number, 2 date, 3 time, 4 access type, 5 and 6 device, 7 user, 8 result, 9 description,
+-- 10 channel type, 11 device type, 12 frame length, 13 link status, 14 error number, 15 program version
+INSERT INTO dbo.XReps (XReps_No, XReps_RowNo, XReps_Active) VALUES
+	(2, 1, 1), (2, 2, 1), (2, 3, 1), (2, 4, 0), (2, 5, 1), (2, 6, 0), (2, 7, 1), (2, 8, 1),
+	(2, 9, 1), (2, 10, 0), (2, 11, 0), (2, 12, 0), (2, 13, 0), (2, 14, 0), (2, 15, 0)
+GO
+
 -- the card kinds: clock input modes (type 0), KARKERD work results (1), overtime punches (2), missions (3),
 -- holidays (4) and leaves (5), hourly (IS_DAY 0; the clock statuses the engine counts) and daily (IS_DAY 1);
 -- CARD_NO are the constants of the report engine; Karkerd_Name is the KARKERD column that holds the month's
@@ -2009,6 +2017,17 @@ GO
 -- the root section: the login puts the numbers of all sections in the session of admin, and the pages build
 -- "SEC_No in (...)" from them
 INSERT INTO dbo.SECTIONS (SEC_NO, TITLE) VALUES (1, N'سازمان')
+GO
+
+-- a first shift (08:00-16:00) and work group: the shift and group pages number new ones after the highest,
+-- and the rotation sheet starts a group's days with the first shift
+INSERT INTO dbo.SHIFTS (SHIFT_NO, SHIFT_ID, TITLE, START_TIME, SHIF_TIME, END_TIME, DELAY_TIME, HUR_TIME, OVER1, OVER2,
+	MAX_OVER, S2_TIME, E2_TIME, END5_TIME, HOLID_TIME, SHIFT_TYPE, RAMEZAN_S, RAMEZAN_T, RAMEZAN_E5, KASR_GH, KASR_BIM,
+	KASR_B_H, MO_KASR_SH, TALAB_5, TIME1_S, TIME1_E, SELECTED, TERM1, TERM2, TERM3, TERM4, MaxPREV_MOJ, MaxAFTER_MOJ)
+VALUES (1, N'1', N'عادی', 800, 800, 1600, 0, 0, 0, 0, 2400, 800, 1600, 1600, 800, 0, 800, 800, 800, 800, 720, 800, 0, 0, 0, 0, 0,
+	0, 0, 0, 0, 2400, 2400)
+INSERT INTO dbo.GROUPS (TITLE, GRP_NO, DATE_, EZ_TYPE, MAZAD_TIME, MOR_SHI_K, MOR_KASR, KASR_ESTH, BAIN_ESTEH, TALAB_5,
+	NBAT_DIF, FARD_ABS_T, MaxHOLID_MOJ) VALUES (N'عمومی', 1, 0, 0, 0, 0, 1, 0, 0, 0, 0, 0, 2400)
 GO
 
 -- the official calendar of the years around the current one (the report engine reads the kind of every day:

@@ -300,7 +300,7 @@ namespace Core
         {
             SqlConnection myConn = new SqlConnection(ConfigurationManager.ConnectionStrings["ZaltaVelConnection"].ConnectionString);
             SqlCommand myCommand = new SqlCommand();
-            myCommand.CommandText = "backup database [ZaltaVel]to disk = @disk";
+            myCommand.CommandText = "backup database [" + myConn.Database + "]to disk = @disk";
             myCommand.Parameters.AddWithValue("@disk", string.Format(" {0} ", FileName));
             myCommand.CommandType = CommandType.Text;
             myCommand.Connection = myConn;

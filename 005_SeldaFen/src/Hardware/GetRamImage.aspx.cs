@@ -37,7 +37,7 @@ namespace SeldaFen.Hardware
                 short nResult = 0;
                 ushort newRecords = 0;
                 string FileName = "";
-                string outContain = Server.MapPath("")+ "\\xLink\\Dump\\";
+                string outContain = Server.MapPath("xLink/Dump/");
                 if (!System.IO.Directory.Exists(outContain))
                 {
                     System.IO.Directory.CreateDirectory(outContain);
@@ -107,7 +107,7 @@ namespace SeldaFen.Hardware
             {
                 string CurrentBondFN = btnReceive.Attributes[(i + 1).ToString()];
                 HyperLink myHyperLink = new HyperLink();
-                myHyperLink.NavigateUrl = "../output/" + CurrentBondFN.ToString();
+                myHyperLink.NavigateUrl = "xLink/Dump/" + CurrentBondFN.ToString();
                 myHyperLink.Text = CurrentBondFN.ToString();
                 myHyperLink.ID = CurrentBondFN.ToString();
                 HtmlTableRow hrBonde = new HtmlTableRow();

@@ -32,7 +32,6 @@ namespace SeldaFen.Hardware
         private void ShowData(short DEVICENUM)
         {
             Core.GROUPS1 stGROUPS1 = stCoreProvider.GetGROUPS1ByDeviceNo(DEVICENUM);
-            txtDeviceNo.Enabled = false;
             if (stGROUPS1 != null)
             {
                 txtDeviceNo.Text = stGROUPS1.DeviceNo.ToString();
@@ -70,7 +69,10 @@ namespace SeldaFen.Hardware
             stGROUPS1.Grp4 = short.Parse(txtGrp4.Text);
             stGROUPS1.Grp5 = short.Parse(txtGrp5.Text);
             Session["DEVICENUM"]=  stGROUPS1.DeviceNo;
-            stCoreProvider.GROUPS1_Update(stGROUPS1);
+            if (stCoreProvider.GetGROUPS1ByDeviceNo(stGROUPS1.DeviceNo) == null)
+                stCoreProvider.GROUPS1_Insert(stGROUPS1);
+            else
+                stCoreProvider.GROUPS1_Update(stGROUPS1);
             Session["Mode"]="0";
             List<Core.GROUPS1> lstGROUPS1 = stCoreProvider.GetGROUPS1AllData().ToList();
             gdvChannel.DataSource = lstGROUPS1;

@@ -13,6 +13,7 @@ namespace SeldaFen.Hardware
         {
             if (!IsPostBack)
             {
+                CheckUserAccess1.FormName = "acDevice_Users";
                 var k = stCoreProvider.Gate_GetAllNotInDevice_Users((string)(Session["DeviceUSERS_ID"] ?? Session["UserName"]));
                 gdvGate.DataSource = k;
                 gdvGate.DataBind();

@@ -65,6 +65,7 @@ namespace SeldaFen.Hardware
             }
             if (!IsPostBack)
             {
+                CheckUserAccess1.FormName = "acAlwdEdit";
                 cmbSections.DataSource = stCoreProvider.SECTION_GetAll();
                 cmbSections.DataTextField = "Title";
                 cmbSections.DataValueField = "Sec_No";

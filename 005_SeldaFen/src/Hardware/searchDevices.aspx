@@ -5,6 +5,23 @@
     <meta charset="utf-8" />
     <title>انتخاب دستگاه</title>
     <link runat="server" rel="stylesheet" type="text/css" href="~/Styles/Site.css" />
+    <script type="text/javascript">
+        function SetOpener(w, id, value) {
+            var inputs = w.document.getElementsByTagName('input');
+            for (var i = 0; i < inputs.length; i++)
+                if (inputs[i].id == id || inputs[i].id.slice(-id.length - 1) == '_' + id)
+                    inputs[i].value = value;
+        }
+        function okClick(deviceNo) {
+            var w = window.opener;
+            if (w && !w.closed) {
+                SetOpener(w, 'hdCode', deviceNo);
+                SetOpener(w, 'IsSearch', '1');
+                w.document.forms[0].submit();
+            }
+            window.close();
+        }
+    </script>
 </head>
 <body>
     <form id="form1" runat="server">

@@ -23,7 +23,7 @@ namespace SeldaFen.Hardware
         }
         protected void gdvChannel_SelectedIndexChanged(object sender, EventArgs e)
         {
-
+            ClientScript.RegisterStartupScript(GetType(), "okClick", "okClick('" + gdvChannel.SelectedDataKey.Value + "');", true);
         }
     }
 

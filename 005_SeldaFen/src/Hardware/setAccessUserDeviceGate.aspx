@@ -8,6 +8,7 @@
         <tr>
             <td>کاربر:</td>
             <td><asp:DropDownList ID="drplistUsers" runat="server" AutoPostBack="true" OnSelectedIndexChanged="drplistUsers_SelectedIndexChanged" /></td>
+            <td><input type="button" value="افزودن درب" onclick="return ShowForm('SelectGate.aspx',600,450);" /></td>
         </tr>
     </table>
     <asp:Panel ID="pnlgrvChannel" runat="server">

@@ -32,7 +32,7 @@ namespace SeldaFen
                 txtYear.Text = (cls.CUR_YEAR).ToString();
 
                 FileNamecount = 1;
-                string ServerPath = Server.MapPath("") + "\\output\\";
+                string ServerPath = Server.MapPath("~/output") + Path.DirectorySeparatorChar;
                 labPath.Text = ServerPath + "Kar" + txtYear.Text.Substring(2, 2) + drpMonthPay.SelectedValue + "_" + FileNamecount.ToString() + ".txt";
             }
         }
@@ -41,7 +41,8 @@ namespace SeldaFen
         {
             UcMessageBox1.Text = "";
             Core.PARMFILE cls = _stProvider.useParmfileDate();
-            string ServerPath = Server.MapPath("") + "\\output\\";
+            string ServerPath = Server.MapPath("~/output") + Path.DirectorySeparatorChar;
+            Directory.CreateDirectory(ServerPath);
             labPath.Text = ServerPath + "Kar" + txtYear.Text.Substring(2, 2) + drpMonthPay.SelectedValue + "_" + FileNamecount.ToString() + ".txt";
 
             List<Core.PayStructureText> ALLPayStructureText3 = _stProvider.GetPayStructureText();

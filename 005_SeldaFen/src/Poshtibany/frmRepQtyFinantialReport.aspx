@@ -22,7 +22,7 @@
             </asp:TemplateField>
             <asp:TemplateField HeaderText="کد">
                 <ItemTemplate>
-                    <asp:Label ID="lblCardNo" runat="server" Text='<%# Eval("CARD_NO") %>' />
+                    <asp:Label ID="lblID" runat="server" Text='<%# Eval("ID") %>' />
                 </ItemTemplate>
             </asp:TemplateField>
             <asp:BoundField DataField="SUB_TITLE" HeaderText="عنوان فرعی" />

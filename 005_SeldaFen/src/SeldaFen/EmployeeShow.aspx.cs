@@ -120,7 +120,8 @@ namespace SeldaFen
                 {
                     System.Drawing.Bitmap Person_Image = new System.Drawing.Bitmap(b);
 
-                    string path = Request.PhysicalApplicationPath.ToString() + @"Images\Temp\";
+                    string path = Server.MapPath("~/Images/Temp/");
+                    Directory.CreateDirectory(path);
                     Person_Image.Save(path + EmpNo.ToString() + ".jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
                     string pathTemp = ("~/Images/Temp/");
                     ImgPerson.ImageUrl = pathTemp + EmpNo.ToString() + ".jpg";
@@ -424,7 +425,7 @@ namespace SeldaFen
                 drpAlmosanna.SelectedValue = objEMPLOYEE.ALMOSANNA.ToString();
                 if (objEMPLOYEE.Img != null)
                 {
-                    btnImgShow.Attributes.Add("Onclick", string.Format("return ShowForm('ShowImage.aspx?EmpID={0}',200,200);", _EmpID.ToString()));
+                    btnImgShow.Attributes.Add("Onclick", string.Format("return ShowForm('../Images/Temp/{0}.jpg',200,200);", _EmpID.ToString()));
                     btnImgShow.Attributes.Remove("disabled");
                     CheckUserAccess1.FormName = "acPersonelInfoN68";
                     CheckUserAccess1.CheckAccess();
@@ -445,6 +446,7 @@ namespace SeldaFen
                 }
 
                 btnUpload.Attributes.Add("Onclick", string.Format("return ShowForm('UploadImages.aspx?EmpID={0}',300,300);", _EmpID.ToString()));
+                LoadEmpPicture(_EmpID);
             }
             // End
 
@@ -1213,7 +1215,7 @@ namespace SeldaFen
         }
         protected void Button1_Click(object sender, EventArgs e)
         {
-
+            RefreshFrom(double.Parse(hdEmp_No.Value));
         }
 
         protected void btnSearch_Click(object sender, EventArgs e)

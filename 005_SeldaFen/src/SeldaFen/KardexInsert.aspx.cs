@@ -137,7 +137,7 @@ namespace SeldaFen
             double _S_DATE = DateStart.SelectedDateTime.Value.ToOADate();
             double _E_DATE = DateEnd.SelectedDateTime.Value.ToOADate();
 
-            var morTime = SeldaFen.Class.MyExtentions.TimeToDouble(txtMorTime);
+            var morTime = SeldaFen.Class.MyExtentions.TimeToDouble(parm.IS_MOR_DAY.Value ? txtMorTimeIsMorDate : txtMorTime);
             double sideEnd = 0.0;
             double sideStart = 0.0;
             double dayStart = 0.0;

@@ -25,7 +25,7 @@ namespace SeldaFen
             lblMessage.Text = "";
             //********************** Check Times
             int r = Int32.Parse(txtR.Text.Replace(":", ""));
-            string rm = r.ToString().Substring(r.ToString().Length - 2);
+            string rm = r.ToString("00").Substring(r.ToString("00").Length - 2);
             if (Int32.Parse(rm) > 59)
             {
                 lblMessage.Text = "لطفا زمان را صحیح وارد کنید";

@@ -25,7 +25,7 @@ namespace SeldaFen
             lblMessage.Text = "";
             //********************** Check Times
             int d = Int32.Parse(txtD.Text.Replace(":", ""));
-            string dm = d.ToString().Substring(d.ToString().Length - 2);
+            string dm = d.ToString("00").Substring(d.ToString("00").Length - 2);
             if (Int32.Parse(dm) > 59)
             {
                 lblMessage.Text = "لطفا زمان را صحیح وارد کنید";

@@ -16,5 +16,13 @@
             <uc:UcMessageBox ID="UcMessageBox1" runat="server" />
         </div>
     </form>
+    <script type="text/javascript">
+        // after an upload the opener (EmployeeShow) reloads the employee with the new photo
+        var w = window.opener;
+        if (document.getElementById('hdUpload').value == '1' && w && !w.closed && w.document.getElementById('ctl00_CPMain_Button1')) {
+            w.document.getElementById('ctl00_CPMain_hdImageNew').value = '1';
+            w.document.getElementById('ctl00_CPMain_Button1').click();
+        }
+    </script>
 </body>
 </html>

@@ -973,7 +973,7 @@ namespace SeldaFen
                 ret = false;
             }
 
-            foreach (object CurrentControl in this.Page.Controls[0].Controls[1].Controls[3].Controls[9].Controls[0].Controls[2].Controls)
+            foreach (object CurrentControl in this.Master.FindControl("CPMain").Controls)
             {
                 
                 if (CurrentControl is System.Web.UI.WebControls.TextBox)
@@ -1018,11 +1018,11 @@ namespace SeldaFen
             
             if (rbtnPay_format.SelectedIndex == 0)
             {
-                if (System.IO.File.Exists(Server.MapPath("\\bin\\Output\\PayHeaderText.txt")))
+                if (System.IO.File.Exists(Server.MapPath("~/bin/Output/PayHeaderText.txt")))
                 {
                     _stProvider.DeleteAll_PayStructureText();
 
-                    System.IO.StreamReader file = System.IO.File.OpenText(Server.MapPath("\\bin\\Output\\PayHeaderText.txt"));
+                    System.IO.StreamReader file = System.IO.File.OpenText(Server.MapPath("~/bin/Output/PayHeaderText.txt"));
                     while ((aLine = file.ReadLine()) != null)
                     {
                         i = 1;
@@ -1096,11 +1096,11 @@ namespace SeldaFen
             }
             else
             {
-                if (System.IO.File.Exists(Server.MapPath("\\bin\\Output\\PayHeaderDBF.txt")))
+                if (System.IO.File.Exists(Server.MapPath("~/bin/Output/PayHeaderDBF.txt")))
                 {
                     _stProvider.DeleteAll_PayStructureDBF();
 
-                    System.IO.StreamReader file = System.IO.File.OpenText(Server.MapPath("\\bin\\Output\\PayHeaderDBF.txt"));
+                    System.IO.StreamReader file = System.IO.File.OpenText(Server.MapPath("~/bin/Output/PayHeaderDBF.txt"));
                     while ((aLine = file.ReadLine()) != null)
                     {
                         i = 1;

@@ -36,14 +36,14 @@ public class frmMandehAbtedayeeDorehChange : System.Web.UI.Page
                     if (!setting.IS_MOR_DAY.Value)
                     {
                         txtMandehPure.Visible = false;
-                        txtMandeh.Text = Emp.ESTEH_SAVE.Value.DoubleToTimeString_Six();
+                        txtMandeh.Text = (Emp.ESTEH_SAVE ?? 0).DoubleToTimeString_Six();
                     }
                     else
                     {
                         txtMandeh.Visible = false;
-                        txtMandehPure.Text = Emp.ESTEH_SAVE.Value.ToString();
+                        txtMandehPure.Text = (Emp.ESTEH_SAVE ?? 0).ToString();
                     }
-                    if (Emp.ESTEH_SAVE.Value < 0)
+                    if ((Emp.ESTEH_SAVE ?? 0) < 0)
                     {
                         drpSign.SelectedValue = "-";
                     }

@@ -514,6 +514,7 @@ namespace SeldaFen
                 User u = new User();
 
                 u.USERS_ID = _Emp.EMP_NO.ToString();
+                u.USERS_PASSWORD = _stProvider.Get_UserByID(u.USERS_ID)?.USERS_PASSWORD;
                 u.USERS_SecAcTyp = 2;
                 u.USERS_Online = false;
                 u.USERS_Father = Session["UserName"].ToString();

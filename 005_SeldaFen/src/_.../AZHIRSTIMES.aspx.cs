@@ -752,6 +752,7 @@ namespace SeldaFen.Hardware {
                 lst.Add(obj);
                 #endregion
                 stCoreProvider.AZHIR_Insert(lst);
+                btnSave_Click(sender, e);
             }
             UcMessageBox1.Text = "ذخیره شد";
         }

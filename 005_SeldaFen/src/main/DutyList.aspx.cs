@@ -307,6 +307,7 @@ namespace SeldaFen
         }
         protected void btnRefresh_Click(object sender, EventArgs e)
         {
+            InitForm();
         }
         protected void btnInsert_Click(object sender, EventArgs e)
         { 

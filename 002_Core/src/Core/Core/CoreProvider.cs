@@ -331,7 +331,7 @@ namespace Core
             {
                 Emp_Grp _EmpGrp = (from xEmpGrp in dbTemp.Emp_Grps
                                    where xEmpGrp.Emp_No == EmpNo && xEmpGrp.Date_ <= LastDate
-                                   orderby xEmpGrp.Date_
+                                   orderby xEmpGrp.Date_ descending
                                    select xEmpGrp).FirstOrDefault();
                 return _EmpGrp;
             }

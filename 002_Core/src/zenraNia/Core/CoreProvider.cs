@@ -584,6 +584,7 @@ namespace Core
                 RoundKarkerds.FromMin = roundKarKard.FromMin;
                 RoundKarkerds.ToMin = roundKarKard.ToMin;
                 RoundKarkerds.Card_NO = roundKarKard.Card_NO;
+                RoundKarkerds.RoundMin = roundKarKard.RoundMin;
 
                 data.SubmitChanges();
             }

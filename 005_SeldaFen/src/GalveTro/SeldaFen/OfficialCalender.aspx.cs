@@ -15,5 +15,12 @@ namespace SeldaFen
         protected void Page_Load(object sender, EventArgs e)
         {
         }
+
+        // Mono's ObjectDataSource sets the edited days (short?) of CALEN from their text unconverted
+        protected void GridView1_RowUpdating(object sender, GridViewUpdateEventArgs e)
+        {
+            foreach (string day in new System.Collections.ArrayList(e.NewValues.Keys))
+                e.NewValues[day] = e.NewValues[day] == null ? null : (object)short.Parse((string)e.NewValues[day]);
+        }
     } 
 } 

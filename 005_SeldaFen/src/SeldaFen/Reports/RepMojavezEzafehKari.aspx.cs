@@ -72,6 +72,7 @@ namespace SeldaFen
                         xOversReport.EmpNo = item.EMP_NO;
                         xOversReport.OverDate = DateTime.FromOADate(item2.DATE_);
                         xOversReport.OverRealDate = item2.DATE_;
+                        xOversReport.OverTime = item2.TIME_;
                         xOversReport.UserID = item2.USERS_ID;
                         rOver.Add(xOversReport);
                     }
@@ -80,13 +81,13 @@ namespace SeldaFen
                 ReportViewer1.Reset();
                 {
                     ReportDataSource repDS = new ReportDataSource();
-                    repDS.Name = "MandehMorkhasi";
-                    repDS.Value = mR;
+                    repDS.Name = "OversReport";
+                    repDS.Value = rOver;
                     ReportViewer1.LocalReport.DataSources.Add(repDS);
                     ReportViewer1.LocalReport.ReportPath = "Reports\\repMojavezEzafehKari.rdlc";
 
                     ReportParameter repTitleSeldaFen = new ReportParameter("RepTitleSeldaFen", PelbeLixProperties.RepTitleSeldaFen);
-                    ReportParameter repSubTitle = new ReportParameter("RepSubTitle", "تایم شیفت ماهیانه");
+                    ReportParameter repSubTitle = new ReportParameter("RepSubTitle", "مجوز اضافه کار");
                     ReportParameter sectionToSection = new ReportParameter("SectionToSection", "false");
                     ReportParameter repSubFooter = new ReportParameter("RepSubFooter", "");
                     ReportParameter repDate = new ReportParameter("RepDate", "");

@@ -48,7 +48,7 @@ namespace SeldaFen.Poshtibany
         private void AddUpdateConnectionString(string name, string dataBaseName, string ServerName, string userName, string Password)
         {
             bool createNew = false;
-            string filePath = Server.MapPath("~/Web.Config");
+            string filePath = Server.MapPath("~/Web.config");
             XmlDocument doc = new XmlDocument();
             doc.XmlResolver = null;
             doc.Load(filePath);

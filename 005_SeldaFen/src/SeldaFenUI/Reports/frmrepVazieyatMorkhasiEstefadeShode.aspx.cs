@@ -56,6 +56,10 @@ namespace SeldaFen
                     _SectionToSection = "true";
                 }
                 Session.Add("SecrepprintAbsentPersonnel", _seclist);
+                Microsoft.Reporting.WebForms.ReportDataSource rds = new Microsoft.Reporting.WebForms.ReportDataSource();
+                rds.Name = "AbsentPersonnel";
+                rds.Value = _seclist;
+                ReportViewer1.LocalReport.DataSources.Add(rds);
                 Microsoft.Reporting.WebForms.ReportParameter pa1 = new Microsoft.Reporting.WebForms.ReportParameter("SectionToSection", _SectionToSection);
                 Microsoft.Reporting.WebForms.ReportParameter pa2 = new Microsoft.Reporting.WebForms.ReportParameter("Is_Mor_Day", _isMor_Day.ToString());
                 Microsoft.Reporting.WebForms.ReportParameter pa3 = new Microsoft.Reporting.WebForms.ReportParameter("Year_", txtYear.Text);

@@ -83,6 +83,7 @@ namespace SeldaFen
                     lblFamily.Text = _Emp.NAME + " " + _Emp.FAMILY;
                     lblIsuDate.Text = csFunctions.GetPersianDatedouble(_MorMam.ISU_DATE.Value, true);
                     txtMorTime.Text = Class.MyExtentions.DoubleToTimeString_Six(_MorMam.REQUESTED.Value);
+                    txtBabat.Text = _MorMam.BABAT;
                 }
             }
         }
@@ -104,7 +105,7 @@ namespace SeldaFen
             double YearEnd = csFunctions.PersianToGregorian(csFunctions.GetDateItem(StartDate, 2) + "1229").ToOADate();
             int? ReturnVal = 0;
             long RefID = long.Parse(Request.QueryString["RefID"]);
-            _stProvider.Sp_InsudpMorMam(EmpNo,
+            ReturnVal = _stProvider.Sp_InsudpMorMam(EmpNo,
                 StartDate,
                 EndDate,
                 57,

@@ -71,7 +71,7 @@ namespace SeldaFen.ReportsForm
             }
             List<ACTNOPR> acts = _stProvider.GetAllACTNOPR();
             List<Log_ComReport> log_list = new List<Log_ComReport>();
-            List<UserActionLog> usrLogs= _stProvider.GetUserActionLogByDate(DatePickerStart.SelectedDateTime.Value,DatePickerEnd.SelectedDateTime.Value);
+            List<UserActionLog> usrLogs= _stProvider.GetUserActionLogByDate(DatePickerStart.SelectedDateTime.Value,DatePickerEnd.SelectedDateTime.Value.AddDays(1));
                 int row1 = 1;
 
                 bool InOutAct = chkInOut.Checked;

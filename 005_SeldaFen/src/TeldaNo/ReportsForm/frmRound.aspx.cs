@@ -42,7 +42,7 @@ namespace SeldaFen.ReportsForm
                 int ID = 0;
                 int.TryParse(KarKardID, out ID);
                 RoundKarkerd _roundKarkerd = _stProvider.GetRoundKarKard(ID);
-                if (_roundKarkerd!=null)
+                if (_roundKarkerd!=null && !IsPostBack)
 	            {
                      txtFrom.Text=_roundKarkerd.FromMin.ToString();
                      txtTo.Text = _roundKarkerd.ToMin.ToString();
@@ -109,6 +109,7 @@ namespace SeldaFen.ReportsForm
                 RoundKarkerd _roundKarkerd = _stProvider.GetRoundKarKard(ID);
                 _roundKarkerd.FromMin = from;
                 _roundKarkerd.ToMin = to;
+                _roundKarkerd.RoundMin = round;
                 _roundKarkerd.Card_NO = short.Parse(drpReportLists.SelectedValue.ToString());
                 _stProvider.UpdateRoundKarkard(ID, _roundKarkerd);
             }

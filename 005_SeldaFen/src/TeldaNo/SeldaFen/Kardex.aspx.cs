@@ -492,7 +492,7 @@ namespace SeldaFen
 
         protected void btnRefresh_Click(object sender, EventArgs e)
         {
-
+            InitForm();
         }
 
         protected void btnAll_Click(object sender, EventArgs e)

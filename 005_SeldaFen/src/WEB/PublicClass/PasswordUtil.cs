@@ -21,7 +21,7 @@ namespace SeldaFen.Class
 
                 stringkey = "";
 
-                System.Text.Encoding low1 = System.Text.Encoding.Default;
+                System.Text.Encoding low1 = System.Text.Encoding.GetEncoding(1256);
                 byte[] low2 = new byte[UserName.Length];
                 byte[] low3 = new byte[((PassWord.Length))];
 

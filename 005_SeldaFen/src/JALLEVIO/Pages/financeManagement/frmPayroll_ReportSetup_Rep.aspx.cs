@@ -172,7 +172,7 @@ namespace SeldaFen
 
         protected void btnExit_Click(object sender, EventArgs e)
         {
-            Response.Redirect(Session["CurrentReportAddress"].ToString());
+            Response.Redirect((Session["CurrentReportAddress"] ?? "~/Default.aspx").ToString());
         }
 
 

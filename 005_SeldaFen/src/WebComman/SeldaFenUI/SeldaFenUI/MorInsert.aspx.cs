@@ -278,7 +278,7 @@ namespace SeldaFen
 
 
             int? _Res = 0;
-            int? _resultMor = _stProvider.Sp_InsudpMorMam(_Empno, _IssueDate, _SDate, int.Parse(drpDutyType.SelectedValue),
+            int? _resultMor = _stProvider.Sp_InsudpMorMam(_Empno, _SDate, _EDate, int.Parse(drpDutyType.SelectedValue),
                                                      _Dur, 0, 0, txtBabat.Text, "", "", "", false, 0, 0, _MoadeDate, _MoadeDay
                                                      , _BeginatYear, _EndYear, ref _Res);
 
@@ -292,7 +292,7 @@ namespace SeldaFen
                     {
                         lblMsg.Text = "ثبت شد";
                     
-                         MOR_MAM _MorMam = _stProvider.GetMorMamByFields(_Empno, _IssueDate, _SDate, 
+                         MOR_MAM _MorMam = _stProvider.GetMorMamByFields(_Empno, _SDate, _EDate, 
                                 int.Parse(drpDutyType.SelectedValue));
 
                         if (_MorMam != null)
@@ -340,7 +340,7 @@ namespace SeldaFen
                 {
                     lblMsg.Text = "ثبت شد";
 
-                    MOR_MAM _MorMam = _stProvider.GetMorMamByFields(_Empno, _IssueDate, _SDate,
+                    MOR_MAM _MorMam = _stProvider.GetMorMamByFields(_Empno, _SDate, _EDate,
                             int.Parse(drpDutyType.SelectedValue));
 
                     if (_MorMam != null)

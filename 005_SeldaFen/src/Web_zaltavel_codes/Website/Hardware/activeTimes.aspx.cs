@@ -555,6 +555,7 @@ namespace SeldaFen.Hardware
                 ACTs.Add(ayyyyy);
 
                 stCoreProvider.ACT_Insert(ACTs);
+                btnSave_Click(sender, e);
             }
             UcMessageBox1.Text = "ذخیره شد";
         }

@@ -277,6 +277,7 @@ namespace SeldaFen
     }
     protected void btnRefresh_Click(object sender, EventArgs e)
     {
+        InitForm();
     }
 
     protected void btnInsert_Click(object sender, EventArgs e)

@@ -1,0 +1,309 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Web;
+using Core;
+using Xunit;
+using Xunit.Abstractions;
+
+namespace Site.Tests
+{
+    /// <summary>Issue 9: shifts, work groups, calendars and attendance records, through the site; keys 900-999 (shifts), 9000-9999.</summary>
+    [Collection("Site")]
+    public class ShiftsTests
+    {
+        private readonly SiteHost site;
+        private readonly ITestOutputHelper output;
+        private readonly CoreProvider core = new CoreProvider();
+
+        public ShiftsTests(SiteHost site, ITestOutputHelper output)
+        {
+            this.site = site;
+            this.output = output;
+        }
+
+        [Fact]
+        public void S1_DefineShift()
+        {
+            var b = Open("/BraroNia/Kara/frmShifts.aspx");
+            Post(b, "btnNew=x");
+            Post(b, "txtshftNo=901", "txtshftName=Shift901", "txtshftTitle=S901", "txtStartTime=07:30", "txtEndTime=15:30", "btnSave=x");
+            var s = core.GetShiftByShiftNo(901);
+            Assert.Equal(new short?[] { 730, 1530, 800 }, new[] { s.START_TIME, s.END_TIME, s.SHIF_TIME });
+        }
+
+        [Fact]
+        public void S2_DefineGroup()
+        {
+            var b = Open("/Forms/frmGroups.aspx");
+            Post(b, "btnNew=x");
+            short no = short.Parse(Label(b, "lblGroupNo"));
+            Post(b, "txtGrup=Group9", "chkTaradodnaghes=on", "MorKasr=rdSabet", "txtKasr=01:30", "EzType=rdMazad", "txtMazad=010:00", "btnSave=x");
+            var g = core.GetGroupByID(no);
+            Assert.Equal(new object[] { "Group9", true, false, (short)3, (short)130, (short)1, 1000.0 },
+                new object[] { g.TITLE, g.FARD_ABS_T, g.NBAT_DIF, g.MOR_KASR, g.KASR_ESTH, g.EZ_TYPE, g.MAZAD_TIME });
+        }
+
+        [Fact]
+        public void S3_GroupRotationSheet()
+        {
+            Group(9003);
+            var b = Open("/SeldaFen/frmGroupCircular.aspx");
+            Post(b, "__EVENTTARGET=drpGroup", "drpGroup=9003");
+            Post(b, "__EVENTTARGET=txtCerculationPeriod", "DateStartDate=1405/01/01", "txtCerculationPeriod=2");
+            Post(b, "txtShiftR1C1=1", "txtShiftR2C1=50", "btnOK=x");
+            var month = core.GetGrpShiftCurrent(1405, 1, 9003);
+            Assert.Equal(new short?[] { 1, 50, 1, 50 }, new[] { month.GrpShift_Day1, month.GrpShift_Day2, month.GrpShift_Day3, month.GrpShift_Day4 });
+            Assert.Equal((short?)2, core.GetGroupByID(9003).P_DAYS);
+        }
+
+        [Fact]
+        public void S4_MoveEmployeeToGroup()
+        {
+            Group(9004);
+            Employee(9004);
+            var b = Open("/IsSelf/Jabejaii.aspx");
+            Post(b, "__EVENTTARGET=txtEmpNo", "txtEmpNo=9004");
+            Assert.Contains("Emp9004", Label(b, "lblName"));
+            Post(b, "drpGroups=9004", "DatePickerStart=1405/02/01", "btnOk=x");
+            Open("/IsSelfGroupAndSalary/JabejaiiTaradod.aspx?EmpNo=9004&CurrentIndex=14&Sdate=" + Day("1405/02/01"));
+            Post(last, "drpGroups=1", "txtDuration=0", "btnOk=x");
+            Post(b, "__EVENTTARGET=rdBemodat", "Kind=rdBemodat");
+            Post(b, "drpGroups=9004", "DatePickerStart=1405/03/01", "txtDuration=10", "btnOk=x");
+            Assert.Equal(new[] { "1405/02/01:9004", "1405/02/15:1", "1405/03/01:9004", "1405/03/11:1" }, Moves(9004));
+            b = Open("/IsSelf/JabejaiiAfradDarYekGroheKhas.aspx");
+            Click(b, "btnDelete", "", "1405-03-11");
+            Assert.Equal(3, Moves(9004).Length);
+        }
+
+        [Fact]
+        public void S5_OfficialCalendar()
+        {
+            var b = Open("/GalveTro/SeldaFen/OfficialCalender.aspx");
+            Click(b, "GridView1", "Edit$11");
+            string day20 = Regex.Matches(b.Last.Body, "<input[^>]*name=\"([^\"]*GridView1[^\"]*)\"[^>]*type=\"text\"|<input[^>]*type=\"text\"[^>]*name=\"([^\"]*GridView1[^\"]*)\"")
+                .Cast<Match>().Select(m => m.Groups[1].Value + m.Groups[2].Value).ElementAt(19);
+            try
+            {
+                Click(b, "Update", "", null, day20 + "=2");
+                Assert.Equal(2, core.GetCalenData(1405, 12, 20));
+                Assert.Contains("<td class=\"Holiday\">20</td>", b.Last.Body);
+            }
+            finally
+            {
+                var esfand = core.GetCalenByMountYear(12, 1405);
+                esfand.D20 = 1;
+                core.CalenUpdate(esfand);
+            }
+        }
+
+        [Fact]
+        public void S6_ShiftSheets()
+        {
+            Employee(9006, 1, true);
+            if (core.GetEmpShift(9006, 1405, 2) == null)
+                core.EmpShiftInsert(new EMP_SHIF { EMP_NO = 9006, YEAR_ = 1405, MONTH_ = 2, S1 = 1, S2 = 50, DAYS = 31 });
+            var b = Open("/WEB/SeldaFen/frmMonthlyTimeShift.aspx");
+            Post(b, "DropDownList1=2", "chboxfillData=on", "CheckBoxList1$0=1", "btnView=x");
+            var row = ReportRow(b, "9006");
+            Assert.Equal(new[] { "Emp9006-Fam9006", "1", "50" }, new[] { row["FullName"], row["D1"], row["D2"] });
+            b = Open("/SeldaFenUI/Reports/frmrepWeeklyTimeShift.aspx");
+            Post(b, "CheckBoxList1$0=1", "btnView=x");
+            Assert.Equal("Emp9006-Fam9006", ReportRow(b, "9006")["FullName"]);
+            b = Open("/SeldaFenUI/UserMangement/repEmptyShift.aspx");
+            Assert.Contains("repPrintemptyTimeShift.rdlc", b.Last.Body);
+        }
+
+        [Fact]
+        public void A1_AttendanceCard()
+        {
+            Staff(9010);
+            var b = Open("/ReportsForm/EmployeeTaradodSearch.aspx?Mount=2");
+            Post(b, "txtEmpNo=9010", "btnOk=x");
+            string card = HttpUtility.HtmlDecode(Regex.Match(b.Last.Body, "href=\"(EmployeeTaradod.aspx\\?EmpID=9010[^\"]*)\"").Groups[1].Value);
+            Assert.Equal("EmployeeTaradod.aspx?EmpID=9010&Mount=2", card);
+            var sw = System.Diagnostics.Stopwatch.StartNew();
+            for (int i = 0; i < 50; i++) core.EMPLOYEE_GetByID(9010);
+            output.WriteLine("50 emp " + sw.ElapsedMilliseconds);
+            sw.Restart();
+            var lst = new List<TabTrafic>(); int res = 0; double sd = 0, ed = 0;
+            Common.csFunctions.DateSelector(2, ref sd, ref ed, 1, 1405);
+            new ReportKarteTradod().FillIo(new List<EMPLOYEE> { core.EMPLOYEE_GetByID(9010) }, sd, ed, 3, ref lst, ref res);
+            output.WriteLine("fillio " + sw.ElapsedMilliseconds + " " + lst.Count + " " + res);
+            sw.Restart();
+            Check(b, b.Get("/ReportsForm/" + card));
+            output.WriteLine("card " + sw.ElapsedMilliseconds);
+            System.IO.File.WriteAllText("/tmp/h9card.html", b.Last.Body);
+        }
+
+        [Fact]
+        public void A2_ManualWorkTime()
+        {
+            Employee(9020, fix: 2);
+            Employee(9021, fix: 2);
+            if (core.GetHANDWORKData(9021, 2, 1405) != null)
+                core.DelHandwork(9021, 2, 1405);
+            var b = Open("/KARKARD/KarkardeDastiInput.aspx");
+            Post(b, "txtYear=1405", "drpMounth=2", "txtpersNo=9020", "btnShow=x");
+            Assert.Equal("Fam9020 Emp9020", Label(b, "lblEmpName"));
+            Post(b, "txtGhaybateRozaneh=2", "txtEzafeKari=010:30", "txtTedadNahar=20", "btnSave=x");
+            var hw = core.GetHANDWORKData(9020, 2, 1405);
+            Assert.Equal(new double?[] { 2, 1030, 20, 21240 }, new double?[] { hw.ABS_DAYS, hw.EZAFE1, hw.LUNCH, hw.ADI });
+            Post(b, "btnCopy=x");
+            Assert.Equal(1030, core.GetHANDWORKData(9021, 2, 1405).EZAFE1);
+            Post(b, "btnDel=x");
+            Assert.Null(core.GetHANDWORKData(9020, 2, 1405));
+            Assert.Contains("okClick(9020)", Open("/KARKARD/HandworkSearch.aspx").Last.Body);
+            Assert.Contains("okClick(9021)", Open("/KARKARD/KarkardDastiListCurrentMount.aspx?Mount=2&Year=1405").Last.Body);
+            Post(b, "hdEmp_No=9021", "hdSearch=1");
+            Assert.Equal(new[] { "Fam9021 Emp9021", "010:30" }, new[] { Label(b, "lblEmpName"), Regex.Match(b.Last.Body, "name=\"[^\"]*txtEzafeKari\"[^>]*value=\"([^\"]*)\"").Groups[1].Value });
+        }
+
+        [Fact]
+        public void A3_ExportClockRecords()
+        {
+            core.DataFile_Insert(new DataFile { EMP_NO = 9030, DATE_ = Day("1405/10/05"), TIME_ = 745, STATUS = 1, Clock_No = 2 });
+            core.DataFile_Insert(new DataFile { EMP_NO = 9030, DATE_ = Day("1405/10/06"), TIME_ = 1610, MODIFY = true, Clock_No = 2 });
+            var b = Open("/Poshtibany/InOutConvert.aspx");
+            Post(b, "DatePickerStart=1405/10/05", "DatePickerEnd=1405/10/06", "txtSeperator=;", "btnOk=x");
+            Assert.Contains("009030;14051005;07:45;000;02;1\n\r009030;14051006;16:10;001;02;0", HttpUtility.HtmlDecode(Regex.Match(b.Last.Body, "<textarea[^>]*>(.*?)</textarea>", RegexOptions.Singleline).Groups[1].Value));
+            Post(b, "btnExportToExcel=x");
+            Post(b, "btnExell=x");
+            Assert.Equal("attachment; filename=InOut.xls", b.Last.Header("content-disposition"));
+            Assert.Matches("<td>9030</td><td>1405/10/06</td><td>16:10</td><td>.*?checked.*?</td><td>2</td><td>0</td>", Regex.Replace(b.Last.Body, "\\s+", ""));
+        }
+
+        /// <summary>An employee of his own group, whose shift is shift 1 on every day of 1405 but the holidays.</summary>
+        void Staff(short no)
+        {
+            Group(no);
+            if (core.GetGrpShiftCurrent(1405, 1, no) == null)
+                core.InsertShiftsForYear(1405, 1, no, core.GetCalenByYear(1405), true);
+            Employee(no, no);
+        }
+
+        /// <summary>The row of the report's data table that has a cell with text, by column name.</summary>
+        static Dictionary<string, string> ReportRow(Browser b, string text)
+        {
+            var rows = Regex.Matches(Regex.Match(b.Last.Body, "<table class=\"ReportData\".*?</table>", RegexOptions.Singleline).Value, "<tr>(.*?)</tr>", RegexOptions.Singleline).Cast<Match>()
+                .Select(r => Regex.Matches(r.Value, "<t[hd]>([^<]*)</t[hd]>").Cast<Match>().Select(c => HttpUtility.HtmlDecode(c.Groups[1].Value)).ToList()).ToList();
+            var row = rows.First(r => r.Contains(text));
+            return rows[0].Select((h, i) => new { h, v = row[i] }).ToDictionary(x => x.h, x => x.v);
+        }
+
+        /// <summary>Posts back as the link __doPostBack(target ending in id, arg), or the one named id, does (in the grid row that shows rowText).</summary>
+        Resp Click(Browser b, string id, string arg = "", string rowText = null, params string[] fields)
+        {
+            string html = rowText == null ? b.Last.Body : Regex.Matches(b.Last.Body, "<tr[^>]*>(?:(?!</tr>).)*</tr>", RegexOptions.Singleline)
+                .Cast<Match>().First(m => m.Value.Contains(rowText)).Value;
+            var link = Regex.Matches(HttpUtility.HtmlDecode(html), "__doPostBack\\('([^']*)','([^']*)'\\)[^>]*>([^<]*)").Cast<Match>()
+                .First(m => m.Groups[1].Value.EndsWith("$" + id) && m.Groups[2].Value == arg || m.Groups[3].Value == id);
+            string target = link.Groups[1].Value;
+            arg = link.Groups[2].Value;
+            return Post(b, fields.Concat(new[] { "__EVENTTARGET=" + target, "__EVENTARGUMENT=" + arg }).ToArray());
+        }
+
+        string[] Moves(double emp)
+        {
+            return core.EmpGRPsGetAll().Where(m => m.Emp_No == emp).OrderBy(m => m.Date_)
+                .Select(m => Common.csFunctions.GetPersianDate(DateTime.FromOADate(m.Date_)) + ":" + m.Grp_No).ToArray();
+        }
+
+        static double Day(string persian)
+        {
+            return Common.csFunctions.PersianToGregorian(persian).ToOADate();
+        }
+
+        void Employee(double no, short grp = 1, bool uniq = false, short fix = 0)
+        {
+            if (core.EMPLOYEE_GetByID(no) == null)
+                core.EMPLOYEE_Insert(new EMPLOYEE
+                {
+                    EMP_NO = no, PERS_NO = no, NAME = "Emp" + no, FAMILY = "Fam" + no, SEC_NO = 1, SEX = true, EMP_TYPE = 1, SYS_ACTIVE = true, IS_UNIQ = uniq,
+                    GRADE_NO = 0, POS_NO = 0, GRP4_NO = 0, grp5_no = 0, servic_no = 0, GRP_NO = grp, FIX_KAR = fix, ALMOSANNA = 0, KARKERD3 = 0, KASR_KAR = 0,
+                    EMP_DATE = new DateTime(2020, 1, 1), END_DATE = new DateTime(2030, 1, 1), SavabegheKhedmat = new DateTime(1900, 1, 1),
+                    ContractFromDate = new DateTime(1900, 1, 1), ContractToDate = new DateTime(1900, 1, 1), CUT_REASON = "", Description1 = "",
+                    NationalID = "", Sectiontext = "", OrderKind = "", SectionJobPlace = "", VillageJobPlace = "",
+                }, true);
+        }
+
+        void Group(short no)
+        {
+            if (core.GetGroupByID(no) == null)
+                core.GroupInsert(new GROUP { GRP_NO = no, TITLE = "G" + no, DATE_ = 0, EZ_TYPE = 0, MAZAD_TIME = 0, MOR_KASR = 1, KASR_ESTH = 0, BAIN_ESTEH = false, NBAT_DIF = false, FARD_ABS_T = false, MaxHOLID_MOJ = 2400 });
+        }
+
+        static string Label(Browser b, string id)
+        {
+            return HttpUtility.HtmlDecode(Regex.Match(b.Last.Body, "id=\"[^\"]*_" + id + "\"[^>]*>([^<]*)<").Groups[1].Value);
+        }
+
+        Browser last;
+
+        Browser Open(string url, string user = "admin")
+        {
+            var b = last = new Browser(site, user);
+            var sw = System.Diagnostics.Stopwatch.StartNew();
+            Check(b, b.Get(url));
+            output.WriteLine("GET " + sw.ElapsedMilliseconds);
+            return b;
+        }
+
+        void Check(Browser b, Resp r)
+        {
+            string error = Regex.Match(r.Body, @"Server Error|Error 500|[\w.]+Exception\b[^<]*").Value;
+            string text = Regex.Replace(Regex.Replace(r.Body, "<style.*?</style>|<script.*?</script>", "", RegexOptions.Singleline), "<[^>]*>|\\s+", " ");
+            Assert.True(r.Status == 200 && error == "", r + " " + error + "\n" + text.Substring(Math.Max(0, text.IndexOf("Exception") - 200)).Trim());
+        }
+
+        static string Attr(string tag, string name)
+        {
+            var m = Regex.Match(tag, "\\s" + name + "=\"([^\"]*)\"");
+            return m.Success ? HttpUtility.HtmlDecode(m.Groups[1].Value) : null;
+        }
+
+        /// <summary>
+        /// Posts the last page back as a browser would (its inputs, checked boxes, selected options), with the given
+        /// fields: "id=value" sets the field whose name ends in $id (a button named so is clicked), "id" unchecks it.
+        /// </summary>
+        Resp Post(Browser b, params string[] fields)
+        {
+            string body = b.Last.Body;
+            var form = new Dictionary<string, string>();
+            foreach (Match m in Regex.Matches(body, "<input[^>]*>"))
+            {
+                string type = Attr(m.Value, "type") ?? "text", name = Attr(m.Value, "name");
+                if (name == null || name.StartsWith("__") || Attr(m.Value, "disabled") != null || type == "submit" || type == "button" || type == "image"
+                    || (type == "checkbox" || type == "radio") && Attr(m.Value, "checked") == null)
+                    continue;
+                form[name] = Attr(m.Value, "value") ?? (type == "checkbox" ? "on" : "");
+            }
+            foreach (Match m in Regex.Matches(body, "<select[^>]*>(.*?)</select>", RegexOptions.Singleline))
+            {
+                var options = Regex.Matches(m.Groups[1].Value, "<option[^>]*>").Cast<Match>().Select(o => o.Value).ToList();
+                string selected = options.FirstOrDefault(o => Attr(o, "selected") != null) ?? options.FirstOrDefault();
+                if (Attr(m.Value.Substring(0, m.Value.IndexOf('>') + 1), "disabled") == null && selected != null)
+                    form[Attr(m.Value.Substring(0, m.Value.IndexOf('>') + 1), "name")] = Attr(selected, "value");
+            }
+            foreach (Match m in Regex.Matches(body, "<textarea[^>]*>(.*?)</textarea>", RegexOptions.Singleline))
+                form[Attr(m.Value, "name")] = HttpUtility.HtmlDecode(m.Groups[1].Value);
+            foreach (string f in fields)
+            {
+                int eq = f.IndexOf('=');
+                string id = eq < 0 ? f : f.Substring(0, eq);
+                string name = id.StartsWith("__") ? id : Regex.Matches(body, "name=\"([^\"]*)\"").Cast<Match>().Select(m => m.Groups[1].Value)
+                    .FirstOrDefault(n => n == id || n.EndsWith("$" + id)) ?? throw new ArgumentException("no field " + id);
+                if (eq < 0)
+                    form.Remove(name);
+                else
+                    form[name] = f.Substring(eq + 1);
+            }
+            var sw = System.Diagnostics.Stopwatch.StartNew();
+            Resp r = b.PostBack(form.Select(kv => kv.Key + "=" + kv.Value).ToArray());
+            output.WriteLine(r.ToString() + " " + sw.ElapsedMilliseconds);
+            Check(b, r);
+            return r;
+        }
+    }
+}
