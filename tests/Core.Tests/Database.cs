@@ -36,6 +36,13 @@ namespace Core.Tests
                 if (P.EMPLOYEE_GetByID(e.EMP_NO) == null) P.EMPLOYEE_Insert(e, true);
             foreach (var (type, title) in new[] { (1, "Karmand"), (3, "Saati") })
                 if (P.GetEmpTypeData(type) == null) P.EmpType_Insert(new EmpType { Emptype_no = type, title = title });
+            using (var dc = Context())
+            {
+                // the figures below are worked out on this fixture's own first group and shift, not on the script's
+                dc.GROUPs.DeleteAllOnSubmit(dc.GROUPs.Where(g => g.GRP_NO == 1 && g.TITLE != "Day"));
+                dc.SHIFTs.DeleteAllOnSubmit(dc.SHIFTs.Where(s => s.SHIFT_NO == 1 && s.TITLE != "Shift1"));
+                dc.SubmitChanges();
+            }
             if (P.GetGroupByID(1) == null) P.GroupInsert(new GROUP { GRP_NO = 1, TITLE = "Day", P_TAT = 1, MOR_KASR = 1 });
             if (P.GetGroupByID(2) == null) P.GroupInsert(new GROUP { GRP_NO = 2, TITLE = "Night", P_TAT = 1, MOR_KASR = 1 });
             if (P.GetEmpGrpByEmpDate(91001, June1) == null) P.EmpGrpInsert(91001, June1, 2, 1);

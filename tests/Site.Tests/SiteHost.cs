@@ -58,6 +58,8 @@ namespace Site.Tests
             Run("bash", "stubs/SqlServer/db.sh up", "DB_NAME", Database);
             // Mono's HttpUtility reads its encoder from the web configuration, which then replaces this process's App.config
             System.Web.Util.HttpEncoder.Current = new System.Web.Util.HttpEncoder();
+            // a page that rewrites Web.config (ChangeDataBaseInstance) must not unload the site under a running test
+            Environment.SetEnvironmentVariable("MONO_MANAGED_WATCHER", "disabled");
             UseDatabase();
             Seed();
             if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("DISPLAY")))
