@@ -357,6 +357,7 @@ namespace Site.Tests
                 dc.KARKERDs.InsertOnSubmit(new KARKERD { EMP_NO = emp, PERS_NO = emp, YEAR_ = 1403, MONTH_ = short.Parse(month), ADI = 17600, EZ_PAY = 1230, PRSNT = 22 });
                 dc.SubmitChanges();
             }
+            p.DeleteAll_PayStructureText();
             p.Insert_PayStructureText("7", "String", "PERS_NO", "1");
             p.Insert_PayStructureText("6", "TimeForm", "EZ_PAY", "1");
             try
@@ -372,8 +373,7 @@ namespace Site.Tests
             }
             finally
             {
-                foreach (var row in p.GetPayStructureText().Where(r => r.Exper_ == "PERS_NO" || r.Exper_ == "EZ_PAY"))
-                    p.DeleteOneRow_PayStructureText(row.ID);
+                p.DeleteAll_PayStructureText();
             }
         }
 
