@@ -90,7 +90,7 @@ up() {
 
 	# cwd run/site: the site writes files by Windows paths (d:\SeldaFenLog\...), which land there; TMPDIR (emptied above)
 	# holds Mono's compiled pages, so a restart compiles the markup afresh
-	(cd "$RUN" && DISPLAY=":$display" TMPDIR="$RUN/tmp" exec fastcgi-mono-server4 --applications="/:$SITE" \
+	(cd "$RUN" && DISPLAY=":$display" TMPDIR="$RUN/tmp" MONO_ASPNET_WEBCONFIG_CACHESIZE=5000 exec fastcgi-mono-server4 --applications="/:$SITE" \
 		--socket="tcp:$FCGI" --printlog --loglevels=Standard > "$RUN/fcgi.log" 2>&1) &
 	echo $! > "$RUN/fcgi.pid"
 	for _ in $(seq 1 300); do (exec 3<>"/dev/tcp/${FCGI%:*}/${FCGI#*:}") 2>/dev/null && break; kill -0 "$(cat "$RUN/fcgi.pid")" 2>/dev/null || break; sleep 0.1; done

@@ -122,8 +122,8 @@ namespace Core.Tests
             ("WebMax_Emp_Tash_Count", () => P.WebMax_Emp_Tash_Count("EMP_NO=91001 and TASH1=3").ToString(), "1"),
             ("SumEmp_Spec_Count", () => P.SumEmp_Spec_Count("select sum(TASH1 + TIMER1) from Emp_Spec where EMP_NO=91001").ToString(), "14"),
             ("EmpEspcUpdateAll", () => { P.EmpEspcUpdateAll("update Emp_Spec set TIMER12 = 9 where EMP_NO = 91001"); return P.GetEmp_Spec_Timer_EmpNo_Year(1404, 91001).TIMER12.ToString(); }, "9"),
-            ("GetCardAllDataForRepQty", () => J(P.GetCardAllDataForRepQty(), c => c.CARD_NO), "208,219,2,5,9,10,11,12,53,54,55,56,17,20,25,26,57,58,59,60,61,62,63,64,65,66,67,68,69,70,90,91,92,93,94,95,96,97,98,99"),
-            ("GetCardsForTroubleShooting", () => { var c = P.GetCardsForTroubleShooting(); return J(c.Select(x => x.CARD_TYPE).Distinct(), t => t) + " " + J(c.Select(x => x.CARD_NO).OrderBy(n => n), n => n); }, "5,3,2 2,9,10,11,12,17,26"),
+            ("GetCardAllDataForRepQty", () => J(P.GetCardAllDataForRepQty(), c => c.CARD_NO), "208,219,201,203,204,205,206,207,209,2,5,9,10,11,12,53,54,55,56,17,20,25,26,57,58,59,60,61,62,63,64,65,66,67,68,69,70,90,91,92,93,94,95,96,97,98,99"),
+            ("GetCardsForTroubleShooting", () => { var c = P.GetCardsForTroubleShooting(); return J(c.Select(x => x.CARD_TYPE).Distinct(), t => t) + " " + J(c.Select(x => x.CARD_NO).OrderBy(n => n), n => n); }, "5,3,2,1 2,9,10,11,12,17,26,201,203,204,205,206,207,209"),
             ("SearchOvers", () => J(P.SearchOvers(" and EMP_NO=91001"), o => o.DATE_ + " " + o.TIME_ + " " + o.USERS_ID), "45810 1700 admin"),
             ("PARMFILE_UpdateTowFields", () =>
             {
@@ -133,7 +133,7 @@ namespace Core.Tests
             }, "True True 5 200"),
             ("GetTimerCounter", () => J(P.GetTimerCounter(), c => c.CARD_NO + " " + c.R2T_NAME), "90 Timer1,91 Timer2,92 Timer3,93 Timer4,94 Timer5,95 Counter1,96 Counter2,97 Counter3,98 Counter4,99 Counter5"),
             ("GetCradOther", () => J(P.GetCradOther().OrderBy(c => c.CARD_NO), c => c.CARD_NO), "60,61,62,63,64,65,66,67,68,69"),
-            ("filterCards", () => { var c = P.filterCards(); return J(c.Select(x => x.CARD_TYPE).Distinct(), t => t) + " " + J(c.Select(x => x.CARD_NO).OrderBy(n => n), n => n); }, "1,3,5,9 9,10,11,12,17,20,25,26,53,54,55,57,58,59,60,61,62,63,64,65,66,67,68,70,90,91,92,93,94,95,96,97,98,99,208,219"),
+            ("filterCards", () => { var c = P.filterCards(); return J(c.Select(x => x.CARD_TYPE).Distinct(), t => t) + " " + J(c.Select(x => x.CARD_NO).OrderBy(n => n), n => n); }, "1,3,5,9 9,10,11,12,17,20,25,26,53,54,55,57,58,59,60,61,62,63,64,65,66,67,68,70,90,91,92,93,94,95,96,97,98,99,201,203,204,205,206,207,208,209,219"),
             ("getListTradoddaryekRozeKhas2", () => J(P.getListTradoddaryekRozeKhas2("0700", "1700", "45809", "1", "91001,91002").OrderBy(t => t.TIME_), t => string.Join(" ", t.EMP_NO, t.TIME_, t.Clock_No, t.SEC_NO, t.TITLE, t.FullName)), "91001 800 1 9101 TestA Ali Ahmadi,91002 900 1 9102 TestB Sara Karimi,91001 1600 1 9101 TestA Ali Ahmadi"),
             ("ReportMojavezhayeSaatiInaPeriod.StartProcedure", () =>
             {

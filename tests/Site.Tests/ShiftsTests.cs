@@ -123,18 +123,21 @@ namespace Site.Tests
             Post(b, "txtEmpNo=9010", "btnOk=x");
             string card = HttpUtility.HtmlDecode(Regex.Match(b.Last.Body, "href=\"(EmployeeTaradod.aspx\\?EmpID=9010[^\"]*)\"").Groups[1].Value);
             Assert.Equal("EmployeeTaradod.aspx?EmpID=9010&Mount=2", card);
-            var sw = System.Diagnostics.Stopwatch.StartNew();
-            for (int i = 0; i < 50; i++) core.EMPLOYEE_GetByID(9010);
-            output.WriteLine("50 emp " + sw.ElapsedMilliseconds);
-            sw.Restart();
-            var lst = new List<TabTrafic>(); int res = 0; double sd = 0, ed = 0;
-            Common.csFunctions.DateSelector(2, ref sd, ref ed, 1, 1405);
-            new ReportKarteTradod().FillIo(new List<EMPLOYEE> { core.EMPLOYEE_GetByID(9010) }, sd, ed, 3, ref lst, ref res);
-            output.WriteLine("fillio " + sw.ElapsedMilliseconds + " " + lst.Count + " " + res);
-            sw.Restart();
+            double d = Day("1405/02/01");
+            core.DataFile_Insert(new DataFile { EMP_NO = 9010, DATE_ = d + 1, TIME_ = 1600, Clock_No = 1 });
+            core.DataFile_Insert(new DataFile { EMP_NO = 9010, DATE_ = d + 2, TIME_ = 1700, Clock_No = 1 });
             Check(b, b.Get("/ReportsForm/" + card));
-            output.WriteLine("card " + sw.ElapsedMilliseconds);
-            System.IO.File.WriteAllText("/tmp/h9card.html", b.Last.Body);
+            Assert.Equal(new[] { d.ToString(), "16:00", "17:00" }, new[] { Value(b, "hdSDate"), Value(b, "ctl03$txtInput1"), Value(b, "ctl04$txtInput1") });
+            Post(b, "ctl02$txtInput1=07:30", "ctl03$txtInput1=16:15", "ctl04$txtInput1=", "ctl05$hdlblDailyNew=57", "ctl07$hdlblDailyNew=53", "btnSave=x");
+            Assert.Equal(new[] { d + ":730:True", d + 1 + ":1615:True" },
+                core.GetDataFileDataByEmpNo(9010, d, d + 5).Select(f => f.DATE_ + ":" + f.TIME_ + ":" + f.MODIFY).ToArray());
+            Assert.Equal(new short?[] { 57, 53 }, new[] { core.Mor_Mam_GetByEmpNoSDateEDate(9010, d + 3, d + 3).TYP, core.Mor_Mam_GetByEmpNoSDateEDate(9010, d + 5, d + 5).TYP });
+            Check(b, b.Get(b.Last.Header("Location")));
+            string history = Regex.Match(HttpUtility.HtmlDecode(b.Last.Body), "ShowForm\\(\"\\.\\.(/WebApplication/TaradodHistory.aspx[^\"]*Index=1)\"").Groups[1].Value;
+            Assert.Equal("/WebApplication/TaradodHistory.aspx?EmpNo=9010&DateIo=" + d + "&Index=1", history);
+            Assert.Equal(new[] { "1:730:0", "3:1615:1600", "2:0:1700" }, Enumerable.Range(0, 3).SelectMany(i => core.GetUserChangeTradods("9010", d + i))
+                .Select(c => c.Opration + ":" + c.Time_Add + ":" + c.Time_Omit).ToArray());
+            Assert.Contains("<td>admin</td>", Open(history).Last.Body);
         }
 
         [Fact]
@@ -157,7 +160,7 @@ namespace Site.Tests
             Assert.Contains("okClick(9020)", Open("/KARKARD/HandworkSearch.aspx").Last.Body);
             Assert.Contains("okClick(9021)", Open("/KARKARD/KarkardDastiListCurrentMount.aspx?Mount=2&Year=1405").Last.Body);
             Post(b, "hdEmp_No=9021", "hdSearch=1");
-            Assert.Equal(new[] { "Fam9021 Emp9021", "010:30" }, new[] { Label(b, "lblEmpName"), Regex.Match(b.Last.Body, "name=\"[^\"]*txtEzafeKari\"[^>]*value=\"([^\"]*)\"").Groups[1].Value });
+            Assert.Equal(new[] { "Fam9021 Emp9021", "010:30" }, new[] { Label(b, "lblEmpName"), Value(b, "txtEzafeKari") });
         }
 
         [Fact]
@@ -171,7 +174,139 @@ namespace Site.Tests
             Post(b, "btnExportToExcel=x");
             Post(b, "btnExell=x");
             Assert.Equal("attachment; filename=InOut.xls", b.Last.Header("content-disposition"));
-            Assert.Matches("<td>9030</td><td>1405/10/06</td><td>16:10</td><td>.*?checked.*?</td><td>2</td><td>0</td>", Regex.Replace(b.Last.Body, "\\s+", ""));
+            Assert.Contains("<td>9030</td><td>1405/10/06</td><td>16:10</td><td>بله</td><td>2</td><td>0</td>", Regex.Replace(b.Last.Body, "\\s+", ""));
+        }
+
+        /// <summary>A shift that ends before it starts ends the next day; shift numbers stop at 999.</summary>
+        [Theory]
+        [InlineData(902, "22:00", "06:00", (short)3000)]
+        [InlineData(1000, "07:30", "15:30", null)]
+        public void S1_ShiftRules(short no, string start, string end, short? endTime)
+        {
+            var b = Open("/BraroNia/Kara/frmShifts.aspx");
+            Post(b, "btnNew=x");
+            Post(b, "txtshftNo=" + no, "txtshftName=Shift" + no, "txtshftTitle=S" + no, "txtStartTime=" + start, "txtEndTime=" + end, "btnSave=x");
+            Assert.Equal(endTime, core.GetShiftByShiftNo(no)?.END_TIME);
+            if (endTime == null)
+                Assert.Equal("شیفت بزرگتر از 999 قابل ثبت نمیباشد", Label(b, "lblMsg"));
+        }
+
+        [Theory]
+        [InlineData("", "1405/05/01", "", "تداخل با رکورد دارد لطفا رکورد موجود  را ابتدا حذف کنید")]
+        [InlineData("rdBemodat", "1405/05/10", "", "لطفا مدت را وارد کنید")]
+        [InlineData("rdBemodat", "1405/05/01", "9", "تداخل")]
+        public void S4_MoveRules(string kind, string date, string duration, string message)
+        {
+            Group(9041);
+            Employee(9041);
+            if (Moves(9041).Length == 0)
+            {
+                core.EmpGrpInsert(9041, Day("1405/05/01"), 9041, null);
+                core.EmpGrpInsert(9041, Day("1405/05/10"), 1, 9041);
+            }
+            var b = Open("/IsSelf/Jabejaii.aspx");
+            Post(b, "__EVENTTARGET=txtEmpNo", "txtEmpNo=9041");
+            var fields = new List<string> { "drpGroups=1", "DatePickerStart=" + date, "btnOk=x" };
+            if (kind != "")
+            {
+                Post(b, "__EVENTTARGET=" + kind, "Kind=" + kind);
+                fields.Add("txtDuration=" + duration);
+            }
+            Post(b, fields.ToArray());
+            Assert.Equal(message, Label(b, "lblMsg"));
+            Assert.Equal(new[] { "1405/05/01:9041", "1405/05/10:1" }, Moves(9041));
+        }
+
+        [Fact]
+        public void S2_GroupInUseIsKept()
+        {
+            Group(9042);
+            Employee(9042, 9042);
+            var b = Open("/Forms/frmGroups.aspx");
+            Post(b, "__EVENTTARGET=drpGroups", "drpGroups=9042");
+            Post(b, "btnDel=x");
+            Assert.Equal("از این گروه در مشخصات پرسنلی استفاده شده و شما مجاز به حذف آن نمیباشید", Label(b, "lblMsg"));
+            Assert.NotNull(core.GetGroupByID(9042));
+        }
+
+        [Theory]
+        [InlineData(1)]
+        [InlineData(2)]
+        [InlineData(3)]
+        [InlineData(4)]
+        [InlineData(5)]
+        public void A1_TraverseToNext(int by)
+        {
+            Staff(9050);
+            Employee(9051, 9050);
+            var b = Open("/ReportsForm/EmployeeTaradod.aspx?EmpID=9050&Mount=2");
+            Post(b, "radioTraverse=" + by, "btnNext=x");
+            Assert.Equal("/ReportsForm/EmployeeTaradod.aspx?EmpID=9051&Mount=2&TraverseType=" + by, b.Last.Header("Location"));
+        }
+
+        /// <summary>A user of section 1 with write access to the card: a month InvalidMonthToEdit months back is read-only, an employee of another section is not shown.</summary>
+        [Fact]
+        public void A1_LockedMonthAndOtherSection()
+        {
+            Staff(9052);
+            Employee(9053, sec: 2);
+            if (core.Get_UserByID("u9052") == null)
+            {
+                core.UserInsert(new User { USERS_ID = "u9052", USERS_PASSWORD = "-", USERS_NAME = "u9052" });
+                core.USRGRP_Insert("u9052", "1;");
+                foreach (string code in new[] { "ACN18", "N2" })
+                    core.UserAOPRInsert(new UserAOPR { USRAOPR_USER = "u9052", USRAOPR_CODE = code, USRAOPR_ACKind = 2 });
+            }
+            LockMonths(1);
+            try
+            {
+                bool locked = Common.csFunctions.GetDateItem(DateTime.Now.ToOADate(), 1) > 1;
+                var b = Open("/ReportsForm/EmployeeTaradod.aspx?EmpID=9052&Mount=1", "u9052");
+                Assert.Equal(new[] { locked, locked }, new[] { Attr(Tag(b, "btnSave"), "disabled") != null, Attr(Tag(b, "ctl02$txtInput1"), "readonly") != null });
+                Assert.Null(Attr(Tag(Open("/ReportsForm/EmployeeTaradod.aspx?EmpID=9052&Mount=1"), "btnSave"), "disabled"));
+                b = Open("/ReportsForm/EmployeeTaradod.aspx?EmpID=9053&Mount=1", "u9052");
+                Assert.Equal("شما به اطلاعات این کاربر دسترسی ندارید", Label(b, "UcMessageBox1"));
+                Assert.DoesNotContain("txtInput1", b.Last.Body);
+            }
+            finally
+            {
+                LockMonths(0);
+            }
+        }
+
+        static void LockMonths(int months)
+        {
+            using (var db = new ZaltaVelDBDataContext(System.Configuration.ConfigurationManager.ConnectionStrings["ZaltaVelConnection"].ConnectionString))
+            {
+                db.PARMFILEs.First().InvalidMonthToEdit = months;
+                db.SubmitChanges();
+            }
+        }
+
+        [Theory]
+        [InlineData("", "", "btnShow", "شماره پرسنلی با فرمت صحیح وارد شود")]
+        [InlineData("9022", "txtBimaryTime=7:2x", "btnSave", "لطفا مقادیر درست را وارد کنید")]
+        [InlineData("9022", "txtBimary=20", "btnSave", "تعداد روزهای مجوزهای روزانه از روزهای ماه بیشتر است")]
+        [InlineData("9022", "", "btnCopy", "هیچ اطلاعاتی یافت نشد")]
+        public void A2_Rules(string emp, string field, string button, string message)
+        {
+            Employee(9022, fix: 2);
+            var b = Open("/KARKARD/KarkardeDastiInput.aspx");
+            Post(b, "txtYear=1405", "drpMounth=2", "txtpersNo=" + emp, "btnShow=x");
+            if (button != "btnShow")
+                Post(b, new[] { "txtGhaybateRozaneh=15", field, button + "=x" }.Where(f => f != "").ToArray());
+            Assert.Contains(message, new[] { Label(b, "lblMsg"), Label(b, "lblMessage") });
+            Assert.Null(core.GetHANDWORKData(9022, 2, 1405));
+        }
+
+        [Fact]
+        public void A3_RangeTheWrongWayRoundFindsNothing()
+        {
+            core.DataFile_Insert(new DataFile { EMP_NO = 9031, DATE_ = Day("1405/10/06"), TIME_ = 800, Clock_No = 1 });
+            var b = Open("/Poshtibany/InOutConvert.aspx");
+            Post(b, "DatePickerStart=1405/10/07", "DatePickerEnd=1405/10/06", "btnOk=x");
+            Assert.Equal("0", Label(b, "lblCount"));
+            Assert.DoesNotContain("009031", b.Last.Body);
         }
 
         /// <summary>An employee of his own group, whose shift is shift 1 on every day of 1405 but the holidays.</summary>
@@ -215,12 +350,12 @@ namespace Site.Tests
             return Common.csFunctions.PersianToGregorian(persian).ToOADate();
         }
 
-        void Employee(double no, short grp = 1, bool uniq = false, short fix = 0)
+        void Employee(double no, short grp = 1, bool uniq = false, short fix = 0, double sec = 1)
         {
             if (core.EMPLOYEE_GetByID(no) == null)
                 core.EMPLOYEE_Insert(new EMPLOYEE
                 {
-                    EMP_NO = no, PERS_NO = no, NAME = "Emp" + no, FAMILY = "Fam" + no, SEC_NO = 1, SEX = true, EMP_TYPE = 1, SYS_ACTIVE = true, IS_UNIQ = uniq,
+                    EMP_NO = no, PERS_NO = no, NAME = "Emp" + no, FAMILY = "Fam" + no, SEC_NO = sec, SEX = true, EMP_TYPE = 1, SYS_ACTIVE = true, IS_UNIQ = uniq,
                     GRADE_NO = 0, POS_NO = 0, GRP4_NO = 0, grp5_no = 0, servic_no = 0, GRP_NO = grp, FIX_KAR = fix, ALMOSANNA = 0, KARKERD3 = 0, KASR_KAR = 0,
                     EMP_DATE = new DateTime(2020, 1, 1), END_DATE = new DateTime(2030, 1, 1), SavabegheKhedmat = new DateTime(1900, 1, 1),
                     ContractFromDate = new DateTime(1900, 1, 1), ContractToDate = new DateTime(1900, 1, 1), CUT_REASON = "", Description1 = "",
@@ -252,9 +387,19 @@ namespace Site.Tests
 
         void Check(Browser b, Resp r)
         {
-            string error = Regex.Match(r.Body, @"Server Error|Error 500|[\w.]+Exception\b[^<]*").Value;
+            string error = Regex.Match(r.Body, @"Server Error|Error 500|\b[\w.]+Exception\b[^<]*").Value;
             string text = Regex.Replace(Regex.Replace(r.Body, "<style.*?</style>|<script.*?</script>", "", RegexOptions.Singleline), "<[^>]*>|\\s+", " ");
-            Assert.True(r.Status == 200 && error == "", r + " " + error + "\n" + text.Substring(Math.Max(0, text.IndexOf("Exception") - 200)).Trim());
+            Assert.True((r.Status == 200 || r.Status == 302 && !r.Header("Location").Contains("AccessDenied")) && error == "", r + " " + error + "\n" + text.Substring(Math.Max(0, text.IndexOf("Exception") - 200)).Trim());
+        }
+
+        static string Tag(Browser b, string id)
+        {
+            return Regex.Match(b.Last.Body, "<input[^>]*name=\"[^\"]*\\$" + Regex.Escape(id) + "\"[^>]*>").Value;
+        }
+
+        static string Value(Browser b, string id)
+        {
+            return Attr(Tag(b, id), "value");
         }
 
         static string Attr(string tag, string name)

@@ -43,7 +43,7 @@ namespace Site.Tests
             userInfo.IsUserOnlySelf = onlySelf.Count > 0 && onlySelf[0].USERS_OnlySelf;
             session["USERINFO"] = userInfo;
             session["UserName"] = user.USERS_ID;
-            session["SectionsNo"] = SectionsNo(provider, user.USERS_ID);
+            session["SectionsNo"] = userInfo.IsUserOnlySelf ? "-1" : SectionsNo(provider, user.USERS_ID);
             session["IsOnlySelfKarkerd"] = user.Karkerd;
             session["IsOnlySelfMorakhasi"] = user.MorkhasiMamoryat;
         }

@@ -60,6 +60,8 @@ namespace Site.Tests
             System.Web.Util.HttpEncoder.Current = new System.Web.Util.HttpEncoder();
             // a page that rewrites Web.config (ChangeDataBaseInstance) must not unload the site under a running test
             Environment.SetEnvironmentVariable("MONO_MANAGED_WATCHER", "disabled");
+            // Mono's configuration cache (100 paths by default) stops the process once it has evicted too often
+            Environment.SetEnvironmentVariable("MONO_ASPNET_WEBCONFIG_CACHESIZE", "5000");
             UseDatabase();
             Seed();
             if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("DISPLAY")))
@@ -188,7 +190,7 @@ namespace Site.Tests
                             host = (AppHost)ApplicationHost.CreateApplicationHost(typeof(AppHost), "/", Copy);
                         return host.Process(req);
                     }
-                    catch (Exception e) when (attempt == 0 && (e is AppDomainUnloadedException || e is System.Runtime.Remoting.RemotingException))
+                    catch (Exception e) when (attempt == 0 && (e is AppDomainUnloadedException || e is System.Runtime.Remoting.RemotingException || e is TimeoutException))
                     {
                         host = null;
                     }
@@ -290,7 +292,9 @@ namespace Site.Tests
         {
             var wr = new WorkerRequest(req);
             HttpRuntime.ProcessRequest(wr);
-            wr.Done.WaitOne();
+            // now and then Mono leaves a request of the in-process host unended: it is sent again to a new site AppDomain
+            if (!wr.Done.WaitOne(TimeSpan.FromMinutes(2)))
+                throw new TimeoutException(req.Verb + " " + req.Path + " did not end");
             return wr.Resp;
         }
 

@@ -1969,6 +1969,13 @@ INSERT INTO dbo.CARDS (CARD_NO, CARD_TYPE, REPORT_NO, R_S_TYPE, TITLE, SUB_TITLE
 	(32, 0, 3, 0, N'پایان کار', N'پایان کار', N'پ', N'', N'', 0, 0, 1, 0),
 	(208, 1, 4, 2, N'کارکرد عادی', N'کارکرد عادی', N'', N'ADI', N'', 0, 1, 1, 0),
 	(219, 1, 5, 2, N'نوبت کاری', N'نوبت کاری', N'', N'NOWBAT', N'', 0, 1, 1, 0),
+	(201, 1, 47, 2, N'اضافه کار', N'اضافه کار', N'', N'EZAFE1', N'Ezafe1', 0, 1, 1, 0),
+	(203, 1, 48, 2, N'تاخیر', N'تاخیر', N'', N'DELAY_TIM', N'C_Delay_Tim', 0, 1, 1, 0),
+	(204, 1, 49, 2, N'تعجیل', N'تعجیل', N'', N'HURRY_TIME', N'C_Hurry_Tim', 0, 1, 1, 0),
+	(205, 1, 50, 2, N'غیبت ساعتی', N'غیبت ساعتی', N'', N'S_ABS', N'ABS_S', 0, 1, 1, 0),
+	(206, 1, 51, 1, N'غیبت روزانه', N'غیبت روزانه', N'', N'ABS_DAYS', N'ABS_DAYS', 1, 1, 1, 0),
+	(207, 1, 52, 2, N'شب کاری', N'شب کاری', N'', N'SHABKARI', N'SHABKARI', 0, 1, 1, 0),
+	(209, 1, 53, 2, N'تعطیل کاری', N'تعطیل کاری', N'', N'HOLIDAY_W', N'HOLIDAY_W', 0, 1, 1, 0),
 	(2, 2, 6, 0, N'اضافه کار نوع دوم', N'اضافه کار ۲', N'ا', N'EZAFE2', N'Ezafe2', 0, 1, 1, 0),
 	(5, 2, 7, 0, N'اضافه کار مجاز', N'اضافه مجاز', N'ض', N'', N'', 0, 1, 1, 0),
 	(9, 3, 8, 0, N'ماموریت ساعتی', N'ماموریت س', N'م', N'S_MA', N'MA_Saat', 0, 1, 1, 0),
@@ -2017,6 +2024,16 @@ GO
 -- the root section: the login puts the numbers of all sections in the session of admin, and the pages build
 -- "SEC_No in (...)" from them
 INSERT INTO dbo.SECTIONS (SEC_NO, TITLE) VALUES (1, N'سازمان')
+GO
+
+-- the columns the selective personnel report (RepEntekhabiPersonel) can show: WebTitle_FieldName is the property of
+-- the report's rows, the checked ones (at most 10, in WebTitle_Order) are shown; PersonelRepTitles lists them
+INSERT INTO dbo.WebTitle (WebTitle_Name, WebTitle_FieldName, WebTitle_Order, Checked) VALUES
+	(N'شماره کارت', 'Emp_No', 1, 1), (N'شماره پرسنلی', 'Pers_No', 2, 1), (N'نام', 'Name', 3, 1),
+	(N'نام خانوادگی', 'Family', 4, 1), (N'قسمت', 'Title', 5, 1), (N'پست سازمانی', 'Positiontitle', 6, 0),
+	(N'نوع استخدام', 'EmpTypetitle', 7, 0), (N'مدرک تحصیلی', 'GradeTitle', 8, 0), (N'گروه کاری', 'Grouptitle', 9, 0),
+	(N'گروه چهارم', 'Grp4title', 10, 0), (N'جنسیت', 'Sex', 11, 0), (N'تاریخ استخدام', 'Emp_Date', 12, 0),
+	(N'تاریخ پایان کار', 'End_Date', 13, 0)
 GO
 
 -- a first shift (08:00-16:00) and work group: the shift and group pages number new ones after the highest,

@@ -3,7 +3,8 @@
     <asp:HiddenField ID="hdEmp_No" runat="server" />
     <h3>لیست مرخصی ها</h3>
     <p><asp:Label ID="lblEmpName" runat="server" /></p>
-    <asp:Button ID="btnFirst" runat="server" Text="اولین نفر" OnClick="btnFirst_Click" />
+    <%-- a leftover of MorList: it would show the first employee of the user's sections --%>
+    <asp:Button ID="btnFirst" runat="server" Text="اولین نفر" OnClick="btnFirst_Click" Visible="false" />
     <asp:Button ID="btnExcel" runat="server" Text="خروجی اکسل" OnClick="btnExcel_Click" />
     <asp:GridView ID="GridView1" runat="server" AutoGenerateColumns="false" EmptyDataText="مرخصی ثبت نشده است">
         <Columns>

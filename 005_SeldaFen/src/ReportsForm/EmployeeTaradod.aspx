@@ -183,6 +183,11 @@
                     <asp:HiddenField ID="hdtxtInput12" runat="server" Value='<%# Eval("STATUS12") %>' />
                 </ItemTemplate>
             </asp:TemplateField>
+            <asp:TemplateField>
+                <ItemTemplate>
+                    <a href="#" onclick='<%# "return ShowForm(\"../WebApplication/TaradodHistory.aspx?EmpNo=" + hdMainEmpNo.Value + "&amp;DateIo=" + hdSDate.Value + "&amp;Index=" + Container.DataItemIndex + "\",600,400);" %>'>سابقه تغییر</a>
+                </ItemTemplate>
+            </asp:TemplateField>
         </Columns>
     </asp:GridView>
     <ul class="menu-daily">

@@ -127,7 +127,7 @@ namespace SeldaFen
             ReportParameter titleFooter = new ReportParameter("RepSubFooter", _stProvider.GetRepSubFooter(formName));
             StringReader output1 = new StringReader(xd.OuterXml);
             ReportViewer1.LocalReport.LoadReportDefinition(output1);
-            xd.Save(Server.MapPath(@"~\" + ReportViewer1.LocalReport.ReportPath));
+            xd.Save(Server.MapPath((@"~\" + ReportViewer1.LocalReport.ReportPath).Replace('\\', '/')));
             ReportViewer1.LocalReport.SetParameters(new ReportParameter[] { titleHospital, titleRepName, titleRepDate, titleFooter, titleC1, titleC2, titleC3, titleC4, titleC5, titleC6, titleC7, titleC8, titleC9, titleC10 });
             ReportViewer1.LocalReport.Refresh();
             Panel1.Visible = true;

@@ -627,6 +627,8 @@ namespace SeldaFen
                         
                     UcReportFilterMain1.btnMain_Click(null, null, date15, date25, IsCardNO5);
                     List<EMPLOYEE> mylist3 = (List<EMPLOYEE>)Session["Employees"];
+                    if (!UcReportFilterMain1.Visible)
+                        mylist3 = _stProvider.EMPLOYEE_GetByIDAndDateFilterGharardadSaati(double.Parse(txtCardNO.Text), date15, date25);
                     if (mylist3 == null)
                     {
                         hdFiterShowType.Value = "1";

@@ -722,7 +722,7 @@ namespace SeldaFen
                                 ReportViewer1.LocalReport.ReportPath = "Reports\\repPrintKarkardSelection2.rdlc";
                                 StringReader reader = new StringReader(xd.OuterXml);
                                 ReportViewer1.LocalReport.LoadReportDefinition(reader);
-                                xd.Save(Server.MapPath("~\\" + ReportViewer1.LocalReport.ReportPath));
+                                xd.Save(Server.MapPath(("~\\" + ReportViewer1.LocalReport.ReportPath).Replace('\\', '/')));
                                 ReportViewer1.LocalReport.SetParameters(new ReportParameter[]
                                 { PRMSectionToSection,
                                 PRMRepTitle,PRMRepSubTitle,PRMRepDate,PRMRepSubFooter,PRMColumn1,PRMColumn2,PRMColumn3,PRMColumn4,PRMColumn5,PRMColumn6,PRMColumn7,PRMColumn8,PRMColumn9,PRMColumn10,PRMColumn11,PRMColumn12,PRMColumn13});
@@ -794,7 +794,7 @@ namespace SeldaFen
                                 ReportViewer1.LocalReport.ReportPath = "Reports\\repPrintKarkardSelection3.rdlc";
                                 StringReader reader = new StringReader(xd.OuterXml);
                                 ReportViewer1.LocalReport.LoadReportDefinition(reader);
-                                xd.Save(Server.MapPath("~\\" + ReportViewer1.LocalReport.ReportPath));
+                                xd.Save(Server.MapPath(("~\\" + ReportViewer1.LocalReport.ReportPath).Replace('\\', '/')));
                                 ReportViewer1.LocalReport.SetParameters(new ReportParameter[]
                                 { PRMSectionToSection,
                                 PRMRepTitle,PRMRepSubTitle,PRMRepDate,PRMRepSubFooter,PRMColumn1,PRMColumn2,PRMColumn3,PRMColumn4,PRMColumn5,PRMColumn6,PRMColumn7,PRMColumn8,PRMColumn9,PRMColumn10,PRMColumn11,PRMColumn12,PRMColumn13});
@@ -888,7 +888,7 @@ namespace SeldaFen
                                 ReportViewer1.LocalReport.ReportPath = "~\\Reports\\repPrintKarkardSelection4.rdlc";
                                 StringReader reader = new StringReader(xd.OuterXml);
                                 ReportViewer1.LocalReport.LoadReportDefinition(reader);
-                                xd.Save(Server.MapPath("~/" + ReportViewer1.LocalReport.ReportPath));
+                                xd.Save(Server.MapPath(ReportViewer1.LocalReport.ReportPath.Replace('\\', '/')));
                                 ReportViewer1.LocalReport.SetParameters(new ReportParameter[]
                                 { PRMSectionToSection,
                                 PRMRepTitle,PRMRepSubTitle,PRMRepDate,PRMRepSubFooter,PRMColumn1,PRMColumn2,PRMColumn3,PRMColumn4,PRMColumn5,PRMColumn6,PRMColumn7,PRMColumn8,PRMColumn9,PRMColumn10,PRMColumn11,PRMColumn12,PRMColumn13,PRMColumn14,PRMColumn15,PRMColumn16,PRMColumn17,PRMColumn18,PRMColumn19,PRMColumn20});
@@ -959,7 +959,7 @@ namespace SeldaFen
                                 ReportViewer1.LocalReport.ReportPath = "~\\Reports\\repPrintKarkardSelection5.rdlc";
                                 StringReader reader = new StringReader(xd.OuterXml);
                                 ReportViewer1.LocalReport.LoadReportDefinition(reader);
-                                xd.Save(Server.MapPath("~/" + ReportViewer1.LocalReport.ReportPath));
+                                xd.Save(Server.MapPath(ReportViewer1.LocalReport.ReportPath.Replace('\\', '/')));
                                 ReportViewer1.LocalReport.SetParameters(new ReportParameter[]
                                 { PRMSectionToSection,
                                 PRMRepTitle,PRMRepSubTitle,PRMRepDate,PRMRepSubFooter,PRMColumn1,PRMColumn2,PRMColumn3,PRMColumn4,PRMColumn5,PRMColumn6,PRMColumn7,PRMColumn8,PRMColumn9,PRMColumn10,PRMColumn11,PRMColumn12,PRMColumn13,PRMColumn14,PRMColumn15,PRMColumn16,PRMColumn17,PRMColumn18,PRMColumn19,PRMColumn20});

@@ -32,7 +32,7 @@ namespace SeldaFen.UserControls
             userInfo.IsUserOnlySelf = isUserOnlySelf;
             Session["USERINFO"] = userInfo;
             Session["UserName"] = user.USERS_ID;
-            Session["SectionsNo"] = GetSectionsNo(user.USERS_ID);
+            Session["SectionsNo"] = isUserOnlySelf ? "-1" : GetSectionsNo(user.USERS_ID);
             Session["IsOnlySelfKarkerd"] = user.Karkerd;
             Session["IsOnlySelfMorakhasi"] = user.MorkhasiMamoryat;
 

@@ -92,9 +92,9 @@ namespace SeldaFen.UserControls
                     " and (END_DATE >= CONVERT(DATETIME, ' " + DateEFrom.SelectedDateTime.Value.ToShortDateString() + " ',20) " +
                     "and END_DATE <= CONVERT(DATETIME, ' " +  DateETo.SelectedDateTime.Value.ToShortDateString() + " ',20))";
 
-            if (chkMan.Checked)
+            if (chkMan.Checked && !chkWoman.Checked)
                 filterString += " and SEX= 1";
-            if (chkWoman.Checked)
+            if (chkWoman.Checked && !chkMan.Checked)
                 filterString += " and SEX= 0";
 
             string groupList = "-1";

@@ -165,7 +165,7 @@ namespace Core
         {
             using (var _WebTitle = new ZaltaVelDBDataContext(ConfigurationManager.ConnectionStrings["ZaltaVelConnection"].ConnectionString))
             {
-                _WebTitle.ExecuteQuery<EMPLOYEE>(UpdateString);
+                _WebTitle.ExecuteCommand(UpdateString);
             }
 
         }

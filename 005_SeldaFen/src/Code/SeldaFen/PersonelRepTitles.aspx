@@ -6,10 +6,10 @@
     <title>عناوین گزارش انتخابی پرسنل</title>
     <link runat="server" rel="stylesheet" type="text/css" href="~/Styles/Site.css" />
     <script type="text/javascript">
-        // the check boxes that GetChecked writes call this; the code has no server side that receives the choice
+        // the check boxes that GetChecked writes call this: the page turns that title on or off
         function CheckSet(id) {
-            var chk = document.getElementById(String(id));
-            if (chk) chk.title = chk.checked ? 'انتخاب شده' : '';
+            document.getElementById('hdTitle').value = id;
+            document.forms[0].submit();
         }
     </script>
 </head>
@@ -17,6 +17,7 @@
     <form id="form1" runat="server">
         <div class="content">
             <h3>عناوین گزارش انتخابی پرسنل</h3>
+            <input type="hidden" id="hdTitle" name="hdTitle" />
             <asp:Repeater ID="repTitles" runat="server">
                 <HeaderTemplate><table></HeaderTemplate>
                 <ItemTemplate>

@@ -16,7 +16,8 @@ namespace SeldaFen
         protected void Page_Load(object sender, EventArgs e)
         {
 
-            if (!IsPostBack)
+            if (IsPostBack)
+                _stProvider.WebTitle_Update("update WebTitle set Checked = 1 - isnull(Checked, 0) where WebTitle_Code = " + int.Parse(Request.Form["hdTitle"]));
             {
                 repTitles.DataSource = _stProvider.WebTitle_GetAll();
                 repTitles.DataBind();

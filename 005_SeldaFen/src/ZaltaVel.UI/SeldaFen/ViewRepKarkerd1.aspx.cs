@@ -85,9 +85,6 @@ namespace SeldaFen
                         {
                             case 1:
                                 {
-                                    txtCardNO.Visible = false;
-                                    lblCardNo.Visible = false;
-                                    imgSearch.Visible = false;
                                     txtSTime.Visible = false;
                                     txtETime.Visible = false;
                                     DatePicker3.Visible = false;
@@ -537,6 +534,7 @@ namespace SeldaFen
             if (!IsPostBack)
             {
                 PARMFILE r = _stProvider.useParmfileDate();
+                Session["FormID"] = RepID == 5 ? "acN113" : null;
                 List<CARD> ListOFCARD = new List<CARD>();
                 using (var db = new ZaltaVelDBDataContext(ConfigurationManager.ConnectionStrings["ZaltaVelConnection"].ConnectionString))
                 {

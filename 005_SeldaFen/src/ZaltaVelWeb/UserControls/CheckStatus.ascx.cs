@@ -10,7 +10,7 @@ namespace SeldaFen.UserControls
 {
     public class CheckStatus : System.Web.UI.UserControl
     {
-        protected void Page_Load(object sender, EventArgs e)
+        protected void Page_Init(object sender, EventArgs e)
         {
             if (Session["USERINFO"] == null)
             {
