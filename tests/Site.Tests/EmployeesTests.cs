@@ -452,7 +452,7 @@ namespace Site.Tests
         {
             var b = new Browser(site, "admin");
             Resp r = b.Get(url);
-            Assert.True(r.Status == 200 && !Regex.IsMatch(r.Body, @"Server Error|\w+Exception\b"), url + ": " + r + "\n" + Text(r));
+            Assert.True(r.Status == 200 && !Regex.IsMatch(r.Body, @"Server Error|\wException\b"), url + ": " + r + "\n" + Text(r));
             Assert.True(!menu || r.Body.Contains("<a href=\"" + url + "\">"), url + " is not in the menu");
             return b;
         }
@@ -488,7 +488,7 @@ namespace Site.Tests
             else if (target != null)
                 form["__EVENTTARGET"] = target;
             Resp r = b.PostBack(form.Select(kv => kv.Key + "=" + kv.Value).ToArray());
-            Assert.False(r.Status >= 500 || Regex.IsMatch(r.Body, @"Server Error|\w+Exception\b"), r + "\n" + Text(r));
+            Assert.False(r.Status >= 500 || Regex.IsMatch(r.Body, @"Server Error|\wException\b"), r + "\n" + Text(r));
             return r;
         }
 

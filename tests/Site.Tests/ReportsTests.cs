@@ -411,7 +411,7 @@ namespace Site.Tests
             var b = new Browser(site, "admin");
             Assert.True(!menu || b.Get("/Default.aspx").Body.Contains("<a href=\"" + url + "\">"), url + " is not in the menu");
             Resp r = b.Get(url);
-            Assert.True(r.Status == 200 && !Regex.IsMatch(r.Body, @"Server Error|\w+Exception\b"), url + ": " + r + "\n" + Text(r));
+            Assert.True(r.Status == 200 && !Regex.IsMatch(r.Body, @"Server Error|\wException\b"), url + ": " + r + "\n" + Text(r));
             return b;
         }
 
@@ -450,7 +450,7 @@ namespace Site.Tests
             else if (target != null)
                 form["__EVENTTARGET"] = target;
             Resp r = b.PostBack(form.Select(kv => kv.Key + "=" + kv.Value).ToArray());
-            Assert.False(r.Status >= 500 || Regex.IsMatch(r.Body, @"Server Error|\w+Exception\b"), r + "\n" + Text(r));
+            Assert.False(r.Status >= 500 || Regex.IsMatch(r.Body, @"Server Error|\wException\b"), r + "\n" + Text(r));
             return r;
         }
 

@@ -254,7 +254,7 @@ namespace Site.Tests
 
         static Resp Ok(Resp r)
         {
-            Assert.False(r.Status >= 500 || Regex.IsMatch(r.Body, @"Server Error|\w+Exception\b") || (r.Header("Location") ?? "").Contains("Login"), r + "\n" + Text(r));
+            Assert.False(r.Status >= 500 || Regex.IsMatch(r.Body, @"Server Error|\wException\b") || (r.Header("Location") ?? "").Contains("Login"), r + "\n" + Text(r));
             return r;
         }
 

@@ -446,7 +446,7 @@ namespace Site.Tests
 
         static Resp Ok(Resp r)
         {
-            Assert.False(r.Status >= 500 || Regex.IsMatch(r.Body, @"Server Error|\w+Exception\b") || (r.Header("Location") ?? "").Contains("AccessDenied"), r + "\n" + Text(r));
+            Assert.False(r.Status >= 500 || Regex.IsMatch(r.Body, @"Server Error|\wException\b") || (r.Header("Location") ?? "").Contains("AccessDenied"), r + "\n" + Text(r));
             return r;
         }
 
