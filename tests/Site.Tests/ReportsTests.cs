@@ -350,7 +350,7 @@ namespace Site.Tests
         }
 
         /// <summary>The field that checks the item value of the CheckBoxList id.</summary>
-        static string Box(Browser b, string id, double value)
+        internal static string Box(Browser b, string id, double value)
         {
             var m = Regex.Match(b.Last.Body, "name=\"[^\"]*\\$(" + id + "\\$\\d+)\" value=\"" + value + "\"");
             Assert.True(m.Success, "no item " + value + " in " + id);

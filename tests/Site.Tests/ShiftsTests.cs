@@ -105,11 +105,11 @@ namespace Site.Tests
             if (core.GetEmpShift(9006, 1405, 2) == null)
                 core.EmpShiftInsert(new EMP_SHIF { EMP_NO = 9006, YEAR_ = 1405, MONTH_ = 2, S1 = 1, S2 = 50, DAYS = 31 });
             var b = Open("/WEB/SeldaFen/frmMonthlyTimeShift.aspx");
-            Post(b, "DropDownList1=2", "chboxfillData=on", "CheckBoxList1$0=1", "btnView=x");
+            Post(b, "DropDownList1=2", "chboxfillData=on", ReportsTests.Box(b, "CheckBoxList1", 1), "btnView=x");
             var row = ReportRow(b, "9006");
             Assert.Equal(new[] { "Emp9006-Fam9006", "1", "50" }, new[] { row["FullName"], row["D1"], row["D2"] });
             b = Open("/SeldaFenUI/Reports/frmrepWeeklyTimeShift.aspx");
-            Post(b, "CheckBoxList1$0=1", "btnView=x");
+            Post(b, ReportsTests.Box(b, "CheckBoxList1", 1), "btnView=x");
             Assert.Equal("Emp9006-Fam9006", ReportRow(b, "9006")["FullName"]);
             b = Open("/SeldaFenUI/UserMangement/repEmptyShift.aspx");
             Assert.Contains("repPrintemptyTimeShift.rdlc", b.Last.Body);
