@@ -381,7 +381,7 @@ namespace Site.Tests
 
         static void Parm(Action<PARMFILE> change)
         {
-            using (var dc = Db())
+            using (var dc = SiteHost.Db())
             {
                 change(dc.PARMFILEs.First());
                 dc.SubmitChanges();
@@ -395,7 +395,7 @@ namespace Site.Tests
             var body = new System.IO.MemoryStream();
             Action<string> write = s => { byte[] a = System.Text.Encoding.UTF8.GetBytes(s); body.Write(a, 0, a.Length); };
             foreach (Match m in Regex.Matches(html, "<input[^>]*type=\"hidden\"[^>]*>"))
-                write("--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + Attr(m.Value, "name") + "\"\r\n\r\n" + (Attr(m.Value, "value") ?? "") + "\r\n");
+                write("--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + Browser.Attr(m.Value, "name") + "\"\r\n\r\n" + (Browser.Attr(m.Value, "value") ?? "") + "\r\n");
             write("--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + Name(html, button) + "\"\r\n\r\nx\r\n");
             write("--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + Name(html, field) + "\"; filename=\"" + fileName + "\"\r\nContent-Type: image/jpeg\r\n\r\n");
             body.Write(data, 0, data.Length);
@@ -423,14 +423,7 @@ namespace Site.Tests
         {
             Lookups();
             Sql("DELETE FROM EMPLOYEE WHERE EMP_NO = {0}", no);
-            var e = new EMPLOYEE
-            {
-                EMP_NO = no, PERS_NO = no + 80000, NAME = "N" + no, FAMILY = "F" + no, SEC_NO = 1, SEX = true, EMP_TYPE = 8001, SYS_ACTIVE = true,
-                GRADE_NO = 0, POS_NO = 8001, GRP4_NO = 0, grp5_no = 0, servic_no = 0, GRP_NO = 1, ALMOSANNA = 0, KARKERD3 = 0, KASR_KAR = 0,
-                EMP_DATE = new DateTime(2020, 1, 1), END_DATE = new DateTime(2030, 1, 1), SavabegheKhedmat = new DateTime(1900, 1, 1),
-                ContractFromDate = new DateTime(1900, 1, 1), ContractToDate = new DateTime(1900, 1, 1), CUT_REASON = "", Description1 = "",
-                NationalID = "", Sectiontext = "", OrderKind = "", SectionJobPlace = "", VillageJobPlace = "",
-            };
+            var e = SiteHost.Employee(no, x => { x.PERS_NO = no + 80000; x.EMP_TYPE = 8001; x.POS_NO = 8001; });
             change?.Invoke(e);
             p.EMPLOYEE_Insert(e, true);
             return e;
@@ -438,13 +431,8 @@ namespace Site.Tests
 
         static void Sql(string command, params object[] args)
         {
-            using (var dc = Db())
+            using (var dc = SiteHost.Db())
                 dc.ExecuteCommand(command, args);
-        }
-
-        static ZaltaVelDBDataContext Db()
-        {
-            return new ZaltaVelDBDataContext(System.Configuration.ConfigurationManager.ConnectionStrings["ZaltaVelConnection"].ConnectionString);
         }
 
         /// <summary>Opens url as admin (menu: the menu links it).</summary>
@@ -464,22 +452,7 @@ namespace Site.Tests
         Resp Post(Browser b, string button, params string[] fields)
         {
             string html = b.Last.Body;
-            var form = new Dictionary<string, string>();
-            foreach (Match m in Regex.Matches(html, "<input[^>]*>"))
-            {
-                string type = Attr(m.Value, "type") ?? "text", name = Attr(m.Value, "name");
-                bool check = Regex.IsMatch(type, "checkbox|radio");
-                if (name != null && Attr(m.Value, "disabled") == null && !Regex.IsMatch(type, "submit|button|file") && (!check || Attr(m.Value, "checked") != null))
-                    form[name] = Attr(m.Value, "value") ?? (check ? "on" : "");
-            }
-            foreach (Match m in Regex.Matches(html, "<select[^>]*name=\"([^\"]*)\"[^>]*>(.*?)</select>", RegexOptions.Singleline))
-            {
-                var options = Regex.Matches(m.Groups[2].Value, "<option[^>]*>").Cast<Match>().Select(o => o.Value).ToList();
-                if (options.Count > 0)
-                    form[m.Groups[1].Value] = Attr(options.FirstOrDefault(o => o.Contains("selected")) ?? options[0], "value");
-            }
-            foreach (Match m in Regex.Matches(html, "<textarea[^>]*name=\"([^\"]*)\"[^>]*>(.*?)</textarea>", RegexOptions.Singleline))
-                form[m.Groups[1].Value] = HttpUtility.HtmlDecode(m.Groups[2].Value).TrimStart('\n');
+            var form = b.Form();
             foreach (string f in fields)
                 form[Name(html, f.Substring(0, f.IndexOf('=')))] = f.Substring(f.IndexOf('=') + 1);
             string target = button == null || button.Contains("$") ? button : Name(html, button);
@@ -497,12 +470,6 @@ namespace Site.Tests
             var m = Regex.Match(html, "name=\"((?:[^\"]*\\$)?" + Regex.Escape(id) + ")\"|__doPostBack\\(&#39;([^&]*\\$" + Regex.Escape(id) + ")&#39;");
             Assert.True(m.Success, "no field " + id);
             return m.Groups[1].Success ? m.Groups[1].Value : m.Groups[2].Value;
-        }
-
-        static string Attr(string tag, string name)
-        {
-            var m = Regex.Match(tag, "\\s" + name + "(?:=\"([^\"]*)\")?[\\s/>]");
-            return m.Success ? HttpUtility.HtmlDecode(m.Groups[1].Value) : null;
         }
 
         /// <summary>The page's text without the master's menu.</summary>

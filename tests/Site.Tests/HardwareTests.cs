@@ -311,7 +311,7 @@ namespace Site.Tests
         [Fact]
         public void H20_CommunicationLogReport()
         {
-            using (var db = new ZaltaVelDBDataContext(ConfigurationManager.ConnectionStrings["ZaltaVelConnection"].ConnectionString))
+            using (var db = SiteHost.Db())
             {
                 db.Log_Comms.InsertOnSubmit(new Log_Comm
                 {
@@ -438,12 +438,6 @@ namespace Site.Tests
             Assert.True(r.Status == 200 && error == "", r + " " + error + "\n" + Regex.Replace(r.Body, "<[^>]*>|\\s+", " ").Trim());
         }
 
-        static string Attr(string tag, string name)
-        {
-            var m = Regex.Match(tag, "\\s" + name + "=\"([^\"]*)\"");
-            return m.Success ? HttpUtility.HtmlDecode(m.Groups[1].Value) : null;
-        }
-
         static string Name(Browser b, string id)
         {
             return Regex.Matches(b.Last.Body, "name=\"([^\"]*)\"").Cast<Match>().Select(m => m.Groups[1].Value)
@@ -457,26 +451,7 @@ namespace Site.Tests
         /// </summary>
         Resp Post(Browser b, params string[] fields)
         {
-            string body = b.Last.Body;
-            var form = new Dictionary<string, string>();
-            foreach (Match m in Regex.Matches(body, "<input[^>]*>"))
-            {
-                string type = Attr(m.Value, "type") ?? "text", name = Attr(m.Value, "name");
-                if (name == null || name.StartsWith("__") || Attr(m.Value, "disabled") != null || type == "submit" || type == "button" || type == "image"
-                    || (type == "checkbox" || type == "radio") && Attr(m.Value, "checked") == null)
-                    continue;
-                form[name] = Attr(m.Value, "value") ?? (type == "checkbox" ? "on" : "");
-            }
-            foreach (Match m in Regex.Matches(body, "<select[^>]*>(.*?)</select>", RegexOptions.Singleline))
-            {
-                string tag = m.Value.Substring(0, m.Value.IndexOf('>') + 1);
-                var options = Regex.Matches(m.Groups[1].Value, "<option[^>]*>").Cast<Match>().Select(o => o.Value).ToList();
-                string selected = options.FirstOrDefault(o => Attr(o, "selected") != null) ?? options.FirstOrDefault();
-                if (Attr(tag, "disabled") == null && selected != null)
-                    form[Attr(tag, "name")] = Attr(selected, "value");
-            }
-            foreach (Match m in Regex.Matches(body, "<textarea[^>]*>(.*?)</textarea>", RegexOptions.Singleline))
-                form[Attr(m.Value, "name")] = HttpUtility.HtmlDecode(m.Groups[1].Value);
+            var form = b.Form();
             foreach (string f in fields)
             {
                 int eq = f.IndexOf('=');
@@ -533,7 +508,7 @@ namespace Site.Tests
         /// <summary>The employee's DataFile rows: date, time, status, clock, gate.</summary>
         static List<string> Records(double emp)
         {
-            using (var db = new ZaltaVelDBDataContext(ConfigurationManager.ConnectionStrings["ZaltaVelConnection"].ConnectionString))
+            using (var db = SiteHost.Db())
                 return db.DataFiles.Where(d => d.EMP_NO == emp).ToList().OrderBy(d => d.DATE_).ThenBy(d => d.TIME_)
                     .Select(d => DateTime.FromOADate(d.DATE_).ToString("yyyy-MM-dd") + " " + d.TIME_ + " " + d.STATUS + " " + d.Clock_No + " " + d.GateID).ToList();
         }
@@ -548,14 +523,7 @@ namespace Site.Tests
         void Employee(double no)
         {
             if (core.EMPLOYEE_GetByID(no) == null)
-                core.EMPLOYEE_Insert(new EMPLOYEE
-                {
-                    EMP_NO = no, PERS_NO = no, NAME = "Hw", FAMILY = "Emp" + no, SEC_NO = 1, SEX = true, EMP_TYPE = 1, SYS_ACTIVE = true,
-                    GRADE_NO = 0, POS_NO = 0, GRP4_NO = 0, grp5_no = 0, servic_no = 0, GRP_NO = 1, ALMOSANNA = 0, KARKERD3 = 0, KASR_KAR = 0,
-                    EMP_DATE = new DateTime(2020, 1, 1), END_DATE = new DateTime(2030, 1, 1), SavabegheKhedmat = new DateTime(1900, 1, 1),
-                    ContractFromDate = new DateTime(1900, 1, 1), ContractToDate = new DateTime(1900, 1, 1), CUT_REASON = "", Description1 = "",
-                    NationalID = "", Sectiontext = "", OrderKind = "", SectionJobPlace = "", VillageJobPlace = "",
-                }, true);
+                core.EMPLOYEE_Insert(SiteHost.Employee(no, e => { e.NAME = "Hw"; e.FAMILY = "Emp" + no; }), true);
         }
 
         /// <summary>A device of gate 13000 (which admin may use) at 127.0.0.1, UDP port = number, PW1410.</summary>

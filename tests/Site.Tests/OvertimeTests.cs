@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Web;
@@ -24,30 +23,18 @@ namespace Site.Tests
             this.output = output;
         }
 
-        static ZaltaVelDBDataContext Db()
-        {
-            return new ZaltaVelDBDataContext(System.Configuration.ConfigurationManager.ConnectionStrings["ZaltaVelConnection"].ConnectionString);
-        }
-
         /// <summary>Employee no in section sec (created once), without overtime permits.</summary>
         double Emp(double no, double sec = 1)
         {
             if (sec != 1 && p.SectionGetBySecNo(sec) == null)
-                using (var dc = Db())
+                using (var dc = SiteHost.Db())
                 {
                     dc.SECTIONs.InsertOnSubmit(new SECTION { SEC_NO = sec, TITLE = "S" + sec });
                     dc.SubmitChanges();
                 }
             if (p.EMPLOYEE_GetByID(no) == null)
-                p.EMPLOYEE_Insert(new EMPLOYEE
-                {
-                    EMP_NO = no, PERS_NO = no, NAME = "N" + no, FAMILY = "F" + no, SEC_NO = sec, SEX = true, EMP_TYPE = 1, SYS_ACTIVE = true,
-                    GRADE_NO = 0, POS_NO = 0, GRP4_NO = 0, grp5_no = 0, servic_no = 0, GRP_NO = 1, ALMOSANNA = 0, KARKERD3 = 0, KASR_KAR = 0,
-                    EMP_DATE = new DateTime(2020, 1, 1), END_DATE = new DateTime(2030, 1, 1), SavabegheKhedmat = new DateTime(1900, 1, 1),
-                    ContractFromDate = new DateTime(1900, 1, 1), ContractToDate = new DateTime(1900, 1, 1), CUT_REASON = "", Description1 = "",
-                    NationalID = "", Sectiontext = "", OrderKind = "", SectionJobPlace = "", VillageJobPlace = "",
-                }, true);
-            using (var dc = Db())
+                p.EMPLOYEE_Insert(SiteHost.Employee(no, e => e.SEC_NO = sec), true);
+            using (var dc = SiteHost.Db())
             {
                 dc.OVERs.DeleteAllOnSubmit(dc.OVERs.Where(o => o.EMP_NO == no));
                 dc.SubmitChanges();
@@ -57,14 +44,8 @@ namespace Site.Tests
 
         static List<OVER> Overs(double emp)
         {
-            using (var dc = Db())
+            using (var dc = SiteHost.Db())
                 return dc.OVERs.Where(o => o.EMP_NO == emp).OrderBy(o => o.DATE_).ToList();
-        }
-
-        static double Day(string persian)
-        {
-            string[] d = persian.Split('/');
-            return new PersianCalendar().ToDateTime(int.Parse(d[0]), int.Parse(d[1]), int.Parse(d[2]), 0, 0, 0, 0).ToOADate();
         }
 
         Browser Open(string url)
@@ -82,34 +63,15 @@ namespace Site.Tests
         Resp Post(Browser b, string by, params string[] fields)
         {
             string html = b.Last.Body;
-            var form = new Dictionary<string, string>();
-            foreach (Match m in Regex.Matches(html, "<input[^>]*>"))
-            {
-                string type = Attr(m.Value, "type") ?? "text", name = Attr(m.Value, "name");
-                if (name == null || m.Value.Contains("disabled") || type == "submit" || type == "image" || type == "button" || (type == "checkbox" || type == "radio") && !m.Value.Contains("checked"))
-                    continue;
-                form[name] = Attr(m.Value, "value") ?? (type == "checkbox" ? "on" : "");
-            }
-            foreach (Match m in Regex.Matches(html, "<select[^>]*name=\"([^\"]*)\"[^>]*>(.*?)</select>", RegexOptions.Singleline))
-            {
-                if (m.Value.Substring(0, m.Value.IndexOf('>')).Contains("disabled"))
-                    continue;
-                var option = Regex.Match(m.Groups[2].Value, "<option[^>]*selected[^>]*>");
-                if (!option.Success)
-                    option = Regex.Match(m.Groups[2].Value, "<option[^>]*>");
-                if (option.Success)
-                    form[m.Groups[1].Value] = Attr(option.Value, "value");
-            }
-            foreach (Match m in Regex.Matches(html, "<textarea[^>]*name=\"([^\"]*)\"[^>]*>(.*?)</textarea>", RegexOptions.Singleline))
-                form[m.Groups[1].Value] = HttpUtility.HtmlDecode(Regex.Replace(m.Groups[2].Value, "^\r?\n", ""));
+            var form = b.Form();
             foreach (string f in fields)
                 form[f.StartsWith("__") ? f.Substring(0, f.IndexOf('=')) : Name(html, f.Substring(0, f.IndexOf('=')))] = f.Substring(f.IndexOf('=') + 1);
             string by_ = by == null ? "" : Name(html, by);
             Match button = Regex.Match(html, "<input[^>]*name=\"" + Regex.Escape(by_) + "\"[^>]*>");
-            if (button.Success && Attr(button.Value, "type") == "image")
+            if (button.Success && Browser.Attr(button.Value, "type") == "image")
                 form[by_ + ".x"] = form[by_ + ".y"] = "1";
-            else if (button.Success && Attr(button.Value, "type") == "submit")
-                form[by_] = Attr(button.Value, "value");
+            else if (button.Success && Browser.Attr(button.Value, "type") == "submit")
+                form[by_] = Browser.Attr(button.Value, "value");
             else if (by != null)
                 form["__EVENTTARGET"] = by_;
             Resp r = b.PostBack(form.Select(kv => kv.Key + "=" + kv.Value).ToArray());
@@ -124,12 +86,6 @@ namespace Site.Tests
             var m = Regex.Match(html, "name=\"([^\"]*\\$" + Regex.Escape(id) + ")\"|__doPostBack\\(&#39;([^&]*\\$" + Regex.Escape(id) + ")&#39;|__doPostBack\\('([^']*\\$" + Regex.Escape(id) + ")'");
             Assert.True(m.Success, "no field " + id);
             return m.Groups[1].Success ? m.Groups[1].Value : m.Groups[2].Success ? m.Groups[2].Value : m.Groups[3].Value;
-        }
-
-        static string Attr(string tag, string name)
-        {
-            var m = Regex.Match(tag, "\\s" + name + "=\"([^\"]*)\"");
-            return m.Success ? HttpUtility.HtmlDecode(m.Groups[1].Value) : null;
         }
 
         static string Text(Resp r)
@@ -164,7 +120,7 @@ namespace Site.Tests
 
         static void SetTitles(string ezafeKari, string counter, string timer)
         {
-            using (var dc = Db())
+            using (var dc = SiteHost.Db())
             {
                 foreach (var parm in dc.PARMFILEs)
                 {
@@ -185,7 +141,7 @@ namespace Site.Tests
             Assert.Contains("F11001", Text(b.Last));
             Post(b, "btnOk", "dateFrom=1405/03/01", "dateTo=1405/03/02", "txtTime1=02:30");
             var rows = Overs(emp);
-            Assert.Equal(new[] { Day("1405/03/01"), Day("1405/03/02") }, rows.Select(o => o.DATE_));
+            Assert.Equal(new[] { Common.csFunctions.PersianToGregorianDouble("1405/03/01"), Common.csFunctions.PersianToGregorianDouble("1405/03/02") }, rows.Select(o => o.DATE_));
             Assert.All(rows, o => Assert.Equal(230, (int)o.TIME_));
 
             b = Open("/SeldaFenUI/Admin/frmMojavezEzafehKarFardiEdit.aspx");
@@ -195,7 +151,7 @@ namespace Site.Tests
             Post(b, "btnOK", "txtTime=03:15");
             Post(b, "GridView2$ctl03$btnDelete");
             rows = Overs(emp);
-            Assert.Equal(Day("1405/03/01"), rows.Single().DATE_);
+            Assert.Equal(Common.csFunctions.PersianToGregorianDouble("1405/03/01"), rows.Single().DATE_);
             Assert.Equal(315, (int)rows.Single().TIME_);
         }
 
@@ -241,7 +197,7 @@ namespace Site.Tests
         public void P4_SurplusForSpecialCalendar()
         {
             double emp = Emp(11031, 11030);
-            using (var dc = Db())
+            using (var dc = SiteHost.Db())
             {
                 var e = dc.EMPLOYEEs.Single(x => x.EMP_NO == emp);
                 e.IS_UNIQ = true;
@@ -275,7 +231,7 @@ namespace Site.Tests
             Post(b, "btnSave", extra == "-" ? new[] { input + "=" + value } : new[] { input + "=" + value, extra });
             Post(b, "drpMount", "drpMount=12");
             Post(b, "btnSaveAll", input + "1=" + (input == "txtCounterInput" ? "9" : "001:10"));
-            using (var dc = Db())
+            using (var dc = SiteHost.Db())
             {
                 var spec = dc.Emp_Specs.Single(x => x.EMP_NO == emp && x.YEAR_ == 1405);
                 Assert.Equal(expected, (int)typeof(Emp_Spec).GetProperty(column + "11").GetValue(spec));
@@ -287,8 +243,8 @@ namespace Site.Tests
         [Fact]
         public void P9_HourlyPermit()
         {
-            double emp = Emp(11051), day = Day("1405/05/10");
-            using (var dc = Db())
+            double emp = Emp(11051), day = Common.csFunctions.PersianToGregorianDouble("1405/05/10");
+            using (var dc = SiteHost.Db())
             {
                 dc.DataFiles.DeleteAllOnSubmit(dc.DataFiles.Where(d => d.EMP_NO == emp));
                 dc.DataFiles.InsertAllOnSubmit(new[] { 745, 1600 }.Select(t => new DataFile { EMP_NO = emp, DATE_ = day, TIME_ = (short)t, STATUS = 1 }));
@@ -299,7 +255,7 @@ namespace Site.Tests
             Assert.Contains("N11051 F11051", Text(b.Last));
             Post(b, "rdTimes", "rdTimes=16:00");
             Post(b, "btnOK", "drpKind=17");
-            using (var dc = Db())
+            using (var dc = SiteHost.Db())
                 Assert.Equal(new short[] { 1, 17 }, dc.DataFiles.Where(d => d.EMP_NO == emp).OrderBy(d => d.TIME_).Select(d => d.STATUS).ToArray());
         }
 
@@ -309,13 +265,13 @@ namespace Site.Tests
             double emp = Emp(11061);
             if (!p.EmpType_GetAll().Any(t => t.Emptype_no == 1))
                 p.EmpType_Insert(new EmpType { Emptype_no = 1, title = "رسمی" });
-            p.UpdateInsertOvers(new OVER { EMP_NO = emp, DATE_ = Day("1405/07/05"), TIME_ = 145, IssuDate = Day("1405/07/01"), USERS_ID = "admin" });
-            p.UpdateInsertOvers(new OVER { EMP_NO = emp, DATE_ = Day("1405/08/01"), TIME_ = 200, IssuDate = Day("1405/07/01"), USERS_ID = "admin" });
+            p.UpdateInsertOvers(new OVER { EMP_NO = emp, DATE_ = Common.csFunctions.PersianToGregorianDouble("1405/07/05"), TIME_ = 145, IssuDate = Common.csFunctions.PersianToGregorianDouble("1405/07/01"), USERS_ID = "admin" });
+            p.UpdateInsertOvers(new OVER { EMP_NO = emp, DATE_ = Common.csFunctions.PersianToGregorianDouble("1405/08/01"), TIME_ = 200, IssuDate = Common.csFunctions.PersianToGregorianDouble("1405/07/01"), USERS_ID = "admin" });
             var b = Open("/SeldaFen/Reports/RepMojavezEzafehKari.aspx");
             Post(b, "btnView", "UcFilterMainSelect=rdbPeriod", "txtFrom=" + emp, "txtTo=" + emp, "DateFrom=1405/07/01", "DateEnd=1405/07/30");
             Assert.Contains("<td>RepSubTitle</td><td>مجوز اضافه کار</td>", b.Last.Body);
             var rows = Regex.Matches(b.Last.Body, "<tr>\\s*<td>(.*?)</td>\\s*</tr>", RegexOptions.Singleline).Cast<Match>().Select(m => m.Groups[1].Value).Where(r => r.StartsWith("11061")).ToArray();
-            Assert.Equal("11061</td><td>" + Day("1405/07/05") + "</td><td>09/27/2026 00:00:00</td><td>145</td><td>admin</td><td>", rows.Single());
+            Assert.Equal("11061</td><td>" + Common.csFunctions.PersianToGregorianDouble("1405/07/05") + "</td><td>09/27/2026 00:00:00</td><td>145</td><td>admin</td><td>", rows.Single());
         }
 
         /// <summary>The payroll file's layout (Y1 text, Y2 DBF): a new row, edited, deleted.</summary>
@@ -351,7 +307,7 @@ namespace Site.Tests
         public void Y3_PayrollFile(string place, double emp, string month, string lines)
         {
             Emp(emp, 11080);
-            using (var dc = Db())
+            using (var dc = SiteHost.Db())
             {
                 dc.KARKERDs.DeleteAllOnSubmit(dc.KARKERDs.Where(k => k.EMP_NO == emp));
                 dc.KARKERDs.InsertOnSubmit(new KARKERD { EMP_NO = emp, PERS_NO = emp, YEAR_ = 1403, MONTH_ = short.Parse(month), ADI = 17600, EZ_PAY = 1230, PRSNT = 22 });
@@ -368,7 +324,7 @@ namespace Site.Tests
                 Resp r = b.Get("/output/" + file);
                 Assert.Equal(200, r.Status);
                 Assert.Equal(lines.Split('|'), r.Body.Split(new[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries).Where(l => l.Contains(emp.ToString())));
-                using (var dc = Db())
+                using (var dc = SiteHost.Db())
                     Assert.Equal(place == "0", dc.KARKERDs.Single(k => k.EMP_NO == emp).InsertToPayRoll);
             }
             finally
@@ -380,7 +336,7 @@ namespace Site.Tests
         [Fact]
         public void Y4_ReportItemSetup()
         {
-            using (var dc = Db())
+            using (var dc = SiteHost.Db())
             {
                 dc.CARDs.DeleteAllOnSubmit(dc.CARDs.Where(c => c.CARD_NO == 11001));
                 dc.CARDs.InsertOnSubmit(new CARD { CARD_NO = 11001, CARD_TYPE = 2, REPORT_NO = 11001, R_S_TYPE = 1, TITLE = "OT11", SUB_TITLE = "OT11", OneTitle = "o", SYS_ACTIVE = true });
@@ -406,7 +362,7 @@ namespace Site.Tests
             }
             finally
             {
-                using (var dc = Db())
+                using (var dc = SiteHost.Db())
                 {
                     dc.CARDs.DeleteAllOnSubmit(dc.CARDs.Where(c => c.CARD_NO == 11001));
                     dc.SubmitChanges();
@@ -441,7 +397,7 @@ namespace Site.Tests
         public void P1_ExistingPermitIsWarnedAndReplaced()
         {
             double emp = Emp(11003);
-            p.UpdateInsertOvers(new OVER { EMP_NO = emp, DATE_ = Day("1405/03/10"), TIME_ = 100, IssuDate = Day("1405/03/01"), USERS_ID = "admin" });
+            p.UpdateInsertOvers(new OVER { EMP_NO = emp, DATE_ = Common.csFunctions.PersianToGregorianDouble("1405/03/10"), TIME_ = 100, IssuDate = Common.csFunctions.PersianToGregorianDouble("1405/03/01"), USERS_ID = "admin" });
             var b = Open("/ZaltaVelUI/frmMojavezEzafeKarFardi.aspx");
             Post(b, "txtCard1", "txtCard1=" + emp, "dateFrom=1405/03/09", "dateTo=1405/03/10");
             Assert.Contains("1405/03/10", Text(b.Last));
@@ -487,7 +443,7 @@ namespace Site.Tests
             Post(b, null, "hdSearch=1", "hdEmp_No=" + emp);
             Post(b, "btnSave", "txtTimeInput=010:75");
             Assert.Contains("لطفا زمان را درست وارد کنید", Text(b.Last));
-            using (var dc = Db())
+            using (var dc = SiteHost.Db())
                 Assert.Equal(0, dc.Emp_Specs.Single(x => x.EMP_NO == emp && x.YEAR_ == 1405).MAXEZ3);
         }
 
@@ -495,8 +451,8 @@ namespace Site.Tests
         [Fact]
         public void P9_RecodesOnlyAChosenRecord()
         {
-            double emp = Emp(11052), day = Day("1405/05/11");
-            using (var dc = Db())
+            double emp = Emp(11052), day = Common.csFunctions.PersianToGregorianDouble("1405/05/11");
+            using (var dc = SiteHost.Db())
             {
                 dc.DataFiles.DeleteAllOnSubmit(dc.DataFiles.Where(d => d.EMP_NO == emp));
                 dc.DataFiles.InsertOnSubmit(new DataFile { EMP_NO = emp, DATE_ = day, TIME_ = 800, STATUS = 1 });
@@ -510,7 +466,7 @@ namespace Site.Tests
             Post(b, null, "hdSearch=1", "hdEmp_No=" + emp, "dateS=1405/05/11");
             Post(b, "btnOK", "drpKind=17");
             Assert.Contains("لطفا یک زمان ورود و یا خروج را انتخاب کنید", Text(b.Last));
-            using (var dc = Db())
+            using (var dc = SiteHost.Db())
                 Assert.Equal(1, dc.DataFiles.Single(d => d.EMP_NO == emp).STATUS);
         }
 
@@ -528,7 +484,7 @@ namespace Site.Tests
         public void Y3_TransferredMonthIsNotExportedAgain()
         {
             double emp = Emp(11085, 11080);
-            using (var dc = Db())
+            using (var dc = SiteHost.Db())
             {
                 dc.KARKERDs.DeleteAllOnSubmit(dc.KARKERDs.Where(k => k.EMP_NO == emp));
                 dc.KARKERDs.InsertOnSubmit(new KARKERD { EMP_NO = emp, PERS_NO = emp, YEAR_ = 1403, MONTH_ = 8, InsertToPayRoll = true });

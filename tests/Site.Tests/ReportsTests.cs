@@ -19,7 +19,7 @@ namespace Site.Tests
     {
         private readonly SiteHost site;
         private static readonly CoreProvider p = new CoreProvider();
-        private static readonly double Month2 = Day("1405/02/01");
+        private static readonly double Month2 = Common.csFunctions.PersianToGregorianDouble("1405/02/01");
         private static bool ready;
 
         public ReportsTests(SiteHost site)
@@ -295,7 +295,7 @@ namespace Site.Tests
             Emp(12504, e => e.EMP_DATE = new DateTime(2026, 6, 1));
             foreach (var (day, time) in new[] { (0, 800), (0, 1600), (1, 830), (1, 1700) })
                 p.DataFile_InsertWithException(new DataFile { EMP_NO = 12501, DATE_ = Month2 + day, TIME_ = (short)time, STATUS = 0, Clock_No = 0 });
-            using (var dc = Db())
+            using (var dc = SiteHost.Db())
             {
                 dc.KARKERDs.InsertAllOnSubmit(new[]
                 {
@@ -310,20 +310,13 @@ namespace Site.Tests
         /// <summary>Employee no of section 12500, group 125 and type 12500, made afresh with no records.</summary>
         static EMPLOYEE Emp(double no, Action<EMPLOYEE> change = null)
         {
-            using (var dc = Db())
+            using (var dc = SiteHost.Db())
             {
                 dc.ExecuteCommand("DELETE FROM EMPLOYEE WHERE EMP_NO = {0}", no);
                 dc.ExecuteCommand("DELETE FROM DataFile WHERE EMP_NO = {0}", no);
                 dc.ExecuteCommand("DELETE FROM KARKERD WHERE EMP_NO = {0}", no);
             }
-            var e = new EMPLOYEE
-            {
-                EMP_NO = no, PERS_NO = no + 100000, NAME = "N" + no, FAMILY = "F" + no, SEC_NO = 12500, SEX = true, EMP_TYPE = 12500, SYS_ACTIVE = true,
-                GRADE_NO = 125, POS_NO = 125, GRP4_NO = 125, grp5_no = 0, servic_no = 0, GRP_NO = 125, ALMOSANNA = 0, KARKERD3 = 0, KASR_KAR = 0,
-                EMP_DATE = new DateTime(2020, 1, 1), END_DATE = new DateTime(2030, 1, 1), SavabegheKhedmat = new DateTime(1900, 1, 1),
-                ContractFromDate = new DateTime(1900, 1, 1), ContractToDate = new DateTime(1900, 1, 1), CUT_REASON = "", Description1 = "",
-                NationalID = "", Sectiontext = "", OrderKind = "", SectionJobPlace = "", VillageJobPlace = "",
-            };
+            var e = SiteHost.Employee(no, x => { x.PERS_NO = no + 100000; x.SEC_NO = 12500; x.EMP_TYPE = 12500; x.GRADE_NO = 125; x.POS_NO = 125; x.GRP4_NO = 125; x.GRP_NO = 125; });
             change?.Invoke(e);
             p.EMPLOYEE_Insert(e, true);
             return e;
@@ -331,7 +324,7 @@ namespace Site.Tests
 
         static void Settings(Action<PARMFILE> change)
         {
-            using (var dc = Db())
+            using (var dc = SiteHost.Db())
             {
                 change(dc.PARMFILEs.First());
                 dc.SubmitChanges();
@@ -376,17 +369,6 @@ namespace Site.Tests
             return new[] { "UcFilterMainSelect=rdbPeriod", "txtFrom=" + from, "txtTo=" + to };
         }
 
-        static double Day(string persian)
-        {
-            int[] d = persian.Split('/').Select(int.Parse).ToArray();
-            return new System.Globalization.PersianCalendar().ToDateTime(d[0], d[1], d[2], 0, 0, 0, 0).ToOADate();
-        }
-
-        static ZaltaVelDBDataContext Db()
-        {
-            return new ZaltaVelDBDataContext(System.Configuration.ConfigurationManager.ConnectionStrings["ZaltaVelConnection"].ConnectionString);
-        }
-
         /// <summary>The rows of the report's data source name, as the ReportViewer stand-in shows them: column -> text.</summary>
         static List<Dictionary<string, string>> Data(Resp r, string name)
         {
@@ -422,20 +404,7 @@ namespace Site.Tests
         static Resp Post(Browser b, string button, params object[] fields)
         {
             string html = b.Last.Body;
-            var form = new Dictionary<string, string>();
-            foreach (Match m in Regex.Matches(html, "<input[^>]*>"))
-            {
-                string type = Attr(m.Value, "type") ?? "text", name = Attr(m.Value, "name");
-                bool check = Regex.IsMatch(type, "checkbox|radio");
-                if (name != null && Attr(m.Value, "disabled") == null && !Regex.IsMatch(type, "submit|button|file|image") && (!check || Attr(m.Value, "checked") != null))
-                    form[name] = Attr(m.Value, "value") ?? (check ? "on" : "");
-            }
-            foreach (Match m in Regex.Matches(html, "<select[^>]*name=\"([^\"]*)\"[^>]*>(.*?)</select>", RegexOptions.Singleline))
-            {
-                var options = Regex.Matches(m.Groups[2].Value, "<option[^>]*>").Cast<Match>().Select(o => o.Value).ToList();
-                if (options.Count > 0)
-                    form[m.Groups[1].Value] = Attr(options.FirstOrDefault(o => o.Contains("selected")) ?? options[0], "value");
-            }
+            var form = b.Form();
             foreach (string f in fields.SelectMany(f => f as string[] ?? new[] { (string)f }))
             {
                 string name = Name(html, f.Substring(0, f.IndexOf('='))), value = f.Substring(f.IndexOf('=') + 1);
@@ -459,12 +428,6 @@ namespace Site.Tests
             var m = Regex.Match(html, "name=\"((?:[^\"]*\\$)?" + Regex.Escape(id) + ")\"");
             Assert.True(m.Success, "no field " + id);
             return m.Groups[1].Value;
-        }
-
-        static string Attr(string tag, string name)
-        {
-            var m = Regex.Match(tag, "\\s" + name + "(?:=\"([^\"]*)\")?[\\s/>]");
-            return m.Success ? HttpUtility.HtmlDecode(m.Groups[1].Value) : null;
         }
 
         static string Text(Resp r)

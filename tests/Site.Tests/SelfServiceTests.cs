@@ -80,8 +80,8 @@ namespace Site.Tests
         {
             string user = User(14004);
             Shift(14004, 1405);
-            Punch(14004, Day("1405/02/03"), 745, 1610);
-            Punch(14004, Day("1405/03/03"), 800);
+            Punch(14004, Common.csFunctions.PersianToGregorianDouble("1405/02/03"), 745, 1610);
+            Punch(14004, Common.csFunctions.PersianToGregorianDouble("1405/03/03"), 800);
             var b = Open(user, "/IsSelf/ViewKartTaradod.aspx");
             string html = Post(b, "DropDownList1", "DropDownList1=2").Body;
             string[] days = Rows(html.Substring(html.IndexOf("TabTrafic")), null);
@@ -156,9 +156,9 @@ namespace Site.Tests
 
         static void Work(double emp, string day, string status, short hozor, short total)
         {
-            using (var dc = Db())
+            using (var dc = SiteHost.Db())
             {
-                dc.DailyWorks.InsertOnSubmit(new DailyWork { Emp_no = emp, Date1_ = Day(day), Shift_no = 1, LStatus = status, TimeHozor = hozor, Total_W = total });
+                dc.DailyWorks.InsertOnSubmit(new DailyWork { Emp_no = emp, Date1_ = Common.csFunctions.PersianToGregorianDouble(day), Shift_no = 1, LStatus = status, TimeHozor = hozor, Total_W = total });
                 dc.SubmitChanges();
             }
         }
@@ -166,7 +166,7 @@ namespace Site.Tests
         /// <summary>Shift 1 every day of the year.</summary>
         static void Shift(double emp, short year)
         {
-            using (var dc = Db())
+            using (var dc = SiteHost.Db())
             {
                 dc.EMP_SHIFs.DeleteAllOnSubmit(dc.EMP_SHIFs.Where(m => m.EMP_NO == emp && m.YEAR_ == year));
                 dc.SubmitChanges();
@@ -182,7 +182,7 @@ namespace Site.Tests
 
         static void Punch(double emp, double day, params short[] times)
         {
-            using (var dc = Db())
+            using (var dc = SiteHost.Db())
             {
                 foreach (short t in times)
                     dc.DataFiles.InsertOnSubmit(new DataFile { EMP_NO = emp, DATE_ = day, TIME_ = t, STATUS = 1 });
@@ -192,9 +192,9 @@ namespace Site.Tests
 
         static void Mor(double emp, string from, string to, short typ, string babat)
         {
-            using (var dc = Db())
+            using (var dc = SiteHost.Db())
             {
-                dc.MOR_MAMs.InsertOnSubmit(new MOR_MAM { EMP_NO = emp, S_DATE = Day(from), E_DATE = Day(to), ISU_DATE = Day(from), TYP = typ, BABAT = babat, REQUESTED = 1, INC_TYP = 0, SAVED = 0 });
+                dc.MOR_MAMs.InsertOnSubmit(new MOR_MAM { EMP_NO = emp, S_DATE = Common.csFunctions.PersianToGregorianDouble(from), E_DATE = Common.csFunctions.PersianToGregorianDouble(to), ISU_DATE = Common.csFunctions.PersianToGregorianDouble(from), TYP = typ, BABAT = babat, REQUESTED = 1, INC_TYP = 0, SAVED = 0 });
                 dc.SubmitChanges();
             }
         }
@@ -203,7 +203,7 @@ namespace Site.Tests
         static void Earned(double emp, string from, string to, double requested, int inc = 0)
         {
             int? estelaji = 0;
-            Assert.Equal(7, P.Sp_InsudpMorMam(emp, Day(from), to == null ? 0 : Day(to), 57, requested, inc, 0, "", "", "", "", false, 0, 0, 0, 0, 0, 0, ref estelaji));
+            Assert.Equal(7, P.Sp_InsudpMorMam(emp, Common.csFunctions.PersianToGregorianDouble(from), to == null ? 0 : Common.csFunctions.PersianToGregorianDouble(to), 57, requested, inc, 0, "", "", "", "", false, 0, 0, 0, 0, 0, 0, ref estelaji));
         }
 
         /// <summary>Employee no (section 1, no rows of its own) with a self-service user as UserDefineGroup makes it; returns the user id.</summary>
@@ -211,7 +211,7 @@ namespace Site.Tests
         {
             if (!P.EmpType_GetAll().Any(t => t.Emptype_no == type))
                 P.EmpType_Insert(new EmpType { Emptype_no = type, title = "T" + type });
-            using (var dc = Db())
+            using (var dc = SiteHost.Db())
             {
                 dc.MOR_MAMs.DeleteAllOnSubmit(dc.MOR_MAMs.Where(m => m.EMP_NO == no));
                 dc.DailyWorks.DeleteAllOnSubmit(dc.DailyWorks.Where(m => m.Emp_no == no));
@@ -219,30 +219,13 @@ namespace Site.Tests
                 dc.EMPLOYEEs.DeleteAllOnSubmit(dc.EMPLOYEEs.Where(m => m.EMP_NO == no));
                 dc.SubmitChanges();
             }
-            P.EMPLOYEE_Insert(new EMPLOYEE
-            {
-                EMP_NO = no, PERS_NO = no, NAME = "N" + no, FAMILY = "F" + no, SEC_NO = 1, SEX = true, EMP_TYPE = type, SYS_ACTIVE = true,
-                GRADE_NO = 0, POS_NO = 0, GRP4_NO = 0, grp5_no = 0, servic_no = 0, GRP_NO = 1, ALMOSANNA = 0, KARKERD3 = 0, KASR_KAR = 0,
-                EMP_DATE = new DateTime(2020, 1, 1), END_DATE = new DateTime(2030, 1, 1), SavabegheKhedmat = new DateTime(1900, 1, 1),
-                ContractFromDate = new DateTime(1900, 1, 1), ContractToDate = new DateTime(1900, 1, 1), CUT_REASON = "", Description1 = "",
-                NationalID = "", Sectiontext = "", OrderKind = "", SectionJobPlace = "", VillageJobPlace = "",
-            }, true);
+            P.EMPLOYEE_Insert(SiteHost.Employee(no, e => e.EMP_TYPE = type), true);
             string id = no.ToString();
             P.DeleteUser(id);
             Assert.True(P.UserInsert(new User { USERS_ID = id, USERS_PASSWORD = SeldaFen.Class.PasswordUtil.EncryptPassword(id, id, 12), USERS_NAME = "",
                 USERS_EmpNo = no, USERS_OnlySelf = true, WebUse = true, Karkerd = karkerd, MorkhasiMamoryat = morkhasi,
                 USERS_ACTIVITY_DATE = DateTime.Now, USERS_DEACTIV_DATE = DateTime.Now.AddYears(1), USERS_Father = "admin" }));
             return id;
-        }
-
-        static ZaltaVelDBDataContext Db()
-        {
-            return new ZaltaVelDBDataContext(System.Configuration.ConfigurationManager.ConnectionStrings["ZaltaVelConnection"].ConnectionString);
-        }
-
-        static double Day(string persian)
-        {
-            return Common.csFunctions.PersianToGregorian(persian).ToOADate();
         }
 
         Browser Open(string user, string url = "/IsSelf/ISelfDefault.aspx")
@@ -262,15 +245,7 @@ namespace Site.Tests
         static Resp Post(Browser b, string button, params string[] fields)
         {
             string html = b.Last.Body;
-            var form = new Dictionary<string, string>();
-            foreach (Match m in Regex.Matches(html, "<input[^>]*>"))
-                if (Attr(m.Value, "name") != null && !Regex.IsMatch(Attr(m.Value, "type") ?? "", "submit|button"))
-                    form[Attr(m.Value, "name")] = Attr(m.Value, "value") ?? "";
-            foreach (Match m in Regex.Matches(html, "<select[^>]*name=\"([^\"]*)\"[^>]*>(.*?)</select>", RegexOptions.Singleline))
-            {
-                var option = Regex.Match(m.Groups[2].Value, "<option[^>]*selected[^>]*>|<option[^>]*>");
-                form[m.Groups[1].Value] = Attr(option.Value, "value");
-            }
+            var form = b.Form();
             foreach (string f in fields)
                 form[Name(html, f.Substring(0, f.IndexOf('=')))] = f.Substring(f.IndexOf('=') + 1);
             if (Regex.IsMatch(html, "type=\"submit\" name=\"" + Regex.Escape(Name(html, button)) + "\""))
@@ -285,12 +260,6 @@ namespace Site.Tests
             var m = Regex.Match(html, "name=\"([^\"]*\\$" + Regex.Escape(id) + ")\"");
             Assert.True(m.Success, "no field " + id);
             return m.Groups[1].Value;
-        }
-
-        static string Attr(string tag, string name)
-        {
-            var m = Regex.Match(tag, "\\s" + name + "=\"([^\"]*)\"");
-            return m.Success ? WebUtility.HtmlDecode(m.Groups[1].Value) : null;
         }
 
         /// <summary>The data rows of the grid (null: the first table) as their cells' texts joined by |.</summary>

@@ -67,7 +67,7 @@ namespace Site.Tests
             Post(b, "__EVENTTARGET=txtEmpNo", "txtEmpNo=9004");
             Assert.Contains("Emp9004", Label(b, "lblName"));
             Post(b, "drpGroups=9004", "DatePickerStart=1405/02/01", "btnOk=x");
-            Open("/IsSelfGroupAndSalary/JabejaiiTaradod.aspx?EmpNo=9004&CurrentIndex=14&Sdate=" + Day("1405/02/01"));
+            Open("/IsSelfGroupAndSalary/JabejaiiTaradod.aspx?EmpNo=9004&CurrentIndex=14&Sdate=" + Common.csFunctions.PersianToGregorianDouble("1405/02/01"));
             Post(last, "drpGroups=1", "txtDuration=0", "btnOk=x");
             Post(b, "__EVENTTARGET=rdBemodat", "Kind=rdBemodat");
             Post(b, "drpGroups=9004", "DatePickerStart=1405/03/01", "txtDuration=10", "btnOk=x");
@@ -123,7 +123,7 @@ namespace Site.Tests
             Post(b, "txtEmpNo=9010", "btnOk=x");
             string card = HttpUtility.HtmlDecode(Regex.Match(b.Last.Body, "href=\"(EmployeeTaradod.aspx\\?EmpID=9010[^\"]*)\"").Groups[1].Value);
             Assert.Equal("EmployeeTaradod.aspx?EmpID=9010&Mount=2", card);
-            double d = Day("1405/02/01");
+            double d = Common.csFunctions.PersianToGregorianDouble("1405/02/01");
             core.DataFile_Insert(new DataFile { EMP_NO = 9010, DATE_ = d + 1, TIME_ = 1600, Clock_No = 1 });
             core.DataFile_Insert(new DataFile { EMP_NO = 9010, DATE_ = d + 2, TIME_ = 1700, Clock_No = 1 });
             Check(b, b.Get("/ReportsForm/" + card));
@@ -166,8 +166,8 @@ namespace Site.Tests
         [Fact]
         public void A3_ExportClockRecords()
         {
-            core.DataFile_Insert(new DataFile { EMP_NO = 9030, DATE_ = Day("1405/10/05"), TIME_ = 745, STATUS = 1, Clock_No = 2 });
-            core.DataFile_Insert(new DataFile { EMP_NO = 9030, DATE_ = Day("1405/10/06"), TIME_ = 1610, MODIFY = true, Clock_No = 2 });
+            core.DataFile_Insert(new DataFile { EMP_NO = 9030, DATE_ = Common.csFunctions.PersianToGregorianDouble("1405/10/05"), TIME_ = 745, STATUS = 1, Clock_No = 2 });
+            core.DataFile_Insert(new DataFile { EMP_NO = 9030, DATE_ = Common.csFunctions.PersianToGregorianDouble("1405/10/06"), TIME_ = 1610, MODIFY = true, Clock_No = 2 });
             var b = Open("/Poshtibany/InOutConvert.aspx");
             Post(b, "DatePickerStart=1405/10/05", "DatePickerEnd=1405/10/06", "txtSeperator=;", "btnOk=x");
             Assert.Contains("009030;14051005;07:45;000;02;1\n\r009030;14051006;16:10;001;02;0", HttpUtility.HtmlDecode(Regex.Match(b.Last.Body, "<textarea[^>]*>(.*?)</textarea>", RegexOptions.Singleline).Groups[1].Value));
@@ -201,8 +201,8 @@ namespace Site.Tests
             Employee(9041);
             if (Moves(9041).Length == 0)
             {
-                core.EmpGrpInsert(9041, Day("1405/05/01"), 9041, null);
-                core.EmpGrpInsert(9041, Day("1405/05/10"), 1, 9041);
+                core.EmpGrpInsert(9041, Common.csFunctions.PersianToGregorianDouble("1405/05/01"), 9041, null);
+                core.EmpGrpInsert(9041, Common.csFunctions.PersianToGregorianDouble("1405/05/10"), 1, 9041);
             }
             var b = Open("/IsSelf/Jabejaii.aspx");
             Post(b, "__EVENTTARGET=txtEmpNo", "txtEmpNo=9041");
@@ -262,8 +262,8 @@ namespace Site.Tests
             {
                 bool locked = Common.csFunctions.GetDateItem(DateTime.Now.ToOADate(), 1) > 1;
                 var b = Open("/ReportsForm/EmployeeTaradod.aspx?EmpID=9052&Mount=1", "u9052");
-                Assert.Equal(new[] { locked, locked }, new[] { Attr(Tag(b, "btnSave"), "disabled") != null, Attr(Tag(b, "ctl02$txtInput1"), "readonly") != null });
-                Assert.Null(Attr(Tag(Open("/ReportsForm/EmployeeTaradod.aspx?EmpID=9052&Mount=1"), "btnSave"), "disabled"));
+                Assert.Equal(new[] { locked, locked }, new[] { Browser.Attr(Tag(b, "btnSave"), "disabled") != null, Browser.Attr(Tag(b, "ctl02$txtInput1"), "readonly") != null });
+                Assert.Null(Browser.Attr(Tag(Open("/ReportsForm/EmployeeTaradod.aspx?EmpID=9052&Mount=1"), "btnSave"), "disabled"));
                 b = Open("/ReportsForm/EmployeeTaradod.aspx?EmpID=9053&Mount=1", "u9052");
                 Assert.Equal("شما به اطلاعات این کاربر دسترسی ندارید", Label(b, "UcMessageBox1"));
                 Assert.DoesNotContain("txtInput1", b.Last.Body);
@@ -276,7 +276,7 @@ namespace Site.Tests
 
         static void LockMonths(int months)
         {
-            using (var db = new ZaltaVelDBDataContext(System.Configuration.ConfigurationManager.ConnectionStrings["ZaltaVelConnection"].ConnectionString))
+            using (var db = SiteHost.Db())
             {
                 db.PARMFILEs.First().InvalidMonthToEdit = months;
                 db.SubmitChanges();
@@ -302,7 +302,7 @@ namespace Site.Tests
         [Fact]
         public void A3_RangeTheWrongWayRoundFindsNothing()
         {
-            core.DataFile_Insert(new DataFile { EMP_NO = 9031, DATE_ = Day("1405/10/06"), TIME_ = 800, Clock_No = 1 });
+            core.DataFile_Insert(new DataFile { EMP_NO = 9031, DATE_ = Common.csFunctions.PersianToGregorianDouble("1405/10/06"), TIME_ = 800, Clock_No = 1 });
             var b = Open("/Poshtibany/InOutConvert.aspx");
             Post(b, "DatePickerStart=1405/10/07", "DatePickerEnd=1405/10/06", "btnOk=x");
             Assert.Equal("0", Label(b, "lblCount"));
@@ -345,22 +345,10 @@ namespace Site.Tests
                 .Select(m => Common.csFunctions.GetPersianDate(DateTime.FromOADate(m.Date_)) + ":" + m.Grp_No).ToArray();
         }
 
-        static double Day(string persian)
-        {
-            return Common.csFunctions.PersianToGregorian(persian).ToOADate();
-        }
-
         void Employee(double no, short grp = 1, bool uniq = false, short fix = 0, double sec = 1)
         {
             if (core.EMPLOYEE_GetByID(no) == null)
-                core.EMPLOYEE_Insert(new EMPLOYEE
-                {
-                    EMP_NO = no, PERS_NO = no, NAME = "Emp" + no, FAMILY = "Fam" + no, SEC_NO = sec, SEX = true, EMP_TYPE = 1, SYS_ACTIVE = true, IS_UNIQ = uniq,
-                    GRADE_NO = 0, POS_NO = 0, GRP4_NO = 0, grp5_no = 0, servic_no = 0, GRP_NO = grp, FIX_KAR = fix, ALMOSANNA = 0, KARKERD3 = 0, KASR_KAR = 0,
-                    EMP_DATE = new DateTime(2020, 1, 1), END_DATE = new DateTime(2030, 1, 1), SavabegheKhedmat = new DateTime(1900, 1, 1),
-                    ContractFromDate = new DateTime(1900, 1, 1), ContractToDate = new DateTime(1900, 1, 1), CUT_REASON = "", Description1 = "",
-                    NationalID = "", Sectiontext = "", OrderKind = "", SectionJobPlace = "", VillageJobPlace = "",
-                }, true);
+                core.EMPLOYEE_Insert(SiteHost.Employee(no, e => { e.NAME = "Emp" + no; e.FAMILY = "Fam" + no; e.SEC_NO = sec; e.GRP_NO = grp; e.IS_UNIQ = uniq; e.FIX_KAR = fix; }), true);
         }
 
         void Group(short no)
@@ -399,13 +387,7 @@ namespace Site.Tests
 
         static string Value(Browser b, string id)
         {
-            return Attr(Tag(b, id), "value");
-        }
-
-        static string Attr(string tag, string name)
-        {
-            var m = Regex.Match(tag, "\\s" + name + "=\"([^\"]*)\"");
-            return m.Success ? HttpUtility.HtmlDecode(m.Groups[1].Value) : null;
+            return Browser.Attr(Tag(b, id), "value");
         }
 
         /// <summary>
@@ -415,24 +397,7 @@ namespace Site.Tests
         Resp Post(Browser b, params string[] fields)
         {
             string body = b.Last.Body;
-            var form = new Dictionary<string, string>();
-            foreach (Match m in Regex.Matches(body, "<input[^>]*>"))
-            {
-                string type = Attr(m.Value, "type") ?? "text", name = Attr(m.Value, "name");
-                if (name == null || name.StartsWith("__") || Attr(m.Value, "disabled") != null || type == "submit" || type == "button" || type == "image"
-                    || (type == "checkbox" || type == "radio") && Attr(m.Value, "checked") == null)
-                    continue;
-                form[name] = Attr(m.Value, "value") ?? (type == "checkbox" ? "on" : "");
-            }
-            foreach (Match m in Regex.Matches(body, "<select[^>]*>(.*?)</select>", RegexOptions.Singleline))
-            {
-                var options = Regex.Matches(m.Groups[1].Value, "<option[^>]*>").Cast<Match>().Select(o => o.Value).ToList();
-                string selected = options.FirstOrDefault(o => Attr(o, "selected") != null) ?? options.FirstOrDefault();
-                if (Attr(m.Value.Substring(0, m.Value.IndexOf('>') + 1), "disabled") == null && selected != null)
-                    form[Attr(m.Value.Substring(0, m.Value.IndexOf('>') + 1), "name")] = Attr(selected, "value");
-            }
-            foreach (Match m in Regex.Matches(body, "<textarea[^>]*>(.*?)</textarea>", RegexOptions.Singleline))
-                form[Attr(m.Value, "name")] = HttpUtility.HtmlDecode(m.Groups[1].Value);
+            var form = b.Form();
             foreach (string f in fields)
             {
                 int eq = f.IndexOf('=');

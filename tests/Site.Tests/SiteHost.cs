@@ -80,14 +80,28 @@ namespace Site.Tests
         /// <summary>Besides the database script's rows (admin, section 1, PARMFILE): employee 1, for pages opened with EmpID=1.</summary>
         static void Seed()
         {
-            new Core.CoreProvider().EMPLOYEE_Insert(new Core.EMPLOYEE
+            new Core.CoreProvider().EMPLOYEE_Insert(Employee(1, e => { e.PERS_NO = 1001; e.NAME = "Ali"; e.FAMILY = "Ahmadi"; }), true);
+        }
+
+        /// <summary>Employee no (N{no} F{no}) of section 1, group 1 and type 1 with every column the table requires; change sets what a test needs.</summary>
+        public static Core.EMPLOYEE Employee(double no, Action<Core.EMPLOYEE> change = null)
+        {
+            var e = new Core.EMPLOYEE
             {
-                EMP_NO = 1, PERS_NO = 1001, NAME = "Ali", FAMILY = "Ahmadi", SEC_NO = 1, SEX = true, EMP_TYPE = 1, SYS_ACTIVE = true,
+                EMP_NO = no, PERS_NO = no, NAME = "N" + no, FAMILY = "F" + no, SEC_NO = 1, SEX = true, EMP_TYPE = 1, SYS_ACTIVE = true,
                 GRADE_NO = 0, POS_NO = 0, GRP4_NO = 0, grp5_no = 0, servic_no = 0, GRP_NO = 1, ALMOSANNA = 0, KARKERD3 = 0, KASR_KAR = 0,
                 EMP_DATE = new DateTime(2020, 1, 1), END_DATE = new DateTime(2030, 1, 1), SavabegheKhedmat = new DateTime(1900, 1, 1),
                 ContractFromDate = new DateTime(1900, 1, 1), ContractToDate = new DateTime(1900, 1, 1), CUT_REASON = "", Description1 = "",
                 NationalID = "", Sectiontext = "", OrderKind = "", SectionJobPlace = "", VillageJobPlace = "",
-            }, true);
+            };
+            change?.Invoke(e);
+            return e;
+        }
+
+        /// <summary>The tests' own connection to Database.</summary>
+        public static Core.ZaltaVelDBDataContext Db()
+        {
+            return new Core.ZaltaVelDBDataContext(System.Configuration.ConfigurationManager.ConnectionStrings["ZaltaVelConnection"].ConnectionString);
         }
 
         static string FindRoot()
@@ -256,6 +270,36 @@ namespace Site.Tests
                 form[f.Substring(0, f.IndexOf('='))] = f.Substring(f.IndexOf('=') + 1);
             string body = string.Join("&", form.Select(kv => HttpUtility.UrlEncode(kv.Key) + "=" + HttpUtility.UrlEncode(kv.Value)));
             return Send("POST", lastUrl, Encoding.UTF8.GetBytes(body));
+        }
+
+        /// <summary>The fields that a browser sends with the last page's form: enabled inputs (boxes when checked, no buttons or files), selects (the selected or first option) and text areas.</summary>
+        public Dictionary<string, string> Form()
+        {
+            var form = new Dictionary<string, string>();
+            foreach (Match m in Regex.Matches(Last.Body, "<input[^>]*>"))
+            {
+                string type = Attr(m.Value, "type") ?? "text", name = Attr(m.Value, "name");
+                bool box = type == "checkbox" || type == "radio";
+                if (name != null && Attr(m.Value, "disabled") == null && !Regex.IsMatch(type, "submit|button|image|file") && (!box || Attr(m.Value, "checked") != null))
+                    form[name] = Attr(m.Value, "value") ?? (box ? "on" : "");
+            }
+            foreach (Match m in Regex.Matches(Last.Body, "(<select[^>]*>)(.*?)</select>", RegexOptions.Singleline))
+            {
+                var options = Regex.Matches(m.Groups[2].Value, "<option[^>]*>").Cast<Match>().Select(o => o.Value).ToList();
+                if (Attr(m.Groups[1].Value, "name") != null && Attr(m.Groups[1].Value, "disabled") == null && options.Count > 0)
+                    form[Attr(m.Groups[1].Value, "name")] = Attr(options.FirstOrDefault(o => Attr(o, "selected") != null) ?? options[0], "value");
+            }
+            foreach (Match m in Regex.Matches(Last.Body, "(<textarea[^>]*>)(.*?)</textarea>", RegexOptions.Singleline))
+                if (Attr(m.Groups[1].Value, "name") != null && Attr(m.Groups[1].Value, "disabled") == null)
+                    form[Attr(m.Groups[1].Value, "name")] = HttpUtility.HtmlDecode(Regex.Replace(m.Groups[2].Value, "^\r?\n", ""));
+            return form;
+        }
+
+        /// <summary>The attribute's value in the tag ("" when it stands bare), null when absent.</summary>
+        public static string Attr(string tag, string name)
+        {
+            var m = Regex.Match(tag, "\\s" + name + "(?:=\"([^\"]*)\")?[\\s/>]");
+            return m.Success ? HttpUtility.HtmlDecode(m.Groups[1].Value) : null;
         }
 
         Resp Send(string verb, string url, byte[] body)

@@ -192,7 +192,7 @@ namespace Site.Tests
         {
             AddUser("u7007", "pw");
             AddUser("u7077", "pw");
-            using (var db = Db())
+            using (var db = SiteHost.Db())
             {
                 db.ACTNOPRs.InsertOnSubmit(new ACTNOPR { ACTNOPR_CODE = "7007", ACTNOPR_DESCR = "ثبت مرخصی" });
                 foreach (var log in new[] { Tuple.Create("u7007", 9, "7007"), Tuple.Create("u7007", 17, "1"), Tuple.Create("u7077", 10, "7007") })
@@ -257,7 +257,7 @@ namespace Site.Tests
             finally
             {
                 // the other tests see the parameters as they were: every column back
-                using (var db = Db())
+                using (var db = SiteHost.Db())
                 {
                     PARMFILE row = db.PARMFILEs.First();
                     foreach (var column in typeof(PARMFILE).GetProperties().Where(c => c.IsDefined(typeof(System.Data.Linq.Mapping.ColumnAttribute), false)))
@@ -343,7 +343,7 @@ namespace Site.Tests
             var b = Open("admin", "/ReportsForm/RepSubFooters.aspx", true);
             Post(b, "drpReportLists", "drpReportLists=acN81");
             Post(b, "btnOk", "txtFooter=امضای مدیر منابع انسانی");
-            using (var db = Db())
+            using (var db = SiteHost.Db())
                 Assert.Equal("امضای مدیر منابع انسانی", db.RepSubFooters.Single(f => f.RepID == "acN81").SubFooter);
             b = Open("admin", "/ReportsForm/RepSubFooters.aspx");
             Assert.Matches("txtFooter\">\\s*امضای مدیر منابع انسانی<", Post(b, "drpReportLists", "drpReportLists=acN81").Body);
@@ -407,14 +407,7 @@ namespace Site.Tests
         static void Emp(double no, double section)
         {
             if (P.EMPLOYEE_GetByID(no) == null)
-                P.EMPLOYEE_Insert(new EMPLOYEE
-            {
-                EMP_NO = no, PERS_NO = no, NAME = "Ali" + no, FAMILY = "Ahmadi", SEC_NO = section, SEX = true, EMP_TYPE = 1, SYS_ACTIVE = true,
-                GRADE_NO = 0, POS_NO = 0, GRP4_NO = 0, grp5_no = 0, servic_no = 0, GRP_NO = 1, ALMOSANNA = 0, KARKERD3 = 0, KASR_KAR = 0,
-                EMP_DATE = new DateTime(2020, 1, 1), END_DATE = new DateTime(2030, 1, 1), SavabegheKhedmat = new DateTime(1900, 1, 1),
-                ContractFromDate = new DateTime(1900, 1, 1), ContractToDate = new DateTime(1900, 1, 1), CUT_REASON = "", Description1 = "",
-                NationalID = "", Sectiontext = "", OrderKind = "", SectionJobPlace = "", VillageJobPlace = "",
-            }, true);
+                P.EMPLOYEE_Insert(SiteHost.Employee(no, e => { e.NAME = "Ali" + no; e.FAMILY = "Ahmadi"; e.SEC_NO = section; }), true);
         }
 
         /// <summary>The user's allowed hours as "day:hour".</summary>
@@ -427,11 +420,6 @@ namespace Site.Tests
         static string Xor(string text)
         {
             return PelbeLixProperties.ConvertXorToString(text);
-        }
-
-        static ZaltaVelDBDataContext Db()
-        {
-            return new ZaltaVelDBDataContext(ConfigurationManager.ConnectionStrings["ZaltaVelConnection"].ConnectionString);
         }
 
         Browser Open(string user, string url, bool menu = false)
@@ -458,28 +446,13 @@ namespace Site.Tests
         static Resp Post(Browser b, string button, params string[] fields)
         {
             string html = b.Last.Body;
-            var form = new Dictionary<string, string>();
-            foreach (Match m in Regex.Matches(html, "<input[^>]*>"))
-            {
-                string type = Attr(m.Value, "type") ?? "text", name = Attr(m.Value, "name");
-                bool box = type == "checkbox" || type == "radio";
-                if (name != null && Attr(m.Value, "disabled") == null && !Regex.IsMatch(type, "submit|button|image") && (!box || Attr(m.Value, "checked") != null))
-                    form[name] = Attr(m.Value, "value") ?? (box ? "on" : "");
-            }
-            foreach (Match m in Regex.Matches(html, "<select[^>]*name=\"([^\"]*)\"[^>]*>(.*?)</select>", RegexOptions.Singleline))
-            {
-                var options = Regex.Matches(m.Groups[2].Value, "<option[^>]*>").Cast<Match>().Select(o => o.Value).ToList();
-                if (options.Count > 0)
-                    form[m.Groups[1].Value] = Attr(options.FirstOrDefault(o => o.Contains("selected")) ?? options[0], "value");
-            }
-            foreach (Match m in Regex.Matches(html, "<textarea[^>]*name=\"([^\"]*)\"[^>]*>(.*?)</textarea>", RegexOptions.Singleline))
-                form[m.Groups[1].Value] = HttpUtility.HtmlDecode(m.Groups[2].Value).TrimStart('\r', '\n');
+            var form = b.Form();
             foreach (string f in fields)
             {
                 if (f.StartsWith("-"))
                     form.Remove(Name(html, f.Substring(1)));
                 else if (!f.Contains("="))
-                    form[Name(html, f)] = Attr(Regex.Match(html, "<input[^>]*name=\"" + Regex.Escape(Name(html, f)) + "\"[^>]*>").Value, "value") ?? "on";
+                    form[Name(html, f)] = Browser.Attr(Regex.Match(html, "<input[^>]*name=\"" + Regex.Escape(Name(html, f)) + "\"[^>]*>").Value, "value") ?? "on";
                 else
                     form[Name(html, f.Substring(0, f.IndexOf('=')))] = f.Substring(f.IndexOf('=') + 1);
             }
@@ -500,12 +473,6 @@ namespace Site.Tests
             string name = Regex.Matches(html, "name=\"((?:[^\"]*\\$)?" + Regex.Escape(id) + ")\"").Cast<Match>().Select(m => m.Groups[1].Value).OrderBy(n => n.Length).FirstOrDefault();
             Assert.True(name != null || !must, "no field " + id);
             return name;
-        }
-
-        static string Attr(string tag, string name)
-        {
-            var m = Regex.Match(tag, "\\s" + name + "(?:=\"([^\"]*)\")?[\\s/>]");
-            return m.Success ? HttpUtility.HtmlDecode(m.Groups[1].Value) : null;
         }
 
         /// <summary>The check box of the CheckBoxList item with this value.</summary>

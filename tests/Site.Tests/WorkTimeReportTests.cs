@@ -31,11 +31,6 @@ namespace Site.Tests
             this.output = output;
         }
 
-        static ZaltaVelDBDataContext Db()
-        {
-            return new ZaltaVelDBDataContext(System.Configuration.ConfigurationManager.ConnectionStrings["ZaltaVelConnection"].ConnectionString);
-        }
-
         /// <summary>Employee no (EMP_TYPE type) of group 120, created afresh, with its records (day of the month, HHMM, status).</summary>
         static double Emp(double no, short type, params int[] records)
         {
@@ -61,7 +56,7 @@ namespace Site.Tests
                     typeof(GrpShift).GetProperty("GrpShift_Day" + d).SetValue(g, (short?)50);
                 P.InsertUpdtaeGrpShift(g);
             }
-            using (var dc = Db())
+            using (var dc = SiteHost.Db())
             {
                 dc.DataFiles.DeleteAllOnSubmit(dc.DataFiles.Where(m => m.EMP_NO == no));
                 dc.KARKERDs.DeleteAllOnSubmit(dc.KARKERDs.Where(m => m.EMP_NO == no));
@@ -69,14 +64,7 @@ namespace Site.Tests
                 dc.EMPLOYEEs.DeleteAllOnSubmit(dc.EMPLOYEEs.Where(m => m.EMP_NO == no));
                 dc.SubmitChanges();
             }
-            P.EMPLOYEE_Insert(new EMPLOYEE
-            {
-                EMP_NO = no, PERS_NO = no, NAME = "N" + no, FAMILY = "F" + no, SEC_NO = 12001, SEX = true, EMP_TYPE = type, SYS_ACTIVE = true,
-                GRADE_NO = 0, POS_NO = 0, GRP4_NO = 0, grp5_no = 0, servic_no = 0, GRP_NO = Grp, ALMOSANNA = 0, KARKERD3 = 0, KASR_KAR = 0, AFTER_MOJ = 400,
-                EMP_DATE = new DateTime(2020, 1, 1), END_DATE = new DateTime(2030, 1, 1), SavabegheKhedmat = new DateTime(1900, 1, 1),
-                ContractFromDate = new DateTime(1900, 1, 1), ContractToDate = new DateTime(1900, 1, 1), CUT_REASON = "", Description1 = "",
-                NationalID = "", Sectiontext = "", OrderKind = "", SectionJobPlace = "", VillageJobPlace = "",
-            }, true);
+            P.EMPLOYEE_Insert(SiteHost.Employee(no, e => { e.SEC_NO = 12001; e.EMP_TYPE = type; e.GRP_NO = Grp; e.AFTER_MOJ = 400; }), true);
             for (int i = 0; i + 2 < records.Length; i += 3)
                 P.DataFile_InsertWithException(new DataFile { EMP_NO = no, DATE_ = Day1 + records[i] - 1, TIME_ = (short)records[i + 1], STATUS = (short)records[i + 2], Clock_No = 1 });
             return no;
@@ -97,28 +85,13 @@ namespace Site.Tests
         Resp Post(Browser b, string by, params string[] fields)
         {
             string html = b.Last.Body;
-            var form = new Dictionary<string, string>();
-            foreach (Match m in Regex.Matches(html, "<input[^>]*>"))
-            {
-                string type = Attr(m.Value, "type") ?? "text", name = Attr(m.Value, "name");
-                if (name == null || m.Value.Contains("disabled") || type == "submit" || type == "image" || type == "button" || (type == "checkbox" || type == "radio") && !m.Value.Contains("checked"))
-                    continue;
-                form[name] = Attr(m.Value, "value") ?? (type == "checkbox" ? "on" : "");
-            }
-            foreach (Match m in Regex.Matches(html, "<select[^>]*name=\"([^\"]*)\"[^>]*>(.*?)</select>", RegexOptions.Singleline))
-            {
-                var option = Regex.Match(m.Groups[2].Value, "<option[^>]*selected[^>]*>");
-                if (!option.Success)
-                    option = Regex.Match(m.Groups[2].Value, "<option[^>]*>");
-                if (option.Success)
-                    form[m.Groups[1].Value] = Attr(option.Value, "value");
-            }
+            var form = b.Form();
             foreach (string f in fields)
                 form[Name(html, f.Substring(0, f.IndexOf('=')))] = f.Substring(f.IndexOf('=') + 1);
             string by_ = Name(html, by);
             Match button = Regex.Match(html, "<input[^>]*name=\"" + Regex.Escape(by_) + "\"[^>]*>");
-            if (button.Success && Attr(button.Value, "type") == "submit")
-                form[by_] = Attr(button.Value, "value");
+            if (button.Success && Browser.Attr(button.Value, "type") == "submit")
+                form[by_] = Browser.Attr(button.Value, "value");
             else
                 form["__EVENTTARGET"] = by_;
             Resp r = b.PostBack(form.Select(kv => kv.Key + "=" + kv.Value).ToArray());
@@ -132,12 +105,6 @@ namespace Site.Tests
             var m = Regex.Match(html, "name=\"([^\"]*\\$" + Regex.Escape(id) + ")\"");
             Assert.True(m.Success, "no field " + id);
             return m.Groups[1].Value;
-        }
-
-        static string Attr(string tag, string name)
-        {
-            var m = Regex.Match(tag, "\\s" + name + "=\"([^\"]*)\"");
-            return m.Success ? HttpUtility.HtmlDecode(m.Groups[1].Value) : null;
         }
 
         static string Text(Resp r)
@@ -191,7 +158,7 @@ namespace Site.Tests
         public void DailyWorkOfOneEmployeeShowsTheMonthAndSavesItsDays()
         {
             Emp(12001, 1, Month5);
-            using (var dc = Db())
+            using (var dc = SiteHost.Db())
             {
                 dc.PARMFILEs.First().Haveweb = true;
                 dc.SubmitChanges();
@@ -203,7 +170,7 @@ namespace Site.Tests
                 // presence 37:00, work 39:00 (day 7 counts 10:00); late 0:30, early 1:00; hourly leave 1:30; overtime 1:30 payable, 0:30 not
                 Assert.Equal("3700 3900 30 100 130 130 30", string.Join(" ", s["TTimeHozor"], s["TTOTAL_W"], s["TC_DELAY_TIM"], s["TC_HURRY_TIM"], s["TMO_S_SHA"], s["TEZAFE1"], s["TEZAFE2"]));
                 Assert.Equal("730", Source(r, "TabTrafic").Single(d => d["Date1_"] == (Day1 + 3).ToString())["Total_W"]);
-                using (var dc = Db())
+                using (var dc = SiteHost.Db())
                 {
                     var days = dc.DailyWorks.Where(d => d.Emp_no == 12001).OrderBy(d => d.Date1_).ToList();
                     Assert.Equal(31, days.Count);
@@ -212,7 +179,7 @@ namespace Site.Tests
             }
             finally
             {
-                using (var dc = Db())
+                using (var dc = SiteHost.Db())
                 {
                     dc.PARMFILEs.First().Haveweb = false;
                     dc.SubmitChanges();
@@ -278,7 +245,7 @@ namespace Site.Tests
             Emp(12008, 1, 13, 800, 0, 13, 1400, 17);
             if (P.GetEmpGrpByEmpDate(12006, Day1 + 14) == null)
                 P.EmpGrpInsert(12006, Day1 + 14, Grp, 1);
-            using (var dc = Db())
+            using (var dc = SiteHost.Db())
                 if (!dc.UserChangeTradods.Any(c => c.Emp_no == "12001"))
                 {
                     dc.UserChangeTradods.InsertOnSubmit(new UserChangeTradod { Emp_no = "12001", Date_io = Day1 + 3, Date_Edit = Day1 + 4, Time_Add = "0830", Time_Omit = "", User_Name = "admin", Opration = 1 });
