@@ -23,17 +23,18 @@ namespace Site.Tests
         [Fact]
         public void E1_AddEmployee()
         {
-            Lookups();
             Sql("DELETE FROM EMPLOYEE WHERE EMP_NO = 8001");
             var b = Open("/SeldaFen/EmployeeList.aspx", true);
             Post(b, "btnNew");
             Assert.Equal("/SeldaFen/EmployeeShow.aspx?hdNew=1", b.Last.Header("Location"));
-            b.Get("/SeldaFen/EmployeeShow.aspx?hdNew=1");
-            Resp r = Post(b, "btnSave", "txtName=Reza", "txtFamily=Karimi", "txtEMP_NO=8001", "txtPERS_NO=88001", "drpPOS_NO=8001",
-                "drpEMP_TYPE=8001", "DateEmp_Date=1404/01/05", "DateEnd_Date=1408/12/29", "txtKasrKar=010:30");
+            // the script's position 1 and employment type 3 fill the lists of a fresh database
+            b = Open("/SeldaFen/EmployeeShow.aspx?hdNew=1");
+            Assert.Matches("<option [^>]*value=\"1\">کارمند</option>(.|\n)*<option [^>]*value=\"3\">کارگر فصلی</option>", b.Last.Body);
+            Resp r = Post(b, "btnSave", "txtName=Reza", "txtFamily=Karimi", "txtEMP_NO=8001", "txtPERS_NO=88001", "drpPOS_NO=1",
+                "drpEMP_TYPE=3", "DateEmp_Date=1404/01/05", "DateEnd_Date=1408/12/29", "txtKasrKar=010:30", "txtKarKardBezayeMorakhasi=07:20");
             Assert.Contains("عملیات ثبت با موفقیت انجام شد", Text(r));
             var e = p.EMPLOYEE_GetByID(8001);
-            Assert.Equal(new object[] { "Reza", "Karimi", 88001d, 8001, (short)8001, new DateTime(2025, 3, 25), 1030, true, false },
+            Assert.Equal(new object[] { "Reza", "Karimi", 88001d, 1, (short)3, new DateTime(2025, 3, 25), 1030, true, false },
                 new object[] { e.NAME, e.FAMILY, e.PERS_NO, e.POS_NO, e.EMP_TYPE, e.EMP_DATE, e.KASR_KAR, e.SYS_ACTIVE, e.IsCut });
         }
 
@@ -352,8 +353,6 @@ namespace Site.Tests
         [Fact]
         public void EmploymentType3IsReadOnly()
         {
-            if (p.GetEmpTypeData(3) == null)
-                p.EmpType_Insert(new EmpType { Emptype_no = 3, title = "T3" });
             var b = Open("/WZaltaVel/Apps/SeldaFen/EmployeeTypeEdit.aspx?EmpType_No=3");
             Assert.Matches("name=\"[^\"]*btnOk\"[^>]*disabled", b.Last.Body);
             Assert.Matches("name=\"[^\"]*txtTitle\"[^>]*disabled", b.Last.Body);

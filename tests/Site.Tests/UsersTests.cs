@@ -136,6 +136,34 @@ namespace Site.Tests
             Post(b, "RadTreeView1|" + Node(b, "پرسنل") + ":None");
             Assert.Empty(P.GetUsersAOPR("u7004"));
             Assert.Equal("/AccessDenied.aspx?AccessLevel=1", new Browser(site, "u7004").Get("/EmployeesCutList.aspx").Header("Location"));
+
+            // a menu item that opens a page: Read makes the page read-only, Write lets it save again
+            if (P.GetEmpTypeData(1) == null)
+                P.EmpType_Insert(new EmpType { Emptype_no = 1, title = "T1" });
+            Emp(7004, 1);
+            P.USRGRP_Insert("u7004", "1;");
+            Post(b, "RadTreeView1|" + Node(b, "اطلاعات پرسنل") + ":Read");
+            Assert.Equal((short?)1, P.GetUsersAOPR("u7004").Single(a => a.USRAOPR_CODE == "ACPERSONELINFON68").USRAOPR_ACKind);
+            Assert.Matches("name=\"[^\"]*btnSave\"[^>]*disabled", Ok(new Browser(site, "u7004").Get("/SeldaFen/EmployeeShow.aspx?EmpID=7004")).Body);
+            Post(b, "RadTreeView1|" + Node(b, "اطلاعات پرسنل") + ":Write");
+            Assert.Equal((short?)2, P.GetUsersAOPR("u7004").Single(a => a.USRAOPR_CODE == "ACPERSONELINFON68").USRAOPR_ACKind);
+            user = new Browser(site, "u7004");
+            Ok(user.Get("/SeldaFen/EmployeeShow.aspx?EmpID=7004"));
+            Assert.Contains("عملیات ثبت با موفقیت انجام شد", Text(Post(user, "btnSave", "txtFamily=Karimi")));
+            Assert.Equal("Karimi", P.EMPLOYEE_GetByID(7004).FAMILY);
+        }
+
+        [Fact]
+        public void L4_SignInOnlyInAllowedHours()
+        {
+            AddUser("u7041", "pw");
+            int today = ((int)DateTime.Now.DayOfWeek + 1) % 7 + 1;  // the hour grids' days: 1 Saturday ... 7 Friday
+            P.UserTimeInsert(Enumerable.Range(1, 7).Select(d => Times("u7041", d, d != today)).ToList());
+            Resp r = SignIn("u7041", "pw").Last;
+            Assert.Equal(null, r.Header("Location"));
+            Assert.Contains("ورود شما در این ساعت مجاز نمیباشد", Text(r));
+            P.UserTimeInsert(Enumerable.Range(1, 7).Select(d => Times("u7041", d, d == today)).ToList());
+            Assert.Equal("/Default.aspx", SignIn("u7041", "pw").Last.Header("Location"));
         }
 
         [Fact]
@@ -397,6 +425,16 @@ namespace Site.Tests
             P.DeleteUser(id);
             Assert.True(P.UserInsert(new User { USERS_ID = id, USERS_PASSWORD = Enc(password, id), USERS_NAME = id, USERS_EmpNo = emp, USERS_OnlySelf = onlySelf,
                 USERS_ACTIVITY_DATE = DateTime.Now.AddYears(-2), USERS_DEACTIV_DATE = DateTime.Now.AddYears(years) }));
+            P.UserTimeInsert(Enumerable.Range(1, 7).Select(d => Times(id, d, true)).ToList());
+        }
+
+        /// <summary>A day of the user's hour grid with every hour allowed or none.</summary>
+        static UserTime Times(string user, int day, bool allowed)
+        {
+            var t = new UserTime { USRTime_User = user, USRTime_Day = (byte)day };
+            for (int h = 1; h <= 24; h++)
+                typeof(UserTime).GetProperty("USRTime_Clock" + h).SetValue(t, allowed);
+            return t;
         }
 
         static void Section(double no)

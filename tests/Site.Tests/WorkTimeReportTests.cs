@@ -157,33 +157,18 @@ namespace Site.Tests
         [Fact]
         public void DailyWorkOfOneEmployeeShowsTheMonthAndSavesItsDays()
         {
+            // the shipped PARMFILE has Haveweb on: the report saves the days that self-service I2 shows
             Emp(12001, 1, Month5);
+            Resp r = Post(Report(1), "btnView", "txtCardNO=12001");
+            var s = Source(r, "GlobalVars").Single();
+            // presence 37:00, work 39:00 (day 7 counts 10:00); late 0:30, early 1:00; hourly leave 1:30; overtime 1:30 payable, 0:30 not
+            Assert.Equal("3700 3900 30 100 130 130 30", string.Join(" ", s["TTimeHozor"], s["TTOTAL_W"], s["TC_DELAY_TIM"], s["TC_HURRY_TIM"], s["TMO_S_SHA"], s["TEZAFE1"], s["TEZAFE2"]));
+            Assert.Equal("730", Source(r, "TabTrafic").Single(d => d["Date1_"] == (Day1 + 3).ToString())["Total_W"]);
             using (var dc = SiteHost.Db())
             {
-                dc.PARMFILEs.First().Haveweb = true;
-                dc.SubmitChanges();
-            }
-            try
-            {
-                Resp r = Post(Report(1), "btnView", "txtCardNO=12001");
-                var s = Source(r, "GlobalVars").Single();
-                // presence 37:00, work 39:00 (day 7 counts 10:00); late 0:30, early 1:00; hourly leave 1:30; overtime 1:30 payable, 0:30 not
-                Assert.Equal("3700 3900 30 100 130 130 30", string.Join(" ", s["TTimeHozor"], s["TTOTAL_W"], s["TC_DELAY_TIM"], s["TC_HURRY_TIM"], s["TMO_S_SHA"], s["TEZAFE1"], s["TEZAFE2"]));
-                Assert.Equal("730", Source(r, "TabTrafic").Single(d => d["Date1_"] == (Day1 + 3).ToString())["Total_W"]);
-                using (var dc = SiteHost.Db())
-                {
-                    var days = dc.DailyWorks.Where(d => d.Emp_no == 12001).OrderBy(d => d.Date1_).ToList();
-                    Assert.Equal(31, days.Count);
-                    Assert.Equal(new short?[] { 830, 1600 }, new[] { days[3].CARD1, days[3].CARD2 });
-                }
-            }
-            finally
-            {
-                using (var dc = SiteHost.Db())
-                {
-                    dc.PARMFILEs.First().Haveweb = false;
-                    dc.SubmitChanges();
-                }
+                var days = dc.DailyWorks.Where(d => d.Emp_no == 12001).OrderBy(d => d.Date1_).ToList();
+                Assert.Equal(31, days.Count);
+                Assert.Equal(new short?[] { 830, 1600 }, new[] { days[3].CARD1, days[3].CARD2 });
             }
         }
 

@@ -1894,7 +1894,8 @@ GO
 -- the single settings row (PARMFILE_GetLast): the settings page's own defaults (0, false, empty), the current
 -- Persian year, months starting on day 1, a 07:20 work day, and no cap where 0 would cap everything.
 -- (the first line of names goes with the first line of values; all the other columns are 0, false or empty,
--- BACK_DRIVE NULL: the code reads it as a char)
+-- BACK_DRIVE NULL: the code reads it as a char; Haveweb 1: the site is the web part, its reports save the daily work
+-- that self-service shows)
 INSERT INTO dbo.PARMFILE (
 	CUR_YEAR, START_DAY, DAY_TIME, NEGA_MOR, ABS_CARDEX, PAY_FORMAT, MAX_JOMEH, MAXSHABKAR, MIN_ABS2R, MIN_MOR2R,
 	MAX_MO_SHA, MAX_EZAFE1, EMP_ESTE, M_Y_ESTE, MaxRetry,
@@ -1940,7 +1941,7 @@ INSERT INTO dbo.PARMFILE (
 	N'', 0, 0, 0, 0, 0, 0, 0, 0, 0, N'', 0, 0, 0, 0, 0, N'', N'', 0, 0, 0, 0, 0, 0, 0, 0, N'', N'', N'', N'', 0,
 	0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, N'', 0, 0, 0, 0, 0, 0, 0, 0, N'', 0, 0, 0, 0, 0, NULL, 0, 0, 0, 0, N'', 0,
 	0, 0, 0, N'', N'', N'', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0,
-	0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, N'', N'', N'', N'', 0, 0, 0, 0, 0, 0, 0, 0, N'', N'', 0,
+	0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, N'', N'', N'', N'', 0, 0, 0, 0, 0, 1, 0, 0, N'', N'', 0,
 	0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0
 )
 GO
@@ -2024,6 +2025,12 @@ GO
 -- the root section: the login puts the numbers of all sections in the session of admin, and the pages build
 -- "SEC_No in (...)" from them
 INSERT INTO dbo.SECTIONS (SEC_NO, TITLE) VALUES (1, N'سازمان')
+GO
+
+-- the employment type that the code holds as fixed (3, the seasonal worker: EmployeeTypeEdit keeps it read-only,
+-- self-service treats it apart) and one position: the employee page needs both lists
+INSERT INTO dbo.EmpTypes (Emptype_no, title) VALUES (3, N'کارگر فصلی')
+INSERT INTO dbo.POSITIONS (POS_NO, TITLE) VALUES (1, N'کارمند')
 GO
 
 -- the columns the selective personnel report (RepEntekhabiPersonel) can show: WebTitle_FieldName is the property of

@@ -23,25 +23,25 @@ namespace SeldaFen.Class
             switch (DayNow)
             {
                 case DayOfWeek.Saturday:
-                    _UserTime = _CoreProvider.GetUserTimeByUserName(UserName, 7);
-                    break;
-                case DayOfWeek.Sunday:
                     _UserTime = _CoreProvider.GetUserTimeByUserName(UserName, 1);
                     break;
-                case DayOfWeek.Monday:
+                case DayOfWeek.Sunday:
                     _UserTime = _CoreProvider.GetUserTimeByUserName(UserName, 2);
                     break;
-                case DayOfWeek.Tuesday:
+                case DayOfWeek.Monday:
                     _UserTime = _CoreProvider.GetUserTimeByUserName(UserName, 3);
                     break;
-                case DayOfWeek.Wednesday:
+                case DayOfWeek.Tuesday:
                     _UserTime = _CoreProvider.GetUserTimeByUserName(UserName, 4);
                     break;
-                case DayOfWeek.Thursday:
+                case DayOfWeek.Wednesday:
                     _UserTime = _CoreProvider.GetUserTimeByUserName(UserName, 5);
                     break;
-                case DayOfWeek.Friday:
+                case DayOfWeek.Thursday:
                     _UserTime = _CoreProvider.GetUserTimeByUserName(UserName, 6);
+                    break;
+                case DayOfWeek.Friday:
+                    _UserTime = _CoreProvider.GetUserTimeByUserName(UserName, 7);
                     break;
             }
 

@@ -24,6 +24,11 @@ namespace SeldaFen.UserControls
                 lblMessage.Text = "نام کاربری یا رمز عبور صحیح نمیباشد";
                 return;
             }
+            if (!new UserAccessClass().IsUserValidThisTime(userName))
+            {
+                lblMessage.Text = "ورود شما در این ساعت مجاز نمیباشد";
+                return;
+            }
             User user = _stProvider.Get_UserByID(userName);
             List<User> onlySelf = _stProvider.Is_UserOnlySelf(user.USERS_ID);
             bool isUserOnlySelf = onlySelf.Count > 0 && onlySelf[0].USERS_OnlySelf;
