@@ -59,6 +59,19 @@ namespace Site.Tests
                 url + ": " + r + " " + error + "\n" + Regex.Replace(r.Body, "<[^>]*>|\\s+", " ").Trim());
         }
 
+        /// <summary>The pages' CallServer: Mono writes an empty callback context as it is, which leaves ",," in the script.</summary>
+        [Fact]
+        public void CallbackScriptsHaveNoEmptyArgument()
+        {
+            foreach (string page in new[] { "/SeldaFen/EmployeeShow.aspx", "/SeldaFen/EmployeeCut.aspx", "/ChangeCut.aspx", "/NewUI/KardexInsert.aspx",
+                "/NewUI/KardexUpdate_Period.aspx", "/NewUI/MorUp.aspx", "/NewUI/MorInsert.aspx", "/NewUI/DutyUp.aspx", "/NewUI/DutyIns.aspx", "/NewUI/Duty1.aspx" })
+            {
+                string url = Pages().Select(p => (string)p[0]).First(u => u.Split('?')[0] == page);
+                string call = Regex.Match(new Browser(site, "admin").Get(url).Body, @"function CallServer\(arg\) *\{[^}]*").Value;
+                Assert.Matches(@"WebForm_DoCallback\('__Page',arg,ReceiveServerData,null,", call);
+            }
+        }
+
         [Fact]
         public void LoginEndsOnAccessDenied()
         {

@@ -41,7 +41,7 @@ namespace SeldaFen
                 btnDelImage.Enabled = true;
                 hdImageNew.Value = "0";
             }
-            string varCallback = ClientScript.GetCallbackEventReference(this, "arg", "ReceiveServerData", "");
+            string varCallback = ClientScript.GetCallbackEventReference(this, "arg", "ReceiveServerData", "null");
             string funcCallServer = "function CallServer(arg) {" + varCallback + "; }";
             ClientScript.RegisterClientScriptBlock(GetType(), "CallServer", funcCallServer, true);
 

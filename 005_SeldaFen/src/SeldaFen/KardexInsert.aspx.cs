@@ -18,7 +18,7 @@ namespace SeldaFen
 
             // get a reference to a WebForm_DoCallback JavaScript method 
             ClientScriptManager cs = Page.ClientScript;
-            String cbReference = cs.GetCallbackEventReference(this, "arg", "ReceiveServerData", "");
+            String cbReference = cs.GetCallbackEventReference(this, "arg", "ReceiveServerData", "null");
 
             ////Create the  function that will be called on the client side by  
             //// client script to initiate the callback event

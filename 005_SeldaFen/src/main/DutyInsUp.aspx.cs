@@ -15,7 +15,7 @@ namespace SeldaFen
         {
             System.Web.UI.ClientScriptManager cm = Page.ClientScript;
             string cbReference = cm.GetCallbackEventReference(this,
-                "arg", "ReceiveServerData", "");
+                "arg", "ReceiveServerData", "null");
             string callbackScript;
             callbackScript = "function CallServer(arg) {" + cbReference + "; }";
             cm.RegisterClientScriptBlock(GetType(), "CallServer", callbackScript, true);

@@ -25,7 +25,7 @@ namespace SeldaFen
             System.Web.UI.ClientScriptManager cs = Page.ClientScript;
 
             // Build the JavaScript function that will perform the callback.
-            string cbReference = cs.GetCallbackEventReference(this, "arg", "ReceiveServerData", "");
+            string cbReference = cs.GetCallbackEventReference(this, "arg", "ReceiveServerData", "null");
             string callbackScript = "function CallServer(arg) {" + cbReference + "; }";
 
             // Register the callback JavaScript function in the Page.

@@ -49,7 +49,7 @@ namespace SeldaFen
         protected void Page_Load(object sender, EventArgs e)
         {
             ClientScriptManager cm = Page.ClientScript;
-            String cbReference = cm.GetCallbackEventReference(this, "arg", "ReceiveServerData", "");
+            String cbReference = cm.GetCallbackEventReference(this, "arg", "ReceiveServerData", "null");
             String cbScript = "function CallServer(arg) {" + cbReference + "; }";
             cm.RegisterClientScriptBlock(this.GetType(), "CallServer", cbScript, true);
 

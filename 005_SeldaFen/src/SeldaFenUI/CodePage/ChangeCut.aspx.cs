@@ -21,7 +21,7 @@ namespace SeldaFen
             // Calculate the callback reference
             String cbReference =
                 cm.GetCallbackEventReference(this, "arg",
-                                                       "ReceiveServerData", "");
+                                                       "ReceiveServerData", "null");
 
             // Create a function to initiate the callback
 

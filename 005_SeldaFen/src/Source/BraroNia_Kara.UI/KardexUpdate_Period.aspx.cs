@@ -42,7 +42,7 @@ namespace SeldaFen
             
             //<----------------> عمليات مربوط به فراخواني كالبك سرور
             System.Web.UI.ClientScriptManager cm = Page.ClientScript;
-            string cbReference = cm.GetCallbackEventReference(this, "arg", "ReceiveServerData", "");
+            string cbReference = cm.GetCallbackEventReference(this, "arg", "ReceiveServerData", "null");
             string callbackScript = "function CallServer(arg) {" + cbReference + "; }";
             cm.RegisterClientScriptBlock(this.GetType(),
             "CallServer", callbackScript, true);

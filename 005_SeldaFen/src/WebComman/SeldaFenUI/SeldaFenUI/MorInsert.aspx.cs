@@ -38,7 +38,7 @@ namespace SeldaFen
             ClientScriptManager cs = Page.ClientScript;
             //get reference to function which raises event 
             string cbReference =
-            cs.GetCallbackEventReference(this, "arg", "ReceiveServerData", "");
+            cs.GetCallbackEventReference(this, "arg", "ReceiveServerData", "null");
             //javascript script: define function which calls above function 
             string callbackScript = "function CallServer(arg) {" + cbReference
             + "; }";

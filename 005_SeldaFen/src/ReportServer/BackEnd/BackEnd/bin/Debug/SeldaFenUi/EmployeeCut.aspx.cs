@@ -18,7 +18,7 @@ namespace SeldaFen
         protected void Page_Load(object sender, EventArgs e)
         {
             ClientScriptManager cm = Page.ClientScript;
-            String cbReference = cm.GetCallbackEventReference(this, "arg", "ReceiveServerData", "");
+            String cbReference = cm.GetCallbackEventReference(this, "arg", "ReceiveServerData", "null");
             String callbackScript = "function CallServer(arg) {" + cbReference + "; }";
             cm.RegisterClientScriptBlock(GetType(), "CallServer", callbackScript, true);
             if (!IsPostBack)
