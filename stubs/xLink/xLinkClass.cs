@@ -2,7 +2,9 @@
 // A device stand-in: it never opens a socket. Every device address (pwIP + pwPort + sysNo) has one
 // in-process device state, shared by all xLinkClass instances; an address outside 127.0.0.0/8 gets
 // no answer. Return codes: 0 ok, 1001 no answer, 1009 nothing to receive.
-// AddRecord is the stand-in's own seam for tests: it punches a card on a device.
+// A card is punched on a device from outside the process: a line "card yyyy/mm/dd hh:mm [ioType]" (the clock's Persian
+// date) in the text file <address>_<port>.txt of the folder $XLINK_PUNCHES (default: run/xlink of the first folder
+// above the application that holds run/). The device takes the file's punches when it is next reached and holds them.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -44,25 +46,6 @@ namespace xLink
 
         private static readonly Dictionary<string, Device> Devices = new Dictionary<string, Device>();
         private static readonly PersianCalendar Persian = new PersianCalendar();
-
-        public static void AddRecord(string pwIP, int pwPort, ushort sysNo, uint cardNo, DateTime time, byte ioType)
-        {
-            IN_OUT_RECORD_TYPE rec = new IN_OUT_RECORD_TYPE();
-            rec.cardNo = cardNo;
-            rec.xDate.y = (short)Persian.GetYear(time);
-            rec.xDate.m = (byte)Persian.GetMonth(time);
-            rec.xDate.d = (byte)Persian.GetDayOfMonth(time);
-            rec.hh = (byte)time.Hour;
-            rec.mn = (byte)time.Minute;
-            rec.ioType = ioType;
-            lock (Devices)
-            {
-                Device d = Find(pwIP, pwPort, sysNo);
-                if (d == null)
-                    throw new ArgumentException("not an address in 127.0.0.0/8: " + pwIP, "pwIP");
-                d.NotCollected.Add(rec);
-            }
-        }
 
         public void getDLLVersion(ref string version)
         {
@@ -267,7 +250,36 @@ namespace xLink
                 d = new Device();
                 Devices.Add(key, d);
             }
+            string file = Path.Combine(PunchFolder(), ip + "_" + pwPort + ".txt");
+            if (File.Exists(file))
+            {
+                foreach (string[] p in ReadLines(file).Select(l => l.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries)))
+                {
+                    IN_OUT_RECORD_TYPE rec = new IN_OUT_RECORD_TYPE();
+                    string[] date = p[1].Split('/'), time = p[2].Split(':');
+                    rec.cardNo = uint.Parse(p[0]);
+                    rec.xDate.y = short.Parse(date[0]);
+                    rec.xDate.m = byte.Parse(date[1]);
+                    rec.xDate.d = byte.Parse(date[2]);
+                    rec.hh = byte.Parse(time[0]);
+                    rec.mn = byte.Parse(time[1]);
+                    rec.ioType = p.Length > 3 ? byte.Parse(p[3]) : (byte)0;
+                    d.NotCollected.Add(rec);
+                }
+                File.Delete(file);
+            }
             return d;
+        }
+
+        private static string PunchFolder()
+        {
+            string folder = Environment.GetEnvironmentVariable("XLINK_PUNCHES");
+            if (!string.IsNullOrEmpty(folder))
+                return folder;
+            DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (dir.Parent != null && !Directory.Exists(Path.Combine(dir.FullName, "run")))
+                dir = dir.Parent;
+            return Path.Combine(dir.FullName, "run", "xlink");
         }
 
         private static ushort SysCode(byte hwType)

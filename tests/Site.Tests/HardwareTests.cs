@@ -255,9 +255,12 @@ namespace Site.Tests
             Post(b, "hdCodeS=13003", "IsSearchS=1");
             Post(b, RowInput(b, "13003", "chkSelect") + "=on", "imgbtnOneLeft.x");
             Assert.Contains(core.FIDS_VIGetAllRowsByDeviceNo(Dev, "0"), f => f.CARDNO == 13003);
+            if (!core.FIDS_VIGetAllRowsByDeviceNo(13002, "0").Any(f => f.CARDNO == 13977))
+                core.FID_InsertOne(new FID { DEVICENO = 13002, CARDNO = 13977, Emp_No = 13977, sec_no = 1 });
             Post(b, "btnSendNotAllow=x");
             Assert.Contains(Ok, b.Last.Body);
             Assert.Contains("13003", State(Dev, "AllowedCards").Split(' '));
+            Assert.DoesNotContain("13977", State(Dev, "AllowedCards").Split(' '));
             Assert.Equal("False", State(Dev, "AllowedCardsAreAllowed"));
             Post(b, "btnCopy=x");
             Assert.Contains(core.FIDS_VIGetAllRowsByDeviceNo(13002, "0"), f => f.CARDNO == 13003);
@@ -274,9 +277,13 @@ namespace Site.Tests
             Post(b, RowInput(b, "13001", "chkSelect") + "=on", "imgbtnOneLeft.x");
             Post(b, "txtPassword=4321", "BtnOk=x");
             Assert.Contains(core.WOFNG_VIGetAllRowsByDeviceNo(Dev), w => w.WOFNG_CARD == 13001 && w.WOFNG_PASSWORD == 4321);
+            Device(13002);
+            if (!core.WOFNG_VIGetAllRowsByDeviceNo(13002).Any(w => w.WOFNG_CARD == 13977))
+                core.WOFNG_InsertOne(new WOFNG { WOFNG_DEVICENO = 13002, WOFNG_CARD = 13977, WOFNG_EMPNo = 13977, WOFNG_PASSWORD = 1234 });
             Post(b, "btnSend=x");
             Assert.Contains(Ok, b.Last.Body);
             Assert.Contains("[13001, 4321]", State(Dev, "WithoutFingers"));
+            Assert.DoesNotContain("[13977,", State(Dev, "WithoutFingers"));
         }
 
         [Fact]
@@ -540,10 +547,12 @@ namespace Site.Tests
                 core.UserAOPRInsert(new UserAOPR { USRAOPR_USER = name, USRAOPR_CODE = code.ToUpper(), USRAOPR_ACKind = 2 });
         }
 
-        /// <summary>Punches a card on a device, in the site's AppDomain where the xLink stand-in keeps its devices.</summary>
-        void Punch(short device, uint card, DateTime time, byte ioType)
+        /// <summary>Punches a card on a device from outside the site: a line of the device's file in the xLink stand-in's punch folder.</summary>
+        static void Punch(short device, uint card, DateTime time, byte ioType)
         {
-            site.Call("xLink.xLinkClass, xLink", "AddRecord", "127.0.0.1", (int)device, (ushort)device, card, time, ioType);
+            string folder = Environment.GetEnvironmentVariable("XLINK_PUNCHES") ?? System.IO.Path.Combine(SiteHost.Root, "run", "xlink");
+            System.IO.Directory.CreateDirectory(folder);
+            System.IO.File.AppendAllText(System.IO.Path.Combine(folder, "127.0.0.1_" + device + ".txt"), card + " " + Persian(time) + " " + time.ToString("HH:mm") + " " + ioType + "\n");
         }
 
         /// <summary>A field of the device's state in the xLink stand-in, as text.</summary>

@@ -212,7 +212,7 @@ namespace Site.Tests
             }
         }
 
-        /// <summary>Calls a public static method in the site's AppDomain, where the stand-ins keep their state (e.g. xLink.xLinkClass.AddRecord).</summary>
+        /// <summary>Calls a public static method in the site's AppDomain, where the stand-ins keep their state (e.g. the xLink stand-in's devices).</summary>
         public object Call(string type, string method, params object[] args)
         {
             lock (sync)

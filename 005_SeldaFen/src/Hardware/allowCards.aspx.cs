@@ -284,13 +284,13 @@ namespace SeldaFen.Hardware
             if (!Directory.Exists(filePath)) Directory.CreateDirectory(filePath);
             filePath += "FCARDS_O.TXT";
             if (File.Exists(filePath)) File.Delete(filePath);
-            var lstFId = stCoreProvider.FID_GetAll(cmbSections.SelectedValue);
+            var lstFId = stCoreProvider.FIDS_VIGetAllRowsByDeviceNo(short.Parse(txtDEVICENO.Text), cmbSections.SelectedValue);
             if (lstFId.Count > 0)
             {
                 string txtEmpNo = "";
                 using (StreamWriter sw = new StreamWriter(filePath))
                 {
-                    foreach (FID fid in lstFId)
+                    foreach (FIDS_VI fid in lstFId)
                     {
                         txtEmpNo = fid.CARDNO.ToString("0000000000");
                         sw.WriteLine(txtEmpNo);

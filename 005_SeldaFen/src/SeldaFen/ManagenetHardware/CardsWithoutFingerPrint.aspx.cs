@@ -238,13 +238,13 @@ namespace SeldaFen.Hardware
                 File.Delete(path);
             }
 
-            List<WOFNG> lstWoFng = stCoreProvider.WOFNG_GetAll();
+            List<WOFNG_VI> lstWoFng = stCoreProvider.WOFNG_VIGetAllRowsByDeviceNo(short.Parse(txtWOFNG_DEVICENO.Text));
             if (lstWoFng.Count > 0 && lstWoFng.Count < 400)
             {
                 string contents = "";
                 using (StreamWriter sw = new StreamWriter(path))
                 {
-                    foreach (WOFNG row in lstWoFng)
+                    foreach (WOFNG_VI row in lstWoFng)
                     {
                         contents = row.WOFNG_CARD.ToString("0000000000") + " " + row.WOFNG_PASSWORD.Value.ToString("0000");
                         sw.WriteLine(contents);
