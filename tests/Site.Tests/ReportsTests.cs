@@ -187,6 +187,15 @@ namespace Site.Tests
         }
 
         [Fact]
+        public void R13_ListsEmployeesSavedWithoutSpecialGroup()
+        {
+            // as EmployeeShow saves an employee while special group 4 is not in use (PARMFILE.GRP4_TIT empty): no group 4, no grade (-1)
+            Emp(12505, e => { e.SEC_NO = 1; e.EMP_TYPE = 3; e.POS_NO = 1; e.GRP_NO = 1; e.GRADE_NO = -1; e.GRP4_NO = null; });
+            Resp r = Post(Open("/SeldaFen/RepEntekhabiPersonel.aspx"), "btnShow", "txtCardFrom=12505", "txtCardTo=12505");
+            Assert.Equal(new[] { "12505" }, Data(r, "AbsentPersonnel").Select(x => x["Emp_No"]));
+        }
+
+        [Fact]
         public void R14_PersonnelByAttribute()
         {
             var b = Open("/pwwwwKarRie/ZaltaVelUI/repListPersonnelwithSpecialGroup.aspx");

@@ -28,9 +28,10 @@ namespace Site.Tests
         {
             var b = Open("/BraroNia/Kara/frmShifts.aspx");
             Post(b, "btnNew=x");
-            Post(b, "txtshftNo=901", "txtshftName=Shift901", "txtshftTitle=S901", "txtStartTime=07:30", "txtEndTime=15:30", "btnSave=x");
+            Post(b, "txtshftNo=901", "txtshftName=Shift901", "txtshftTitle=S901", "txtStartTime=07:30", "txtEndTime=15:30", "txtShift5=06:00", "btnSave=x");
             var s = core.GetShiftByShiftNo(901);
-            Assert.Equal(new short?[] { 730, 1530, 800 }, new[] { s.START_TIME, s.END_TIME, s.SHIF_TIME });
+            // Thursday's end: start plus the Thursday length
+            Assert.Equal(new short?[] { 730, 1530, 800, 1330 }, new[] { s.START_TIME, s.END_TIME, s.SHIF_TIME, s.END5_TIME });
         }
 
         [Fact]
@@ -52,10 +53,14 @@ namespace Site.Tests
             var b = Open("/SeldaFen/frmGroupCircular.aspx");
             Post(b, "__EVENTTARGET=drpGroup", "drpGroup=9003");
             Post(b, "__EVENTTARGET=txtCerculationPeriod", "DateStartDate=1405/01/01", "txtCerculationPeriod=2");
-            Post(b, "txtShiftR1C1=1", "txtShiftR2C1=50", "btnOK=x");
+            Post(b, "txtShiftR1C1=1", "txtShiftR2C1=50", "RadioButtonListMain=2", "btnOK=x");
             var month = core.GetGrpShiftCurrent(1405, 1, 9003);
             Assert.Equal(new short?[] { 1, 50, 1, 50 }, new[] { month.GrpShift_Day1, month.GrpShift_Day2, month.GrpShift_Day3, month.GrpShift_Day4 });
-            Assert.Equal((short?)2, core.GetGroupByID(9003).P_DAYS);
+            Assert.Equal(new short?[] { 2, 2 }, new[] { core.GetGroupByID(9003).P_DAYS, core.GetGroupByID(9003).P_TAT });
+            // reopened, the sheet shows the holiday choice saved ("not applied")
+            b = Open("/SeldaFen/frmGroupCircular.aspx");
+            Post(b, "__EVENTTARGET=drpGroup", "drpGroup=9003");
+            Assert.Matches("RadioButtonListMain\" value=\"2\" checked", b.Last.Body);
         }
 
         [Fact]
@@ -101,10 +106,14 @@ namespace Site.Tests
         [Fact]
         public void S6_ShiftSheets()
         {
-            Employee(9006, 1, true);
-            if (core.GetEmpShift(9006, 1405, 2) == null)
-                core.EmpShiftInsert(new EMP_SHIF { EMP_NO = 9006, YEAR_ = 1405, MONTH_ = 2, S1 = 1, S2 = 50, DAYS = 31 });
-            var b = Open("/WEB/SeldaFen/frmMonthlyTimeShift.aspx");
+            // an own-calendar employee (their group's rotation until then) saves their first month of shifts on the attendance card
+            Group(9006);
+            if (core.GetGrpShiftCurrent(1405, 1, 9006) == null)
+                core.InsertShiftsForYear(1405, 1, 9006, core.GetCalenByYear(1405), true);
+            Employee(9006, 9006, true);
+            var b = Open("/ReportsForm/EmployeeTaradod.aspx?EmpID=9006&Mount=2");
+            Post(b, "ctl02$hdShift=1", "ctl03$hdShift=50", "btnSave=x");
+            b = Open("/WEB/SeldaFen/frmMonthlyTimeShift.aspx");
             Post(b, "DropDownList1=2", "chboxfillData=on", ReportsTests.Box(b, "CheckBoxList1", 1), "btnView=x");
             var row = ReportRow(b, "9006");
             Assert.Equal(new[] { "Emp9006-Fam9006", "1", "50" }, new[] { row["FullName"], row["D1"], row["D2"] });

@@ -132,7 +132,7 @@ namespace SeldaFen.UserControls
                 if (chkSpGroup.Items[i].Selected)
                     spGrpNo = spGrpNo + "," + chkSpGroup.Items[i].Value;
             }
-            spGrpNo = " and Grp4_No in (" + spGrpNo + ")";
+            spGrpNo = " and ISNULL(Grp4_No, -1) in (" + spGrpNo + ")";
             filterString += spGrpNo;
 
             string wrkgrp = "-1";

@@ -129,6 +129,7 @@ namespace Core
                 GROUP group = db.GROUPs.Where(c => c.GRP_NO == _GROUP.GRP_NO).FirstOrDefault();
                 group.P_DAYS = _GROUP.P_DAYS;
                 group.DATE_ = _GROUP.DATE_;
+                group.P_TAT = _GROUP.P_TAT;
                 group.SH1 = _GROUP.SH1;
                 group.SH2 = _GROUP.SH2;
                 group.SH3 = _GROUP.SH3;

@@ -515,7 +515,7 @@ namespace SeldaFen
                     _Shift.RAMEZAN_E5 = txtRamedanTursday.TimeToSort();
                     Int16 shiftTime = txtShift5.TimeToSort();
                     Int16 startTime = txtStartTime.TimeToSort();
-                    _Shift.END5_TIME = (Int16)(Common.csFunctions.TimeSub(shiftTime,startTime));
+                    _Shift.END5_TIME = (Int16)(Common.csFunctions.TimePlus(shiftTime,startTime));
                     _Shift.MinAFTER_MOJ = txtMinAfter_MOJ.TimeToint();
                     _Shift.MinPREV_MOJ = txtMinPREV_MOJ.TimeToint();
                     _Shift.MaxAFTER_MOJ = txtMaxAFTER_MOJ.TimeToint();

@@ -95,7 +95,8 @@ WHERE  EMPLOYEE.EMP_NO NOT IN (SELECT WOFNG.WOFNG_CARD
                             where c.EMP_NO == Emp_No && c.YEAR_ == YEAR && c.MONTH_ == Mount
                             select c).FirstOrDefault();
 
-                _dc.EMP_SHIFs.DeleteOnSubmit(_qry);
+                if (_qry != null)
+                    _dc.EMP_SHIFs.DeleteOnSubmit(_qry);
                 _dc.SubmitChanges();
             }
             finally

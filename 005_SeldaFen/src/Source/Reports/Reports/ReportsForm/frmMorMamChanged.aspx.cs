@@ -299,7 +299,7 @@ namespace SeldaFen.ReportsForm
                 LogMor_MamReport lvEncrypt = new LogMor_MamReport();
                 {
                     lvEncrypt.ID = logMorMam2.ID;
-                    lvEncrypt.Babat = (babat);
+                    lvEncrypt.Babat = logMorMam2.Babat;
                     lvEncrypt.DateofInsert = logMorMam2.DateofInsert;
                     lvEncrypt.E_Date = logMorMam2.E_Date;
                     lvEncrypt.S_Date = logMorMam2.S_Date;
@@ -364,7 +364,7 @@ namespace SeldaFen.ReportsForm
                     var emp = _stProvider.EMPLOYEE_GetByID(Double.Parse(lvEncrypt.Emp_No));
                     if (emp != null)
                         lvEncrypt.FullName = emp.NAME + " " + emp.FAMILY;
-                    lvEncrypt.User_Name = "Admin";
+                    lvEncrypt.User_Name = StringCoding.ConvertXorToString(logMorMam2.UserID);
 
                     logMorMam1.Add(lvEncrypt);
                 }
