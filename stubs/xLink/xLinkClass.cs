@@ -250,7 +250,7 @@ namespace xLink
                 d = new Device();
                 Devices.Add(key, d);
             }
-            string file = Path.Combine(PunchFolder(), ip + "_" + pwPort + ".txt");
+            string file = Path.Combine(PunchFolder, ip + "_" + pwPort + ".txt");
             if (File.Exists(file))
             {
                 foreach (string[] p in ReadLines(file).Select(l => l.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries)))
@@ -271,7 +271,9 @@ namespace xLink
             return d;
         }
 
-        private static string PunchFolder()
+        private static readonly string PunchFolder = FindPunchFolder();
+
+        private static string FindPunchFolder()
         {
             string folder = Environment.GetEnvironmentVariable("XLINK_PUNCHES");
             if (!string.IsNullOrEmpty(folder))

@@ -107,10 +107,7 @@ namespace Site.Tests
         public void S6_ShiftSheets()
         {
             // an own-calendar employee (their group's rotation until then) saves their first month of shifts on the attendance card
-            Group(9006);
-            if (core.GetGrpShiftCurrent(1405, 1, 9006) == null)
-                core.InsertShiftsForYear(1405, 1, 9006, core.GetCalenByYear(1405), true);
-            Employee(9006, 9006, true);
+            Staff(9006, true);
             var b = Open("/ReportsForm/EmployeeTaradod.aspx?EmpID=9006&Mount=2");
             Post(b, "ctl02$hdShift=1", "ctl03$hdShift=50", "btnSave=x");
             b = Open("/WEB/SeldaFen/frmMonthlyTimeShift.aspx");
@@ -318,13 +315,13 @@ namespace Site.Tests
             Assert.DoesNotContain("009031", b.Last.Body);
         }
 
-        /// <summary>An employee of his own group, whose shift is shift 1 on every day of 1405 but the holidays.</summary>
-        void Staff(short no)
+        /// <summary>An employee of his own group (uniq: with his own calendar, which is the group's until he saves one), whose shift is shift 1 on every day of 1405 but the holidays.</summary>
+        void Staff(short no, bool uniq = false)
         {
             Group(no);
             if (core.GetGrpShiftCurrent(1405, 1, no) == null)
                 core.InsertShiftsForYear(1405, 1, no, core.GetCalenByYear(1405), true);
-            Employee(no, no);
+            Employee(no, no, uniq);
         }
 
         /// <summary>The row of the report's data table that has a cell with text, by column name.</summary>
