@@ -140,7 +140,7 @@ namespace Core
         }
 
         if (!curParmfile.IS_MOR_DAY.Value) morkhasiModel.InDayStr = in_MyDayStr.Trim();
-        else morkhasiModel.InDayStr = Math.Round(morkhasiModel.Force_Leave, -2).ToString();
+        else morkhasiModel.InDayStr = Math.Round(morkhasiModel.Force_Leave, 2).ToString();
 
         if (!(Var_Rem_MorC < Var_Rem_MorA) || checkZero)
         {
