@@ -83,8 +83,6 @@ namespace Core
                         v.LAST_TIME = ADODSAllTradod[_indexDataFile].TIME_ + 2400;
                         v.LAST_STAT = ADODSAllTradod[_indexDataFile].STATUS % TAT_RASMI;
                         v.LAST_DATE = ADODSAllTradod[_indexDataFile].DATE_;
-                        if (!isEOF)
-                            AddIndex();
 
                         v.NOF_CARD++;
                         v.Time_Modify[v.NOF_CARD] = ADODSAllTradod[_indexDataFile].MODIFY;
@@ -92,6 +90,8 @@ namespace Core
                         v.Clock_No[v.NOF_CARD] = (int)ADODSAllTradod[_indexDataFile].Clock_No;
                         v.Passenger[v.NOF_CARD] = ADODSAllTradod[_indexDataFile].Passenger.HasValue ? (double)ADODSAllTradod[_indexDataFile].Passenger : 0d;
                         v.IO_Stat[v.NOF_CARD] = v.LAST_STAT;
+                        if (!isEOF)
+                            AddIndex();
                     }
                 }
             }
@@ -231,7 +231,7 @@ namespace Core
                 }
             }
 
-            if ((v.LAST_STAT == 9 || v.LAST_STAT == 10 || v.LAST_STAT == 11))
+            if ((v.LAST_STAT == 9 || v.LAST_STAT == 10 || v.LAST_STAT == 11 || v.LAST_STAT == 12))
             {
                 if (v.Ma_Without_Ret == 1 && v.LAST_TIME > 0)
                 {
@@ -272,7 +272,7 @@ namespace Core
                     }
                 }
             }
-            if ((v.LAST_STAT == 9 || v.LAST_STAT == 10 || v.LAST_STAT == 11))
+            if ((v.LAST_STAT == 9 || v.LAST_STAT == 10 || v.LAST_STAT == 11 || v.LAST_STAT == 12))
             {
                 if (v.Ma_Without_Ret == 2 && v.LAST_TIME > 0)
                 {
