@@ -45,9 +45,11 @@ namespace Core
             {
                 if (EMPLOYEE == null)
                     return false;
-                dc.EMPLOYEEs.DeleteOnSubmit(EMPLOYEE);
-                if (submit)
-                    dc.SubmitChanges();
+                EMPLOYEE emp_ = dc.EMPLOYEEs.Where(xEmployee => xEmployee.EMP_NO == EMPLOYEE.EMP_NO).FirstOrDefault();
+                if (emp_ == null)
+                    return false;
+                dc.EMPLOYEEs.DeleteOnSubmit(emp_);
+                dc.SubmitChanges();
                 return true;
             }
         }
