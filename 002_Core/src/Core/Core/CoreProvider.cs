@@ -349,7 +349,7 @@ namespace Core
             {
                 Emp_Grp _EmpGrp = (from xEmpGrp in dbTemp.Emp_Grps
                                    where xEmpGrp.Emp_No == EmpNo && xEmpGrp.Date_ >= LastDate
-                                   orderby xEmpGrp.Date_ descending
+                                   orderby xEmpGrp.Date_ ascending
                                    select xEmpGrp).FirstOrDefault();
                 return _EmpGrp;
             }
