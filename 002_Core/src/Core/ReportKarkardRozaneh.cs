@@ -356,9 +356,9 @@ namespace Core
                                         Tmpqq = Common.csFunctions.TimePlus(Tmpqq, GeneralClass.OVERLAP(v.C_Time1_S, v.C_Time1_E, TIM1, TIM2));
                                 }
                             }
-                            if (Common.csFunctions._Between(v.IO_Stat[K], 9, 12))
+                            if (K % 2 == 0 && K < v.NOF_CARD && Common.csFunctions._Between(v.IO_Stat[K], 9, 12))
                             {
-                                Tmpqq = Common.csFunctions.TimePlus(Tmpqq, GeneralClass.OVERLAP(v.IO_TIME[K], v.IO_TIME[K], TIM1, TIM2));
+                                Tmpqq = Common.csFunctions.TimePlus(Tmpqq, GeneralClass.OVERLAP(v.IO_TIME[K], v.IO_TIME[K + 1], TIM1, TIM2));
                             }
                         }
                         break;
