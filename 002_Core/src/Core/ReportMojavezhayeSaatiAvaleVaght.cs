@@ -166,7 +166,7 @@ namespace Core
                 }
 
             }
-            out_AbsentPersonnel = out_AbsentPersonnel.Where(c => c.Status == PrevilageKind && c.SHIFT_NO > 0 && (SHIFT_NO != TAT_RASMI || SHIFT_NO != TAT_RASMI1 || SHIFT_NO != TAT_RASMI2)).ToList();
+            out_AbsentPersonnel = out_AbsentPersonnel.Where(c => c.Status == PrevilageKind && c.SHIFT_NO > 0 && (c.SHIFT_NO != TAT_RASMI && c.SHIFT_NO != TAT_RASMI1 && c.SHIFT_NO != TAT_RASMI2)).ToList();
 
             //اعمال محدودیت مجموع دقایق مجوز برای کارمندان گزارش
             foreach (EMPLOYEE emp in _EMPLOYEE)
