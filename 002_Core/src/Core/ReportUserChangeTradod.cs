@@ -39,6 +39,8 @@ namespace Core
                 if (int.TryParse(op.Trim(), out opNo))
                     oprations.Add(opNo);
             }
+            if (oprations.Count == 0)
+                return;
             string oprationParams = string.Join(",", oprations.Select((o, n) => "{" + (n + 3) + "}"));
 
             foreach (EMPLOYEE item in _Employee)
