@@ -91,24 +91,29 @@ namespace Core
             SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder(ConfigurationManager.ConnectionStrings["ZaltaVelConnection"].ConnectionString);
             connectionString = string.Format("User ID=sa;Data Source={0};User ID={1};Password={2};", builder.DataSource, builder.UserID, builder.Password);
 
-            SqlConnection myConnection = new SqlConnection(connectionString);
-            myConnection.Open();
-
-            SqlCommand cmd = new SqlCommand();
-            cmd.Connection = myConnection;
-            cmd.CommandType = CommandType.StoredProcedure;
-            cmd.CommandText = "sp_databases";
-            SqlDataReader dr = cmd.ExecuteReader();
-
-            List<string> Databases = new List<string>();
-            while (dr.Read())
+            using (SqlConnection myConnection = new SqlConnection(connectionString))
             {
-                if (dr.GetString(0).ToLower().Contains("zaltavel"))
+                myConnection.Open();
+
+                using (SqlCommand cmd = new SqlCommand())
                 {
-                    Databases.Add(dr.GetString(0));
+                    cmd.Connection = myConnection;
+                    cmd.CommandType = CommandType.StoredProcedure;
+                    cmd.CommandText = "sp_databases";
+                    using (SqlDataReader dr = cmd.ExecuteReader())
+                    {
+                        List<string> Databases = new List<string>();
+                        while (dr.Read())
+                        {
+                            if (dr.GetString(0).ToLower().Contains("zaltavel"))
+                            {
+                                Databases.Add(dr.GetString(0));
+                            }
+                        }
+                        return Databases;
+                    }
                 }
             }
-            return Databases;
         }
 
         //گرفتن رکوردی از جدول داده های پرداخت شده به سرور که در زمان خاصی لاگین شده
