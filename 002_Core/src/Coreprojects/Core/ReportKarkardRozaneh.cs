@@ -16,7 +16,7 @@ namespace Core
             v.C_EMP_NO = emp.EMP_NO;
             emp_Type = _stProvider.GetEmpTypeData(emp.EMP_TYPE);
             _Position = _stProvider.GetPOSITIONData(emp.POS_NO.Value);
-            if (p.GRP4_TIT != "")
+            if (p.GRP4_TIT != "" && emp.GRP4_NO.HasValue)
             {
                 spgrp = _stProvider.GetSPECIALGRPData(emp.GRP4_NO.Value);
             }
@@ -224,7 +224,7 @@ namespace Core
                 if (Spc_Mah == 1)
                 {
                     v.TEzafe_TP = _EmpSpecList.spc_TASH[12];
-                    v.C_TashP = v.TEzafe_T;
+                    v.C_TashP = v.TEzafe_TP;
                     v.C_TimerP = _EmpSpecList.spc_Timer[12];
                     v.C_CounterP = _EmpSpecList.spc_Counter[12];
                     v.C_MaxEZP = _EmpSpecList.spc_MAXEZ[12];
@@ -234,7 +234,7 @@ namespace Core
                 else
                 {
                     v.TEzafe_TP = _EmpSpecList.spc_TASH[Spc_Mah - 1];
-                    v.C_TashP = v.TEzafe_T;
+                    v.C_TashP = v.TEzafe_TP;
                     v.C_TimerP = _EmpSpecList.spc_Timer[Spc_Mah - 1];
                     v.C_CounterP = _EmpSpecList.spc_Counter[Spc_Mah - 1];
                     v.C_MaxEZP = _EmpSpecList.spc_MAXEZ[Spc_Mah - 1];
