@@ -165,7 +165,7 @@ namespace Core
                 {
                     return false;
                 }
-                dbContext.SECTIONs.DeleteOnSubmit(SECTION);
+                dbContext.SECTIONs.DeleteOnSubmit(dbContext.SECTIONs.Where(c => c.SEC_NO == SECTION.SEC_NO).FirstOrDefault());
                 if (submit)
                 {
                     dbContext.SubmitChanges();
@@ -371,7 +371,7 @@ namespace Core
 
             {
                 SHIFT _tmp = dbContext.SHIFTs.OrderByDescending(c => c.SHIFT_NO).FirstOrDefault();
-                return _tmp.SHIFT_NO;
+                return _tmp == null ? 0 : _tmp.SHIFT_NO;
             }
         }
 
@@ -483,7 +483,7 @@ namespace Core
                 {
                     return false;
                 }
-                dbContext.SPECIAL_GRPs.DeleteOnSubmit(SPECIAL_GRP);
+                dbContext.SPECIAL_GRPs.DeleteOnSubmit(dbContext.SPECIAL_GRPs.Where(c => c.spgrp_no == SPECIAL_GRP.spgrp_no).FirstOrDefault());
                 if (submit)
                 {
                     dbContext.SubmitChanges();
@@ -527,9 +527,12 @@ namespace Core
         {
             using (ZaltaVelDBDataContext dbContext = new ZaltaVelDBDataContext(ConfigurationManager.ConnectionStrings["ZaltaVelConnection"].ConnectionString))
             {
+                dbContext.Connection.Open();
+                dbContext.Transaction = dbContext.Connection.BeginTransaction();
                 dbContext.ExecuteCommand( "delete from acts where DeviceNo=" + _ACT[0].DeviceNo.ToString());
                 dbContext.ACTs.InsertAllOnSubmit(_ACT);
                 dbContext.SubmitChanges();
+                dbContext.Transaction.Commit();
             }
         }
         #endregion
