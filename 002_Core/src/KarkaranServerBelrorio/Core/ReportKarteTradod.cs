@@ -192,7 +192,7 @@ namespace Core
                                 tab.Emp_no = _Employee.EMP_NO;
                                 tab.Emp_Type = _Employee.EMP_TYPE;
                                 tab.C_SEC_NO = (int)_Employee.SEC_NO;
-                                tab.Grp_No = (int)_Employee.GRP_NO;
+                                tab.Grp_No = _Employee.GRP_NO ?? 0;
                                 tab.C_FullName = _Employee.NAME + '-' + _Employee.FAMILY;
                                 tab.C_Pers_NO = (int)_Employee.PERS_NO;
                                 tab.Family = _Employee.FAMILY;
@@ -302,7 +302,7 @@ namespace Core
                                             }
 
                                         } while (!(_DayList.DateArray[I] != (int)ADODSAllTradod[X].DATE_ ||   X > ADODSAllTradod.Count - 1 || A >= 24));
-                                        while (A == 24 && (int)ADODSAllTradod[X].DATE_ == _DayList.DateArray[I] && X <= ADODSAllTradod.Count - 1)
+                                        while (A == 24 && X <= ADODSAllTradod.Count - 1 && (int)ADODSAllTradod[X].DATE_ == _DayList.DateArray[I])
                                         {
                                             X++;
                                         }
@@ -332,7 +332,7 @@ namespace Core
                                 tab.Emp_no = _Employee.EMP_NO;
                                 tab.Emp_Type = _Employee.EMP_TYPE;
                                 tab.C_SEC_NO = (int)_Employee.SEC_NO;
-                                tab.Grp_No = (int)_Employee.GRP_NO;
+                                tab.Grp_No = _Employee.GRP_NO ?? 0;
                                 tab.C_FullName = _Employee.NAME + '-' + _Employee.FAMILY;
                                 tab.C_Pers_NO = (int)_Employee.PERS_NO;
                                 tab.Family = _Employee.FAMILY;
@@ -408,7 +408,7 @@ namespace Core
                         tab.Emp_no = _Employee.EMP_NO;
                         tab.Emp_Type = _Employee.EMP_TYPE;
                         tab.C_SEC_NO = (int)_Employee.SEC_NO;
-                        tab.Grp_No = (int)_Employee.GRP_NO;
+                        tab.Grp_No = _Employee.GRP_NO ?? 0;
                         tab.C_FullName = _Employee.NAME + '-' + _Employee.FAMILY;
                         tab.C_Pers_NO = (int)_Employee.PERS_NO;
                         tab.Family = _Employee.FAMILY;
