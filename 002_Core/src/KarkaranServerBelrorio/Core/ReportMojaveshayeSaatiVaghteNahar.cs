@@ -162,7 +162,8 @@ namespace Core
             foreach (EMPLOYEE _employee in _EMPLOYEE)
             {
                 out_AbsentPersonnel = out_AbsentPersonnelT.Where(c => c.Emp_No == _employee.EMP_NO && ((c.Time_In <= STime && c.Time_In >= ETime) || (c.Time_Out <= STime && c.Time_Out >= ETime)
-                    || (STime <= c.Time_In && ETime >= c.Time_In) || (STime <= c.Time_Out && ETime >= c.Time_Out))).ToList();
+                    || (STime <= c.Time_In && ETime >= c.Time_In) || (STime <= c.Time_Out && ETime >= c.Time_Out)
+                    || (c.Time_Out <= STime && c.Time_In >= ETime) || (c.Time_In <= STime && c.Time_Out >= ETime))).ToList();
                 if (out_AbsentPersonnel.Count > 0)
                 {
                     _AbsentPersonnel1 = new AbsentPersonnel();
