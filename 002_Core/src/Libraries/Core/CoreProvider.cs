@@ -140,7 +140,7 @@ namespace Core
         {
             using (ZaltaVelDBDataContext zaltaVel = new ZaltaVelDBDataContext(ConfigurationManager.ConnectionStrings["ZaltaVelConnection"].ConnectionString))
             {
-                MOR_MAM morMam = zaltaVel.MOR_MAMs.Where(xMorMam => xMorMam.EMP_NO == _EmpNo && xMorMam.S_DATE <= _EDate && xMorMam.E_DATE >= _EDate).FirstOrDefault();
+                MOR_MAM morMam = zaltaVel.MOR_MAMs.Where(xMorMam => xMorMam.EMP_NO == _EmpNo && xMorMam.S_DATE <= _SDate && xMorMam.E_DATE >= _EDate).FirstOrDefault();
                 if (morMam != null)
                 {
                     zaltaVel.MOR_MAMs.DeleteOnSubmit(morMam);
@@ -154,7 +154,7 @@ namespace Core
         {
             using (ZaltaVelDBDataContext zaltaVel = new ZaltaVelDBDataContext(ConfigurationManager.ConnectionStrings["ZaltaVelConnection"].ConnectionString))
             {
-                MOR_MAM morMam = zaltaVel.MOR_MAMs.Where(xMorMam => xMorMam.EMP_NO == _EmpNo && xMorMam.S_DATE <= _EDate && xMorMam.E_DATE >= _EDate).FirstOrDefault();
+                MOR_MAM morMam = zaltaVel.MOR_MAMs.Where(xMorMam => xMorMam.EMP_NO == _EmpNo && xMorMam.S_DATE <= _SDate && xMorMam.E_DATE >= _EDate).FirstOrDefault();
                 return morMam;
             }
         }
