@@ -636,7 +636,7 @@ namespace Core
                 if (emp.EMP_DATE.Value.ToOADate() > PolMEdtStartDate)// شروع پرداخت اضافه کاری برای فردی که دیر وارد شده
                 {
                     Loc_MAs = (int)(emp.EMP_DATE.Value.ToOADate() - PolMEdtStartDate);
-                    for (int i = 1; i <= Loc_MAs; i++)
+                    for (int i = 1, loc_Days = Loc_MAs; i <= loc_Days; i++)
                     {
                         if (_DayList.A_Is_H[i] == 2 || _DayList.A_Is_H[i] == 3) //نداشتن روزکاری در اولین روز کاری ورود فرد
                         {
