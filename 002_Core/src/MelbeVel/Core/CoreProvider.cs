@@ -32,9 +32,12 @@ namespace Core
             {
                 try
                 {
+                    _UserTime.Connection.Open();
+                    _UserTime.Transaction = _UserTime.Connection.BeginTransaction();
                     _UserTime.DeleteUserTimes(_UserTimeList.First().USRTime_User);
                     _UserTime.UserTimes.InsertAllOnSubmit(_UserTimeList);
                     _UserTime.SubmitChanges();
+                    _UserTime.Transaction.Commit();
                     return true;
                 }
                 catch
