@@ -142,7 +142,7 @@ namespace Core
             emp_Type = this._stProvider.GetEmpTypeData(_EMPLOYEE.EMP_TYPE);
 
             _Position = this._stProvider.GetPOSITIONData(_EMPLOYEE.POS_NO.Value);
-            if (_PARMFILE.GRP4_TIT != "")
+            if (_PARMFILE.GRP4_TIT != "" && _EMPLOYEE.GRP4_NO != null)
             {
                 spgrp = this._stProvider.GetSPECIALGRPData(_EMPLOYEE.GRP4_NO.Value);
             }
@@ -550,7 +550,7 @@ namespace Core
             
             if (ADODSAllTradod.Count > 0 && !isEOF)
             {
-                while (ADODSAllTradod[_indexDataFile].STATUS >= 100 && ADODSAllTradod[_indexDataFile].DATE_ == PolMEdtStartDate && !isEOF)                
+                while (!isEOF && ADODSAllTradod[_indexDataFile].STATUS >= 100 && ADODSAllTradod[_indexDataFile].DATE_ == PolMEdtStartDate)                
                 {
                     AddIndex();
                 }
@@ -1087,21 +1087,22 @@ namespace Core
                         globalVars.NOF_CARD++;
                         if (globalVars.NOF_CARD%2 == 0)
                         {
+                            var TempV = 2400*((int) (ADODSAllTradod[_indexDataFile].DATE_ - _DayList.DateArray[RecNum]) + 1);
                             if (ReduceFoodTime == 0 && globalVars.BreakFastS != 0 && globalVars.BreakFastE != 0)
                             {
-                                card2t = Math.Min(csFunctions.ShareTime(v, (int)ADODSAllTradod[_indexDataFile].TIME_, globalVars.BreakFastS,
+                                card2t = Math.Min(csFunctions.ShareTime(v, (int)ADODSAllTradod[_indexDataFile].TIME_ + TempV, globalVars.BreakFastS,
                                                                  globalVars.BreakFastE), globalVars.DurationB);
                             }
 
                             if (ReduceFoodTime == 0 && globalVars.LunchS != 0 && globalVars.LunchE != 0)
                             {
-                                card2d = Math.Min(csFunctions.ShareTime(v, (int)ADODSAllTradod[_indexDataFile].TIME_, globalVars.LunchS,
+                                card2d = Math.Min(csFunctions.ShareTime(v, (int)ADODSAllTradod[_indexDataFile].TIME_ + TempV, globalVars.LunchS,
                                                                  globalVars.LunchE), globalVars.DurationL);
                             }
 
                             if (ReduceFoodTime == 0 && globalVars.DinnerS != 0 && globalVars.DinnerE != 0)
                             {
-                                card2l = Math.Min(csFunctions.ShareTime(v, (int)ADODSAllTradod[_indexDataFile].TIME_, globalVars.DinnerS,
+                                card2l = Math.Min(csFunctions.ShareTime(v, (int)ADODSAllTradod[_indexDataFile].TIME_ + TempV, globalVars.DinnerS,
                                                                  globalVars.DinnerE), globalVars.DurationD);
                             }
 
@@ -1123,8 +1124,6 @@ namespace Core
                             {
                                 globalVars.DinnerCount++;
                             }
-                            var TempV = 2400*((int) (ADODSAllTradod[_indexDataFile].DATE_ - _DayList.DateArray[RecNum]) + 1);
-
                             p = csFunctions.TimeSub((int)ADODSAllTradod[_indexDataFile].TIME_+TempV,v);
                             temptab.Sum2_ = csFunctions.TimePlus(csFunctions.TimePlus(csFunctions.TimePlus(p, card2M), Card2M),
                                                               temptab.Sum2_);
