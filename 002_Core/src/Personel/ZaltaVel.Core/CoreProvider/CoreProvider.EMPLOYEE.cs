@@ -18,7 +18,7 @@ namespace Core
                 {
                     return dc.EMPLOYEEs.Where(xEmpLOYEE => xEmpLOYEE.IsCut == false && xEmpLOYEE.SEC_NO == currentemployee.SEC_NO).OrderBy(xEmpLOYEE => xEmpLOYEE.EMP_NO).First().EMP_NO;
                 }
-                return dc.WebSp_EmployeeSelect(UserName, Groups, 0, "").Where(c => c.SEC_NO == currentemployee.SEC_NO).OrderBy(c => c.EMP_NO).Last().EMP_NO;
+                return dc.WebSp_EmployeeSelect(UserName, Groups, 0, "").Where(c => c.SEC_NO == currentemployee.SEC_NO).OrderBy(c => c.EMP_NO).First().EMP_NO;
             }
         }
 
@@ -31,7 +31,7 @@ namespace Core
                 {
                     return dc.EMPLOYEEs.Where(xEmpLOYEE => xEmpLOYEE.IsCut == false && xEmpLOYEE.GRP_NO == currentemployee.GRP_NO).OrderBy(xEmpLOYEE => xEmpLOYEE.EMP_NO).First().EMP_NO;
                 }
-                return dc.WebSp_EmployeeSelect(UserName, Groups, 0, "").Where(c => c.GRP_NO == currentemployee.GRP_NO).OrderBy(c => c.EMP_NO).Last().EMP_NO;
+                return dc.WebSp_EmployeeSelect(UserName, Groups, 0, "").Where(c => c.GRP_NO == currentemployee.GRP_NO).OrderBy(c => c.EMP_NO).First().EMP_NO;
             }
         }
 
@@ -44,7 +44,7 @@ namespace Core
                 {                    
                     return dc.EMPLOYEEs.Where(xEmpLOYEE => xEmpLOYEE.IsCut == false && xEmpLOYEE.POS_NO == currentemployee.POS_NO).OrderBy(xEmpLOYEE => xEmpLOYEE.EMP_NO).First().EMP_NO;
                 }
-                return dc.WebSp_EmployeeSelect(UserName, Groups, 0, "").Where(c => c.POS_NO == currentemployee.POS_NO).OrderBy(c => c.EMP_NO).Last().EMP_NO;
+                return dc.WebSp_EmployeeSelect(UserName, Groups, 0, "").Where(c => c.POS_NO == currentemployee.POS_NO).OrderBy(c => c.EMP_NO).First().EMP_NO;
             }
         }
 
