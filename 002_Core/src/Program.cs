@@ -394,7 +394,7 @@ _DayList.A_Is_H[v.DAY_SER_NO] == 3)))
                     else
                         EXIT_TIM_2 = Common.csFunctions.TimeSub(v.C_S_Time, v.LAST_TIME);
                 }
-                if (v.LAST_STAT != 5)
+                if (v.LAST_STAT != 5 && v.LAST_STAT != 2 && v.A_Mor_Mam[v.DAY_SER_NO] == 0)
                     v.PREV_EZ = Common.csFunctions.TimePlus(v.PREV_EZ, EXIT_TIM_2);
                 else if (v.LAST_STAT == 5)
                     v.EZAFEM = Common.csFunctions.TimePlus(v.EZAFEM, EXIT_TIM_2);
