@@ -399,7 +399,7 @@ namespace Core
             if (!Funcs._Between(v.C_SH_NO, TAT_RASMI, TAT_RASMI2) && v.A_Mor_Mam[v.DAY_SER_NO] != _TAV) // محاسبه اضافه بعداز اضافه قبل 
             {
                 if (v.PREV_EZ > v.EZAFE1)
-                    v.AFTER_EZ = Funcs.TimeSub(v.PREV_EZ, v.EZAFE1);
+                    v.AFTER_EZ = 0;
                 else
                     v.AFTER_EZ = Funcs.TimeSub(v.EZAFE1, v.PREV_EZ);
                 if (v.EZAFE2 > v.PREV_EZ2)
