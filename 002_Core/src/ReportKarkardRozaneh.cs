@@ -173,7 +173,7 @@ namespace Core
                         }
                     }
                 }
-                if (v.ABS_S > p.MIN_ABS2R.Value || v.Abs_Days[v.DAY_SER_NO] && T_T_Cards % 2 != 0 && AbsentPrn == true && p.MIN_ABS2R < 2400 && p.MIN_ABS2R != null || v.CARD_PART.Contains(" Kasr Kar"))
+                if (v.ABS_S > p.MIN_ABS2R || v.Abs_Days[v.DAY_SER_NO] && T_T_Cards % 2 != 0 && AbsentPrn == true && p.MIN_ABS2R < 2400 && p.MIN_ABS2R != null || v.CARD_PART.Contains(" Kasr Kar"))
                 {
                     if (v.CARD_PART != " تردد ناقص  Kasr Kar" && p.MIN_ABS2R < 2400 && p.MIN_ABS2R != null)
                     {
