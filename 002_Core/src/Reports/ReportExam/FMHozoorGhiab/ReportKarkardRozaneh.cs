@@ -75,7 +75,7 @@ namespace Core
                 return;
             }
 
-            if (v.C_E_Time > 2400 && (!v.C_Sh_time._Between(TAT_RASMI, TAT_RASMI2) && !_C_MonthShiftandGroup.ShiftsArray[v.DAY_SER_NO + 1]._Between(TAT_RASMI, TAT_RASMI2)))
+            if (v.C_E_Time > 2400 && (!v.C_SH_NO._Between(TAT_RASMI, TAT_RASMI2) && !_C_MonthShiftandGroup.ShiftsArray[v.DAY_SER_NO + 1]._Between(TAT_RASMI, TAT_RASMI2)))
             {
                 int EndShift;
 
