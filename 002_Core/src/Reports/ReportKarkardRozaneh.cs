@@ -166,7 +166,7 @@ namespace Core
                     }
                     
 
-                    if (hwo.NOWBAT == 0)
+                    if ((hwo.NOWBAT ?? 0) == 0)
                     {
                         v.NOWBAT = "";
                     }
@@ -193,7 +193,7 @@ namespace Core
                     v.MAM_2 = hwo.K_MAM_2.HasValue ? hwo.K_MAM_2.Value : 0;
                     v.TABS_S = hwo.S_ABS.HasValue ? (int)hwo.S_ABS.Value : 0;
                     v.TMO_S_B_H = hwo.S_B_H.HasValue ? (int)hwo.S_B_H.Value : 0;
-                    v.TNakhales = csFunctions.Mult_Time((int)hwo.NAKHALES, 720);
+                    v.TNakhales = csFunctions.Mult_Time((int)(hwo.NAKHALES.HasValue ? hwo.NAKHALES.Value : 0), 720);
                     v.DayCount = hwo.NAKHALES.HasValue ? hwo.NAKHALES.Value : 0;
                     v.Nof_Days = v.DayCount;
                     v.TADI = hwo.ADI.HasValue ? (int)hwo.ADI.Value : 0;
