@@ -68,16 +68,18 @@ namespace Core
                         if (v.SH_PRSNT == 10)
                         {
                             TempTime = (2 * Math.Min(v.Nof_Sh1, v.Nof_Sh2)) +
+                                       (v.DayCount - _DayList.NOF_HAFTEGI > 0 ?
                                        (2 * Math.Min(v.Nof_Sh1, v.Nof_Sh2)) * _DayList.NOF_HAFTEGI /
-                                       (v.DayCount - _DayList.NOF_HAFTEGI);
+                                       (v.DayCount - _DayList.NOF_HAFTEGI) : 0);
 
                             TempTime = Math.Min(v.Nof_Sh1, v.Nof_Sh2) > 11 ? 31 : TempTime;
                         }
                         else if (v.SH_PRSNT == 15)
                         {
                             TempTime = (3 * Math.Min(Math.Min(v.Nof_Sh1, v.Nof_Sh2), v.Nof_Sh3)) +
+                                       (v.DayCount - _DayList.NOF_HAFTEGI > 0 ?
                                        (3 * Math.Min(Math.Min(v.Nof_Sh1, v.Nof_Sh2), v.Nof_Sh3)) *
-                                       _DayList.NOF_HAFTEGI / (v.DayCount - _DayList.NOF_HAFTEGI);
+                                       _DayList.NOF_HAFTEGI / (v.DayCount - _DayList.NOF_HAFTEGI) : 0);
 
                             TempTime = Math.Min(Math.Min(v.Nof_Sh1, v.Nof_Sh2), v.Nof_Sh3) > 7 ? 31 : TempTime;
 
@@ -88,7 +90,8 @@ namespace Core
                             TempTime = 2 * TShanbeYek;
                             if (v.Nof_Sh3 > (v.Nof_Sh1 + v.Nof_Sh2))
                                 TempTime = 2 * v.Nof_Sh3;
-                            TempTime = TempTime + (TempTime * _DayList.NOF_HAFTEGI / (v.DayCount - _DayList.NOF_HAFTEGI));
+                            if (v.DayCount - _DayList.NOF_HAFTEGI > 0)
+                                TempTime = TempTime + (TempTime * _DayList.NOF_HAFTEGI / (v.DayCount - _DayList.NOF_HAFTEGI));
                             TempTime = TShanbeYek > 11 ? 31 : TempTime;
                         }
                         v.N_NOWBAT = Math.Min(v.N_NOWBAT, csFunctions.Mult_Time(TempTime, Sal_BROTHER));
@@ -337,8 +340,8 @@ namespace Core
                         }
                         else
                         {
-                            MORDAY = csFunctions.TimeSub(v.TMO_S_SHA, REM_TIME_INT);
-                            v.TMO_S_SHA = REM_TIME_INT;
+                            MORDAY = csFunctions.TimeSub(v.TMO_S_SHA, csFunctions.Mult_Time(REM_TIME_INT, 800));
+                            v.TMO_S_SHA = csFunctions.Mult_Time(REM_TIME_INT, 800);
                         }
                         v.MOR2B_H = MORDAY;
                     }
