@@ -141,6 +141,7 @@ namespace Core
                 empSpecUpdate.DesEzafe3 = _empSpec.DesEzafe3;
                 empSpecUpdate.DesEzafe4 = _empSpec.DesEzafe4;
                 empSpecUpdate.DesEzafe5 = _empSpec.DesEzafe5;
+                empSpecUpdate.DesEzafe6 = _empSpec.DesEzafe6;
                 empSpecUpdate.DesEzafe7 = _empSpec.DesEzafe7;
                 empSpecUpdate.DesEzafe8 = _empSpec.DesEzafe8;
                 empSpecUpdate.DesEzafe9 = _empSpec.DesEzafe9;
