@@ -22,8 +22,12 @@ namespace Core
             {
                 int Id = 0;
                 CALEN cal = db.CALENs.Where(c => c.YEAR_ == Year_ && c.MONTH_ == Month_).FirstOrDefault();
+                if (cal == null)
+                    return Id;
                 string colName = "D" + Day_;
-                Id = Common.csFunctions.GetInt(cal.GetType().GetProperty(colName).GetValue(cal, null).ToString());
+                object dayValue = cal.GetType().GetProperty(colName).GetValue(cal, null);
+                if (dayValue != null)
+                    Id = Common.csFunctions.GetInt(dayValue.ToString());
                 return Id;
             }
 
@@ -97,6 +101,8 @@ namespace Core
             {
                 int Days = 0;
                 CALEN startcal = db.CALENs.Where(c => c.YEAR_ == StartYear  && c.MONTH_ ==StartMount).FirstOrDefault();
+                if (startcal == null)
+                    return Days;
                 if (StartMount == EndMount && StartYear == EndYear)
                 {
                     int TypeDay = 1;
