@@ -33,6 +33,8 @@ namespace Core
             using (ZaltaVelDBDataContext db = new ZaltaVelDBDataContext(System.Configuration.ConfigurationManager.ConnectionStrings["ZaltaVelConnection"].ConnectionString))
             {
                 GRADE grade = db.GRADEs.Where(xGrade => xGrade.GRADE_NO == _GRADE.GRADE_NO).FirstOrDefault();
+                if (grade == null)
+                    return false;
                 grade.NEW_GRADE = _GRADE.NEW_GRADE;
                 grade.SEQ = _GRADE.SEQ;
                 grade.TITLE = _GRADE.TITLE;
@@ -63,6 +65,8 @@ namespace Core
                     ConfigurationManager.ConnectionStrings["ZaltaVelConnection"].ConnectionString))
             {
                 GRADE grade = db.GRADEs.Where(xGrade => xGrade.GRADE_NO == GradeNo).SingleOrDefault();
+                if (grade == null)
+                    return false;
                 db.GRADEs.DeleteOnSubmit(grade);
                 db.SubmitChanges();
                 return true;
