@@ -95,7 +95,7 @@ namespace Core
                 var result = (from xGroup in db.GROUPs
                               orderby xGroup.GRP_NO descending
                               select xGroup).FirstOrDefault();
-                return result.GRP_NO;
+                return result == null ? 0 : result.GRP_NO;
             }
         }
         /// <summary>
@@ -224,7 +224,7 @@ namespace Core
                     }
                     else
                     {
-                        if (item.GRP_NO.Value == Grp_noWanted)
+                        if (item.GRP_NO == Grp_noWanted)
                         {
                             item.GRP_NO = Grp_noWanted;
                             result.Add(item);
