@@ -147,6 +147,9 @@ namespace Core
             {
                 System.Linq.IQueryable<DailyWork> _DeleteDailyWork = context.DailyWorks.Where(c => c.Date1_ >= v.Date3 && c.Date1_ <= v.Date2 && c.Emp_no == v.C_EMP_NO);
 
+                context.Connection.Open();
+                context.Transaction = context.Connection.BeginTransaction();
+
                 context.DailyWorks.DeleteAllOnSubmit(_DeleteDailyWork);
                 context.SubmitChanges();
 
@@ -255,7 +258,8 @@ namespace Core
                     Ezafe2 = (Int16?)item.Ezafe2,
                     PREV_EZ = (Int16?)item.PREV_EZ,
                     PREV_EZ2 = (Int16?)item.PREV_EZ2,
-                    AFTER_EZ = (Int16?)item.AFTER_EZ2,
+                    AFTER_EZ = (Int16?)item.AFTER_EZ,
+                    AFTER_EZ2 = (Int16?)item.AFTER_EZ2,
                     TAKHIR_S = (Int16)item.TAKHIR_S,
                     Abs_S = (Int16?)item.Abs_S,
                     C_Delay_Tim = (Int16?)item.C_Delay_Tim,
@@ -265,6 +269,7 @@ namespace Core
 
                 context.DailyWorks.InsertAllOnSubmit(dailyWork);
                 context.SubmitChanges();
+                context.Transaction.Commit();
 
             }
         }
