@@ -267,7 +267,7 @@ namespace Core
                         param = Math.Round((Math.Abs(v.INC_MOR / 800.0)), 1);
                     else
                         param = Math.Abs(v.INC_MOR);
-                    _mor_mam = _stProvider.GetMahEsteh(v.C_EMP_NO, PolMEdtendDate - 1, 8);
+                    _mor_mam = _stProvider.GetMahEsteh(v.C_EMP_NO, PolMEdtendDate - 1, 4);
                     _mor_mam.INC_TYP = 4;
                     _mor_mam.ISU_DATE = PolMEdtendDate - 1;
                     _mor_mam.BABAT = str;
