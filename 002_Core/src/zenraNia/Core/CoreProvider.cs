@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.Linq;
 using System.Configuration;
 using System.Linq;
 using Vars;
@@ -358,6 +359,11 @@ namespace Core
                 {
                     data.PARMFILEs.InsertOnSubmit(_PARMFILE);
                 }
+                else
+                {
+                    data.PARMFILEs.Attach(_PARMFILE);
+                    data.Refresh(RefreshMode.KeepCurrentValues, _PARMFILE);
+                }
 
                 if (_submit)
                 {
@@ -410,6 +416,7 @@ namespace Core
                     return false;
                 else
                 {
+                    data.PARMFILEs.Attach(PARMFILE);
                     data.PARMFILEs.DeleteOnSubmit(PARMFILE);
                     if (submit)
                     {
@@ -454,6 +461,11 @@ namespace Core
                 if (_POSITION.POS_NO == -1)
                 {
                     data.POSITIONs.InsertOnSubmit(_POSITION);
+                }
+                else
+                {
+                    data.POSITIONs.Attach(_POSITION);
+                    data.Refresh(RefreshMode.KeepCurrentValues, _POSITION);
                 }
 
                 if (_submit)
@@ -526,6 +538,7 @@ namespace Core
                     return false;
                 else
                 {
+                    data.POSITIONs.Attach(POSITION);
                     data.POSITIONs.DeleteOnSubmit(POSITION);
                     if (submit)
                     {
