@@ -19,7 +19,7 @@ namespace ZENMEFEN.WebSetup
             {
                 result = true;
 
-                installapplicationpath = registry.GetValue("PhysicalPath").ToString();
+                installapplicationpath = Convert.ToString(registry.GetValue("PhysicalPath", ""));
                 if (installapplicationpath == "" || !Directory.Exists(installapplicationpath) || !File.Exists(Path.Combine(installapplicationpath, "bin\\" + MainClass.GetSettingData("dllName"))))
                 {
                     result = false;
