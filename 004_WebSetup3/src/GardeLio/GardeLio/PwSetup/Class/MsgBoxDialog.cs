@@ -55,7 +55,9 @@ namespace ZENMEFEN.WebSetup
                 switch (value)
                 {
                     case MessageBoxDefaultButton.Button1:
-                        if (VisibleButtons[0] != null) {
+                        if (_DialogButtons != MessageBoxButtons.AbortRetryIgnore && this.AcceptButton is Button) {
+                            this.ActiveControl = (Button)this.AcceptButton;
+                        } else if (VisibleButtons[0] != null) {
                             this.ActiveControl = VisibleButtons[0];
                         }
                         break;
