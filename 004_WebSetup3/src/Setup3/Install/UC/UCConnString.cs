@@ -132,6 +132,7 @@ namespace ZENMEFEN.WebSetup.UC
         {
             if (cmbDataBase.Enabled && cmbDataBase.Items.Count < 2)
             {
+                cmbDataBase.DataSource = null;
                 cmbDataBase.Items.Clear();
                 cmbDataBase.DataSource = sqlHelper.GetDatabaseList(GetConnectionMaster(), MainClass.GetSettingData("zaltavelCatalog"));
                 cmbDataBase.DisplayMember = "DATABASE_NAME";
