@@ -20,7 +20,7 @@ namespace ZENMEFEN.WebSetup
                 for (var i = 0; i < childNodes.Count; i++)
                 {
                     var attribute = childNodes[i].Attributes;
-                    if (attribute == null) continue;
+                    if (attribute == null || attribute.Count < 2 || attribute[0].Value != tagName) continue;
                     attribute[0].Value = tagName;
                     attribute[1].Value = connectionString;
                     break;
@@ -90,7 +90,7 @@ namespace ZENMEFEN.WebSetup
 
                     var attribute = childNodes[0].Attributes;
                     if (attribute.GetNamedItem(Key) != null)
-                        attribute[Key].InnerXml = value;
+                        attribute[Key].Value = value;
                     else
                     {
                         var xmlatt = xmldoc.CreateAttribute(Key);
