@@ -18,7 +18,8 @@ namespace ZENMEFEN.CSPIISSetup
                 {
                     websites.Add(new Website((int)site.Id, site.Name, site.PhysicalPath, ServerState.Started, site.Port, site.Name));
                     foreach (VirtualDirectory directory in site.VirtualDirectories)
-                        websites.Add(new Website((int)site.Id, directory.Path.TrimStart('/'), directory.PhysicalPath, ServerState.Started, site.Port, site.Name));
+                        if (directory.Path != "/")
+                            websites.Add(new Website((int)site.Id, directory.Path.TrimStart('/'), directory.PhysicalPath, ServerState.Started, site.Port, site.Name));
                 }
             }
             return websites;
