@@ -388,8 +388,9 @@ namespace SeldaFen.Class
             switch (CurrentCharacter)
             {
                 case 'ک':
+                case 'ك':
                 case 'ﻙ':
-                    return new char[] { 'ک', 'ﻙ' };
+                    return new char[] { 'ک', 'ك', 'ﻙ' };
 
                 case 'ئ':
                 case 'ی':
