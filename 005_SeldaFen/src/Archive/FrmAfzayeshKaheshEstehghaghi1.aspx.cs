@@ -86,7 +86,7 @@ namespace SeldaFen
                 txtKaheshD.Enabled = false;
                 txtKaheshH.Enabled = false;
 
-                FilterGrid();
+                if (Session["SectionsNo"] != null) FilterGrid();
 
 
                 if (Session["SectionsNo"] != null)
@@ -333,6 +333,7 @@ namespace SeldaFen
             {
                 UcMessageBox1.Text = @"تاریخ کاردکس را با فرمت صحیح وارد کنید";
                 tempReturn = false;
+                return tempReturn;
             }
 
 
@@ -500,7 +501,7 @@ namespace SeldaFen
                             double temprequest;
 
 
-                            if (IsUpdate)
+                            if (PParameter.IS_MOR_DAY.Value)
                             {
                                 temprequest = (double)item.REQUESTED + IncDecValue;
                             }
