@@ -228,7 +228,7 @@ namespace SeldaFen
                 if (t2 <= t1)
                 {
                     lblEndTime.Text = "یک روز بعد";
-                    t3 = csFunctions.TimePlus(t1, t2);
+                    t3 = csFunctions.TimeSub(csFunctions.TimePlus(2400, t2), t1);
                     txtShiftTime.Text = t3.IntToTimeString();
                 }
                 else
@@ -370,15 +370,17 @@ namespace SeldaFen
             if (!IsTimeValid(txtRestEndTime.Text))
             {
                 lblRestEnd.Text = "*";
+                return;
             }
             else
             {
                 lblRestEnd.Text = "";
             }
             int t1 = txtRestStartTime.TimeToint(), t2 = txtRestEndTime.TimeToint();
-            int t3 = t2 - t1;
-            int t4 = txtShiftTime.TimeToint();
-            t4 -= t3;
+            int t3 = csFunctions.TimeSub(t2, t1);
+            int s1 = txtStartTime.TimeToint(), s2 = txtEndTime.TimeToint();
+            int t4 = s2 <= s1 ? csFunctions.TimeSub(csFunctions.TimePlus(2400, s2), s1) : csFunctions.TimeSub(s2, s1);
+            t4 = csFunctions.TimeSub(t4, t3);
             txtShiftTime.Text = t4.IntToTimeString();
         }
 
@@ -447,12 +449,11 @@ namespace SeldaFen
 
                                 _Shift.TIME1_S = txtRestStartTime.TimeToSort();
                                 _Shift.TIME1_E = txtRestEndTime.TimeToSort();
-                                int h = Common.csFunctions.TimeSub(ty, tx);
-                                int sh = Common.csFunctions.TimeSub(txtShiftTime.TimeToSort(), h);
+                                int sh = txtShiftTime.TimeToSort();
 
                                 _Shift.SHIF_TIME = (Int16)sh;
 
-                                sh = Common.csFunctions.TimeSub(txtStartTime.TimeToSort(), h);
+                                sh = txtStartTime.TimeToSort();
                                 _Shift.START_TIME = (Int16)sh;
 
                             }
@@ -479,12 +480,18 @@ namespace SeldaFen
                 SHIFT _Shift = new SHIFT();
                 if (_Shift != null)
                 {
-                    if (Int16.Parse(txtshftNo.Text) > 999)
+                    Int16 shiftNo;
+                    if (!Int16.TryParse(txtshftNo.Text, out shiftNo))
+                    {
+                        lblMsg.Text = "بروز خطا";
+                        return;
+                    }
+                    if (shiftNo > 999)
                     {
                         lblMsg.Text = "شیفت بزرگتر از 999 قابل ثبت نمیباشد";
                         return;
                     }
-                    _Shift.SHIFT_NO = Int16.Parse(txtshftNo.Text);
+                    _Shift.SHIFT_NO = shiftNo;
                     _Shift.TITLE = txtshftName.Text;
                     _Shift.SHIFT_ID = txtshftTitle.Text;
                     _Shift.SHIFT_TYPE = Int16.Parse(drpShiftType.SelectedValue);
