@@ -73,6 +73,7 @@ namespace SeldaFen
         {
             try
             {
+                if (CheckUserAccess1.UserAccessLevel == ViewType.NoAccess) return;
                 string position = ((LinkButton)sender).CommandArgument.ToString();
                 int i = int.Parse(position);
                 _stProvider.POSITIONDelete(i);
