@@ -26,7 +26,7 @@ namespace SeldaFen
 
         protected void btnShow_Click(object sender, EventArgs e)
         {
-            if (Session["SectionsNo"] != null)
+            if (Session["SectionsNo"] != null && dpDateS.SelectedDateTime.HasValue)
             {
                 txFooter.Visible = true;
                 lblMainHeader.Text = PelbeLixProperties.RepTitleSeldaFen;
