@@ -726,9 +726,9 @@ namespace SeldaFen
                 int _counter = 0;
                 if (_tarikh.TimerCounter2 == false)
                 {
-                    string _sub = txtTimeInput.Text.Substring(4, 2);
-                    int _DataZaman = int.Parse(_sub);
-                    if (_DataZaman > 59)
+                    string _sub = txtTimeInput.Text.Length >= 6 ? txtTimeInput.Text.Substring(4, 2) : "";
+                    int _DataZaman;
+                    if (!int.TryParse(_sub, out _DataZaman) || _DataZaman > 59)
                     {
                         lblMsg.Text = "لطفا زمان را درست وارد کنید";
                         return;
@@ -990,7 +990,8 @@ namespace SeldaFen
                 }
                 //----------------------------
 
-                string _sql = string.Format(@"UPDATE Emp_Spec SET {0}={1} WHERE YEAR_={2}", _month, _Counter, YearWhere);
+                string _sql = string.Format(@"UPDATE Emp_Spec SET {0}={1} WHERE YEAR_={2}", _month, _Counter, YearWhere)
+                    + " and emp_no in (select EMP_NO from Web_EMP_Spec_Counter where SEC_No in(" + Session["SectionsNo"].ToString() + "))";
                 _stProvider.EmpEspcUpdateAll(_sql);
                 GridView1.DataBind();
                 hdSelectedEmpNo.Value = "0";
