@@ -109,7 +109,7 @@ namespace SeldaFen
 
         protected void Page_Load(object sender, EventArgs e)
         {
-            string SessionUserName = Session["UserName"].ToString();
+            string SessionUserName = Session["UserName"] == null ? "" : Session["UserName"].ToString();
 
             if (SessionUserName.ToLower() != "admin")
             {
