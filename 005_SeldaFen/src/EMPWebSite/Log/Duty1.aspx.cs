@@ -93,7 +93,8 @@ namespace SeldaFen
                 if (!emp.SYS_ACTIVE)
                 {
                     lblMsg.Text = "این کاربر غیر فعال است";
-
+                    hdIsActive.Value = "1";
+                    btnOk.Enabled = false;
                     return;
                 }
 
@@ -163,6 +164,7 @@ namespace SeldaFen
                 if (difmount > log1.InvalidMonthToEdit * 30)
                 {
                     Ucmsg.Text = "شما مجوز لازم برای ثبت این درخواست را ندارید";
+                    ActiveObjectes(true);
                     return;
                }
               
@@ -231,6 +233,13 @@ namespace SeldaFen
         {
 
             double jobstart=0.0, jobend=0.0, jobduration;
+            CheckUserAccess1.FormName = "acVorodBargayeMamoryatN16";
+            CheckUserAccess1.CheckAccess();
+            if (CheckUserAccess1.UserAccessLevel == ViewType.ReadOnly)
+            {
+                btnOk.Enabled = false;
+                return;
+            }
             if (DatePickerEnd.SelectedDateTime < DatePickerStart.SelectedDateTime)
             {
                 Ucmsg.Text = "تاریخ شروع از تاریخ پایان بزرگتر است.";
