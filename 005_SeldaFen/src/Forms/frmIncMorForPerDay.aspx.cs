@@ -145,8 +145,8 @@ namespace SeldaFen
         protected void btnSave1_Click(object sender, EventArgs e)
         {
             int inputMin = txtSave_MorMinute.Text.GetInt();
-            short inputSec = Int16.Parse(txtSave_MorSeconde.Text);
-            if (inputSec > 59)
+            short inputSec;
+            if (!Int16.TryParse(txtSave_MorSeconde.Text, out inputSec) || inputSec < 0 || inputSec > 59)
             {
                 UcMessageBox2.Text = "زمان اشتباه می باشد";
                 return;
