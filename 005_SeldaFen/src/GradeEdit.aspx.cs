@@ -75,7 +75,12 @@ namespace SeldaFen
 
         protected void txtGradeNo_TextChanged(object sender, EventArgs e)
         {
-            int GradeNo = int.Parse(txtGradeNo.Text);
+            int GradeNo;
+            if (!int.TryParse(txtGradeNo.Text, out GradeNo))
+            {
+                Ucmsg.Text = "بروز خطا ";
+                return;
+            }
             GRADE Grade = _stProvider.GetGradeByID(GradeNo);
             if (Grade != null)
             {
