@@ -9,12 +9,10 @@ namespace SeldaFen.Hardware
     public partial class GetRamImage : Page
     {
         Core.CoreProvider stCoreProvider = new Core.CoreProvider();
-        static int FileNamecount = 1;
         protected void Page_Load(object sender, EventArgs e)
         {
             if (!IsPostBack)
             {
-                FileNamecount = 1;
                 CheckUserAccess1.FormName = "acGetRam";
                 List<Core.CHANNEL> dt = stCoreProvider.CHANNEL_GetAll(Session["UserName"].ToString().ToLower()).Where(c => c.CHANNELTYPE == 6 && c.CHANNELTYPE.HasValue).ToList();
                 gdvChannel.DataSource = dt;
@@ -101,7 +99,7 @@ namespace SeldaFen.Hardware
        
         private void MakeALink(string bonesFN)
         {
-            btnReceive.Attributes.Add(FileNamecount.ToString(),bonesFN);
+            btnReceive.Attributes.Add((btnReceive.Attributes.Count + 1).ToString(),bonesFN);
             HtmlTable ht = new HtmlTable();
             for (int i = 0; i < btnReceive.Attributes.Count; i++)
             {
@@ -116,8 +114,8 @@ namespace SeldaFen.Hardware
                 hrBonde.Cells.Add(htcelBonde);
                 htcelBonde.Controls.Add(myHyperLink);
             }
+            HrefLink.Controls.Clear();
             HrefLink.Controls.Add(ht);
-            FileNamecount++;
 
         }
     }
