@@ -56,7 +56,8 @@ namespace SeldaFen.Hardware
         protected void btnCancel_Click(object sender, EventArgs e)
         {
             Session["Mode"]="0";
-            ShowData(short.Parse(Session["DEVICENUM"].ToString()));
+            if (Session["DEVICENUM"] != null)
+                ShowData(short.Parse(Session["DEVICENUM"].ToString()));
         }
 
         protected void btnSave_Click(object sender, EventArgs e)
