@@ -171,10 +171,10 @@ namespace SeldaFen.Hardware
                     karanStatus = 30;
                     break;
                 case 11: //ورود ماموریت 
-                    karanStatus = 11;
+                    karanStatus = 31;
                     break;
                 case 12: //ورود کاری به اداره 
-                    karanStatus = 12;
+                    karanStatus = 32;
                     break;
                 default:
                     karanStatus = 0;
