@@ -40,7 +40,7 @@ namespace SeldaFen.Hardware
         //------------------- OnLoad ---------------------------//
         protected void Page_Load(object sender, EventArgs e)
         {
-            txtDeviceNo.Text = hdCode.Value;
+            if (IsSearch.Value == "1") txtDeviceNo.Text = hdCode.Value;
             if (IsSearch.Value == "1")
             {
                 var channelVi = stCoreProvider.CHANNEL_GetOneRow(Int16.Parse(txtDeviceNo.Text));
@@ -208,6 +208,11 @@ namespace SeldaFen.Hardware
             PARMFILE pa = stCoreProvider.useParmfileDate();
             Conf myConf = stCoreProvider.getconf();
             CHANNEL Channelme = stCoreProvider.CHANNEL_GetOneRow(Int16.Parse(txtDeviceNo.Text));
+            if (Channelme == null)
+            {
+                UcMessageBox1.Text = "اطلاعاتی وجود ندارد";
+                return;
+            }
             short result = 0;
             List<Byte> keyActive = new List<Byte>();
             List<UInt32> ReadCards = new List<uint>();
