@@ -18,8 +18,8 @@ namespace SeldaFen.Hardware
             if (IsSearch.Value == "1")
             {
                 CHANNEL CH = stCoreProvider.CHANNEL_GetOneRow(short.Parse(txtDEVICENO.Text));
-                FillgdvAllowCard(CH.DEVICENUM);
-                FillgdvNotAllowed(CH.DEVICENUM);
+                if (CH != null) FillgdvAllowCard(CH.DEVICENUM);
+                if (CH != null) FillgdvNotAllowed(CH.DEVICENUM);
                
                 if (CH != null)
                 {
@@ -46,10 +46,10 @@ namespace SeldaFen.Hardware
                 if (result.Count == 0)
                 {
                     UcMessageBox1.Text = "اطلاعات یافت نشد";
-                    FillgdvAllowCard(CH.DEVICENUM);
+                    if (CH != null) FillgdvAllowCard(CH.DEVICENUM);
 
                 }
-                FillgdvNotAllowed(CH.DEVICENUM);
+                if (CH != null) FillgdvNotAllowed(CH.DEVICENUM);
 
                 if (CH != null)
                 {
