@@ -64,7 +64,11 @@ namespace SeldaFen.Hardware
                     int i = 0;
                     try
                     { i = int.Parse(txtPassword.Text); }
-                    catch { i = 0; }
+                    catch
+                    {
+                        UcMessageBox1.Text = "رمز عبور باید عددی باشد";
+                        return;
+                    }
 
                     var result = stPwCommnication.setPassword(i.ToString("00000000"));
                     UcMessageBox1.Text += "<br>" + stPwCommnication.say_result(result);
