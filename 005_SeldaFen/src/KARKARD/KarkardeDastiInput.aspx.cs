@@ -1000,7 +1000,15 @@ namespace SeldaFen
 
             List<EMPLOYEE> available = (List<EMPLOYEE>)_stProvider.EMPLOYEE_GetAllFilter(" iscut=0 and sys_active=1 and EMP_TYPE <> 0 and IS_MEHMAN=0 and FIX_KAR=2 ").ToList();
             HANDWORK newde = new HANDWORK();
-            newde = FillHandWork();
+            try
+            {
+                newde = FillHandWork();
+            }
+            catch
+            {
+                UcMessageBox1.Text = "لطفا مقادیر درست را وارد کنید";
+                return;
+            }
             foreach (EMPLOYEE i in available)
             {
                 newde.EMP_NO = i.EMP_NO;
