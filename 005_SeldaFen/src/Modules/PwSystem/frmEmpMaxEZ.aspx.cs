@@ -360,6 +360,12 @@ namespace SeldaFen
 
                 int year = int.Parse(drpYear.SelectedValue);
                 int EmpNo = int.Parse(hdSelectedEmpNo.Value);
+                string checkQuery = String.Format("SELECT COUNT(*) FROM Web_Emp_MaxEZ es WHERE es.YEAR_={0} and es.EMP_NO={1} and SEC_No in({2})", year, EmpNo, Session["SectionsNo"]);
+                if (_stProvider.SumEmp_Spec_Count(checkQuery) == 0)
+                {
+                    lblMsg.Text = "خطا";
+                    return;
+                }
                 Emp_Spec MySpec = _stProvider.GetMainEmp_Spec_Max_EmpNO_Year(year, EmpNo);
 
 
@@ -463,7 +469,7 @@ namespace SeldaFen
                     sql_ = "MAXEZ12";
                 }
 
-                string _query = String.Format("UPDATE Emp_Spec SET {0}={1} WHERE YEAR_={2}", sql_, EmpNo, year);
+                string _query = String.Format("UPDATE Emp_Spec SET {0}={1} WHERE YEAR_={2} AND EMP_NO IN (SELECT es.EMP_NO FROM Web_Emp_MaxEZ es WHERE es.YEAR_={2} and SEC_No in({3}) and iscut=0 and IS_MEHMAN=0 and EMP_TYPE <> 3)", sql_, EmpNo, year, Session["SectionsNo"]);
 
                 _stProvider.EmpEspcUpdateAll(_query);
 
