@@ -126,15 +126,15 @@ namespace SeldaFen
                     {
                         for (int i = 1; i <= item2.LenChr; i++)
                         {
-                            myStr.Append(" ");
+                            strSTR += " ";
                         }
                         if (this.rgNullCharachter.SelectedIndex == 0)
                         {
-                            myStr.Append(" ");
+                            strSTR += " ";
                         }
                         else if (this.rgNullCharachter.SelectedIndex == 1)
                         {
-                            myStr.Append(this.txtcharSeprator.Text);
+                            strSTR += this.txtcharSeprator.Text;
                         }
 
                     }
