@@ -607,6 +607,9 @@ namespace SeldaFen
                                                             }
 
                 string sql = string.Format("UPDATE Emp_Spec SET {0}={1} WHERE YEAR_={2}", cmit, amount, year);
+                sql += string.Format(" and EMP_NO in (SELECT EMP_NO FROM Web_EMP_Espec_Ezafeh WHERE YEAR_={0}", year);
+                sql += " and  SEC_No in(" + Session["SectionsNo"].ToString() + ")";
+                sql += " and iscut=0 and IS_MEHMAN=0 and EMP_TYPE <> 3)";
 
 
 
