@@ -136,9 +136,8 @@ namespace SeldaFen.UserControls
             try
             {
                 #region فیلد های از و تا
-                double from = Double.Parse(txtFrom.Text);
-                double to = Double.Parse(txtTo.Text);
-                if (from > to)
+                double from, to;
+                if (!Double.TryParse(txtFrom.Text, out from) || !Double.TryParse(txtTo.Text, out to) || from > to)
                 {
                     UcMessageBox2.Text = "لطفا عداد را درست وارد نمایئید";
                     return;
