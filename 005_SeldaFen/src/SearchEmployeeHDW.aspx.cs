@@ -11,6 +11,11 @@ namespace SeldaFen
         {
             if (!IsPostBack)
             {
+                if (Session["SectionsNo"] == null)
+                {
+                    Response.Redirect("~/LoginForms/Login.aspx");
+                    return;
+                }
                 string lblSectiondd = "SEC_No in(" + Session["SectionsNo"].ToString() + ")";
                 hdSections.Value = lblSectiondd;
             }
