@@ -115,6 +115,7 @@ namespace SeldaFen
 
                 MemoryStream b = new MemoryStream(Image, 0, Image.Length, true);
                 b.Write(Image, 0, Image.Length);
+                b.Position = 0;
 
                 if (b != null)
                 {
@@ -507,7 +508,6 @@ namespace SeldaFen
                 }
                 else
                 {
-                    hdNew.Value = "0";
                     //-------------------------
                     double PersonelNo;
                     try
@@ -543,8 +543,8 @@ namespace SeldaFen
                     EMPLOYEE EmpObj;
 
                     EmpObj = _stProvider.EMPLOYEE_GetByID(d);
-                    double PersNo = double.Parse(txtPERS_NO.Text);
-                    if (PersNo != EmpObj.PERS_NO.Value)
+                    double PersNo = _stProvider.PARMFILE_GetLast().CNO_EQ_PNO.Value ? d : double.Parse(txtPERS_NO.Text);
+                    if (EmpObj == null || PersNo != EmpObj.PERS_NO)
                     {
                         if (_stProvider.EMPLOYEE_GetByPersNo(PersNo) != null)
                         {
@@ -553,7 +553,11 @@ namespace SeldaFen
                         }
                     }
                 }
-                catch { }
+                catch
+                {
+                    UcMessage.Text = "لطفا شماره پرسنلی را به فرمت صحیح وارد کنید";
+                    return;
+                }
             }
             if(CheckTime(txtEzSabet.Text) == 0)
             {
@@ -880,6 +884,7 @@ namespace SeldaFen
                 eMPLOYEEObj.Description1 = txtDiscription1.Text;
                 eMPLOYEEObj.Reported1 = false;
 
+                hdNew.Value = "0";
                 _stProvider.EMPLOYEE_InsertUpdate(eMPLOYEEObj, false);
                 UcMessage.Text = "عملیات ثبت با موفقیت انجام شد";
                 _stProvider.EMPLOYEE_GetByID(eMPLOYEEObj.EMP_NO);
@@ -1115,7 +1120,7 @@ namespace SeldaFen
             }
             catch
             {
-                return 2;
+                return 0;
             }
         }
 
