@@ -36,7 +36,7 @@ namespace SeldaFen.Hardware
                 {
                     txtDEVICENUM.Enabled = true;
                 }
-                Session["Mode"] = "0";
+                Session["Mode"] = li.Count > 0 ? "0" : "1";
                 UcMessageBox1.Text = "";
             }
         }
@@ -71,7 +71,10 @@ namespace SeldaFen.Hardware
         protected void btnCancel_Click(object sender, EventArgs e)
         {
             Session["Mode"] = "0";
-            ShowData(short.Parse(Session["DEVICENUM"].ToString()));
+            if (Session["DEVICENUM"] != null)
+                ShowData(short.Parse(Session["DEVICENUM"].ToString()));
+            else
+                Session["Mode"] = "1";
         }
         protected void btnSave_Click(object sender, EventArgs e)
         {
