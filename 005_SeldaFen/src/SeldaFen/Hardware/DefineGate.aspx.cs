@@ -53,7 +53,10 @@ namespace SeldaFen.Hardware
         protected void btnCancel_Click(object sender, EventArgs e)
         {
             Session["Mode"] = "0";
-            ShowData(short.Parse(Session["GateID"].ToString()));
+            if (Session["GateID"] != null)
+            {
+                ShowData(short.Parse(Session["GateID"].ToString()));
+            }
         }
         protected void btnNew_Click(object sender, EventArgs e)
         {
