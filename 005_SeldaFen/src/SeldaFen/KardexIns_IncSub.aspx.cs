@@ -128,7 +128,7 @@ namespace SeldaFen
             double _MORTIME = 0;
             if (rdInc.Checked)
             {
-                if (CheckTime(txtIncTime.Text) == 0)
+                if (CheckTime(txtIncTime.Text) != 1)
                 {
                     lblMsg.Text = "زمان  صحیح وارد شود";
                     return;
@@ -137,7 +137,7 @@ namespace SeldaFen
             }
             else
             {
-                if (CheckTime(txtDecTime.Text) == 0)
+                if (CheckTime(txtDecTime.Text) != 1)
                 {
                     lblMsg.Text = "زمان  صحیح وارد شود";
                     return;
