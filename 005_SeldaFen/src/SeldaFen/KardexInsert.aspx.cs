@@ -70,7 +70,7 @@ namespace SeldaFen
                     }
                     else
                     {
-                        lblMandeh.Text = "مانده مرخصی " + Request.QueryString["RemTime"] + "  ساعت میباشد";
+                        lblMandeh.Text = "مانده مرخصی " + HttpUtility.HtmlEncode(Request.QueryString["RemTime"]) + "  ساعت میباشد";
                         txtMorTime.Visible = false;
                         txtMorTimeIsMorDate.Visible = true;
                     }
@@ -211,7 +211,7 @@ namespace SeldaFen
             double _EMP_NO = double.Parse(hdEmpNo.Value);
             double _S_DATE = DateStart.SelectedDateTime.Value.ToOADate();
             double _E_DATE = DateEnd.SelectedDateTime.Value.ToOADate();
-            var _MORTIME = SeldaFen.Class.MyExtentions.TimeToDouble(txtMorTime);
+            var _MORTIME = SeldaFen.Class.MyExtentions.TimeToDouble(_stProvider.useParmfileDate().IS_MOR_DAY.Value ? txtMorTimeIsMorDate : txtMorTime);
             var retVal = 0;
 
             int? _retVal = 0;
