@@ -524,6 +524,14 @@ private string[] arrayMenuCode = { "N4","acPersonelInfoN68", "acPerCutWorkedN67"
                 catch (Exception ex)
                 {
                     ex.ToString();
+                    if ((Session["UserName"] != null) && (Session["UserName"].ToString().ToLower() != "admin"))
+                    {
+                        try
+                        {
+                            CheckMenuAccess();
+                        }
+                        catch { }
+                    }
                 }
 
             }
