@@ -13,7 +13,8 @@ namespace SeldaFen.Hardware
 
         protected void Page_Load(object sender, EventArgs e)
         {
-            txtWOFNG_DEVICENO.Text = hdCode.Value;
+            if (!string.IsNullOrEmpty(hdCode.Value))
+                txtWOFNG_DEVICENO.Text = hdCode.Value;
             if (IsSearch.Value == "1")
             {
                 CHANNEL obj = stCoreProvider.CHANNEL_GetOneRow(short.Parse(txtWOFNG_DEVICENO.Text));
