@@ -62,8 +62,11 @@ namespace SeldaFen
             labto5.Visible = false;
             divDailyWork.Visible = false;
             divISCUT.Visible = false;
-            txtSTime.Text = DateTime.Now.TimeOfDay.Hours.ToString("00") + ":" + DateTime.Now.TimeOfDay.Minutes.ToString("00");
-            txtETime.Text = DateTime.Now.TimeOfDay.Hours.ToString("00") + ":" + DateTime.Now.TimeOfDay.Minutes.ToString("00");
+            if (!IsPostBack)
+            {
+                txtSTime.Text = DateTime.Now.TimeOfDay.Hours.ToString("00") + ":" + DateTime.Now.TimeOfDay.Minutes.ToString("00");
+                txtETime.Text = DateTime.Now.TimeOfDay.Hours.ToString("00") + ":" + DateTime.Now.TimeOfDay.Minutes.ToString("00");
+            }
 
             if (EmpNo==0 && CurrenRep == ReportEnum.AnaliezeKarkerdeMahane)
             {
