@@ -54,11 +54,12 @@ namespace SeldaFen
         {
             string strDis = drpSign.SelectedValue + txtStartTime.Text.Replace(":", "");
             string strOrd = txtEndTime.Text.Replace(":", "");
-            if (CheckTime(strDis) == 0)
+            double parsedTime;
+            if (CheckTime(strDis) == 0 || !double.TryParse(strDis, out parsedTime))
             {
                 UcMessageBox1.Text = "ساعت شروع درست وارد نشده"; return;
             }
-            if (CheckTime(strOrd) == 0)
+            if (CheckTime(strOrd) == 0 || !double.TryParse(strOrd, out parsedTime))
             {
                 UcMessageBox1.Text = "ساعت پایان درست وارد نشده"; return;
             }
