@@ -1496,6 +1496,13 @@ namespace SeldaFen
                     double date111 = DatePicker1.SelectedDateTime.Value.ToOADate();
                     double date211 = DatePicker2.SelectedDateTime.Value.ToOADate();
 
+                    if (txtSTime.Text.Replace(":", "") == "")
+                    {
+                        hdFiterShowType.Value = "1";
+                        UcMessageBox1.Text = "لطفا زمان را وارد نمایید.";
+                        return;
+                    }
+
                     bool IsCardNO11 = true;
                     double diff11 = csFunctions.DiffDate(date111, date211) + 1;
                     if (diff11 > 31)
@@ -1902,6 +1909,12 @@ namespace SeldaFen
                     }                    
                     break;
                 case 14://rpt Halat be dalileTakhiereAvaleVaght
+                    if (txtSTime.Text.Replace(":", "") == "" || txtETime.Text.Replace(":", "") == "")
+                    {
+                        hdFiterShowType.Value = "1";
+                        UcMessageBox1.Text = "لطفا زمان را وارد نمایید.";
+                        return;
+                    }
                     int sp14_0 = 0;
                     double err14 = DatePicker3.SelectedDateTime.Value.ToOADate();
                     double date114_0 = csFunctions.SetDate(ref sp14_0, prm.START_DAY.Value, err14);
