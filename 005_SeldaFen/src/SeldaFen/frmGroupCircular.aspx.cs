@@ -49,7 +49,7 @@ namespace SeldaFen
                 {
                     if (t.TITLE != "")
                     {
-                        s1 =  "( " + t.TITLE + " )";
+                        s1 =  "( " + HttpUtility.HtmlEncode(t.TITLE) + " )";
                     }
                     else
                     {
