@@ -52,8 +52,8 @@ namespace SeldaFen
         protected TextBox txtSTime;
         protected SeldaFen.UserControls.UcFilterMain UcReportFilterMain1;
         protected SeldaFen.UserControls.UcMessageBox UcMessageBox1;
-        private static int[] local_Channel;
-        private static int[] local_Shift;
+        private int[] local_Channel;
+        private int[] local_Shift;
 
         protected void btnIoKind_Click(object sender, EventArgs e)
         {
@@ -390,6 +390,13 @@ namespace SeldaFen
                     local_Channel[num] = channel.DEVICENUM;
                     num++;
                 }
+                base.ViewState["local_Shift"] = local_Shift;
+                base.ViewState["local_Channel"] = local_Channel;
+            }
+            else
+            {
+                local_Shift = (int[]) base.ViewState["local_Shift"];
+                local_Channel = (int[]) base.ViewState["local_Channel"];
             }
         }
 
