@@ -111,7 +111,7 @@ public partial class frmoldkarkerd : System.Web.UI.Page
             if (_KARKERD.NAKHALES.Value - _KARKERD.ABS_DAYS.Value - _KARKERD.R_BIM.Value - _KARKERD.R_B_H.Value - _KARKERD.R_BH2.Value - _KARKERD.R_NOT_EMP.Value == 0)
                 this.labADI.Text = "";
             else
-                this.labADI.Text = this.labADI.Text + " معادل " + ((_KARKERD.NAKHALES - _KARKERD.ABS_DAYS - _KARKERD.R_BIM - _KARKERD.R_B_H - _KARKERD.R_BH2).ToString()) + " روز ";
+                this.labADI.Text = this.labADI.Text + " معادل " + ((_KARKERD.NAKHALES - _KARKERD.ABS_DAYS - _KARKERD.R_BIM - _KARKERD.R_B_H - _KARKERD.R_BH2 - _KARKERD.R_NOT_EMP).ToString()) + " روز ";
             #region
             if (_KARKERD.SHABKARI.Value < 400)
                 this.labShabKari.Text = _KARKERD.SHABKARI.Value.DoubleToTimeString();
