@@ -65,6 +65,14 @@ namespace SeldaFen
                 lblName.Text = Emp.NAME + " " + Emp.FAMILY;
                 txtPersNo.Text = Emp.EMP_NO.ToString();
 
+                if (dateS.SelectedDateTime == null)
+                {
+                    lblMessage.Text = "لطفا تاریخ را به صورت صحیح وارد نمایئد";
+                    btnOK.Enabled = false;
+                    pnlInOut.Visible = false;
+                    return;
+                }
+
                 double doubleEmp_No = double.Parse(hdEmp_No.Value);
                 double DateS = dateS.SelectedDateTime.Value.ToOADate();
 
@@ -87,7 +95,7 @@ namespace SeldaFen
                 if (DF.Count > 0)
                 {
                     lblKind.Text = drpKind.SelectedItem.Text;
-                    btnOK.Enabled = true;
+                    btnOK.Enabled = CheckUserAccess1.UserAccessLevel != ViewType.Exclude;
                     pnlInOut.Visible = true;
                 }
                 else
@@ -147,6 +155,13 @@ namespace SeldaFen
             }
             try
             {
+                long persNo;
+                if (!long.TryParse(hdEmp_No.Value, out persNo) ||
+                    _stProvider.SearchEmployee("", "", "", "", (int)ViewType.Include, "Sec_No in(" + Session["SectionsNo"].ToString() + ")  and EMP_No=" + persNo.ToString()).Count != 1)
+                {
+                    lblMessage.Text = "شماره پرسنلی  یافت نشد";
+                    return;
+                }
                 double doubleEmp_No = double.Parse(hdEmp_No.Value);
                 double DateS = dateS.SelectedDateTime.Value.ToOADate();
                 Int16 Times = Int16.Parse(lblTime.Text.Replace(":", ""));
