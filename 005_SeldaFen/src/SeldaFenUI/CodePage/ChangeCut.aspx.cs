@@ -57,6 +57,15 @@ namespace SeldaFen
         protected void btnSave_Click(object sender, EventArgs e)
         {
             UcMsg.Text = "";
+            if (Session["UserName"].ToString().ToLower() != "admin")
+            {
+                short? access = _stProvider.CheckMenuAccess(Session["UserName"].ToString(), "acPerCutWorkedN67");
+                if (access.Value == 0 || access.Value == 1)
+                {
+                    btnSave.Enabled = false;
+                    return;
+                }
+            }
             try
             {
                 if (!DateEnd.SelectedDateTime.HasValue || DateEnd.SelectedDateTime < DateTime.Now)
