@@ -30,7 +30,7 @@ namespace SeldaFen.Poshtibany
                 else
                 {
                     txtCurrentYear.Text = Session["CurrentYear"].ToString();
-                    txtCurrentDay.Text = Session["StartDay"].ToString();
+                    txtCurrentDay.Text = Convert.ToString(Session["StartDay"]);
                 }
             }
         }
