@@ -30,6 +30,11 @@ namespace SeldaFen
         {
             if (!IsPostBack)
             {
+                if (Session["SectionsNo"] == null)
+                {
+                    Response.Redirect("~/LoginForms/Login.aspx");
+                    return;
+                }
                 var Sections = string.Concat("SEC_No in(", Session["SectionsNo"].ToString(), ")");
                 hdSections.Value = Sections;
 
