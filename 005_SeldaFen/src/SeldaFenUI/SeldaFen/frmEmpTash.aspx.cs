@@ -346,6 +346,10 @@ namespace SeldaFen {
 					_sign = -1;
 				}
 
+				if (txtTimeInput.Text.Length < 6) {
+					lblMsg.Text = "لطفا زمان را درست وارد کنید";
+					return;
+				}
 				string _TimeInput = txtTimeInput.Text.Substring(4,2);
 				int _TimeInputNum = int.Parse(_TimeInput);
 				if (_TimeInputNum > 59 ) {
