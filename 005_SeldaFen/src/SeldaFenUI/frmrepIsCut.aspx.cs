@@ -36,6 +36,8 @@ namespace SeldaFen
         {
             string UserAccessFormName = (string)this.ViewState["UserAccessFormName"];
             panReport.Visible = false;
+            if (!dpDateS.SelectedDateTime.HasValue || !dpDateE.SelectedDateTime.HasValue)
+                return;
 
             // داده های موجود در گزارش
             double _dateS = dpDateS.SelectedDateTime.Value.ToOADate();
