@@ -535,6 +535,7 @@ namespace SeldaFen
                             details.ForEach(c => c.Name = EmployeeList1.NAME);
                             details.ForEach(c => c.Family = EmployeeList1.FAMILY);
                             details.ForEach(c => c.Pers_No = (double)EmployeeList1.PERS_NO);
+                            details.ForEach(c => c.Sec_No = (double)EmployeeList1.SEC_NO);
                             var details1 = qtyReglList.Where(c => c.Emp_No == EmployeeList1.EMP_NO).ToList();
                             details1.ForEach(c => c.IsCut = Convert.ToInt16(EmployeeList1.IsCut));
                         }
@@ -983,7 +984,8 @@ namespace SeldaFen
             int _MSelection = Month_;
             int _YearS = DropDownList1.SelectedIndex + 1;
             int _YearE = DropDownList2.SelectedIndex + 1;
-            if (_MSelection >= _YearS && _MSelection <= _YearE)
+            bool _sameYear = int.Parse(txtYearS.Text) == int.Parse(txtYearE.Text);
+            if (_sameYear ? (_MSelection >= _YearS && _MSelection <= _YearE) : (_MSelection >= _YearS || _MSelection <= _YearE))
             {
                 _ishiden = "false";
             }
