@@ -62,7 +62,12 @@ namespace SeldaFen
             List<AbsentPersonnel> prtmp = new List<AbsentPersonnel>();
             int PMonthS = drpSMonth.SelectedIndex + 1;
             int PMonthE = drpEMonth.SelectedIndex + 1;
-            int PYear = int.Parse(txtYear.Text);
+            int PYear;
+            if (!int.TryParse(txtYear.Text, out PYear))
+            {
+                UcMessageBox1.Text = "لطفا مقدار عددی معتبر وارد نمایید";
+                return;
+            }
             int PKasrSaat;
             if (chboxKasrKar.Checked==false)
             {
@@ -70,9 +75,18 @@ namespace SeldaFen
             }
             else
             {
-                PKasrSaat = int.Parse(txtKasrSaat.Text);
+                if (!int.TryParse(txtKasrSaat.Text, out PKasrSaat))
+                {
+                    UcMessageBox1.Text = "لطفا مقدار عددی معتبر وارد نمایید";
+                    return;
+                }
             }
-            int PAlalHesab = int.Parse(txtAlalHesab.Text);
+            int PAlalHesab;
+            if (!int.TryParse(txtAlalHesab.Text, out PAlalHesab))
+            {
+                UcMessageBox1.Text = "لطفا مقدار عددی معتبر وارد نمایید";
+                return;
+            }
             string IsGroupTafsiliSection = "false";
             
             t.StartProcedure(x, ref prtmp, PMonthS, PMonthE, PYear, PKasrSaat, PAlalHesab);
