@@ -94,6 +94,12 @@ namespace SeldaFen
             double StartDate = DateStart.SelectedDateTime .Value.ToOADate();
             double EndDate = DateEnd.SelectedDateTime.Value.ToOADate();
             imgCalc_Click(null, null);
+            if (!btnSave.Enabled)
+            {
+                ActiveObjectes(true);
+                btnSave.Enabled = false;
+                return;
+            }
             double XORMorTime = MyExtentions.TimeToDouble(txtMorTime);
 
             double oStart_Date = double.Parse(hdOldStartDate.Value);
