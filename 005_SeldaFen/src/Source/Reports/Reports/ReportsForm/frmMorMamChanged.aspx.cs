@@ -373,7 +373,7 @@ namespace SeldaFen.ReportsForm
 
             if (RadioButtonList1.SelectedValue == "1")
                 logMorMam1 = logMorMam1.OrderBy(c => c.FullName).ToList();
-            else if (RadioButtonList1.SelectedValue == "1")
+            else if (RadioButtonList1.SelectedValue == "2")
                 logMorMam1 = logMorMam1.OrderBy(c => c.IssueDate).ToList();
             else
                 logMorMam1 = logMorMam1.OrderBy(c => c.UserID).ToList();
