@@ -152,7 +152,7 @@ namespace SeldaFen.ReportsForm
 
                 LinkButton lnkButton = (LinkButton)e.Row.Cells[0].Controls[1];
                 string Mount = Request.QueryString["Mount"];
-                lnkButton.Attributes.Add("href", string.Format("EmployeeTaradod.aspx?EmpID={0}&Mount={1}",
+                lnkButton.Attributes.Add("href", string.Format("EmployeeTaradodShow.aspx?EmpID={0}&Mount={1}",
                 GridView2.DataKeys[e.Row.RowIndex].Value, Mount));
 
 
