@@ -71,7 +71,7 @@ public class frmMandehAbtedayeeDorehAll : System.Web.UI.Page
             return;
         }
         string strminT = txtMandeh.Text.Substring(txtMandeh.Text.IndexOf(":") + 1);
-        int intM = int.Parse(strminT);
+        int intM = txtMandeh.Text == "" ? 0 : int.Parse(strminT);
         if (intM > 59)
         {
             lblMsg.Text = "لطفا زمان را بافرمت صحیح وارد کنید";
