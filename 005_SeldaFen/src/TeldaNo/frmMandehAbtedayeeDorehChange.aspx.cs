@@ -71,14 +71,14 @@ public class frmMandehAbtedayeeDorehChange : System.Web.UI.Page
     {
         try
         {
+            PARMFILE setting = _stProvider.PARMFILE_GetLast();
             string strminT = txtMandeh.Text.Substring(txtMandeh.Text.IndexOf(":") + 1);
-            int intM = int.Parse(strminT);
+            int intM = setting.IS_MOR_DAY.Value ? 0 : int.Parse(strminT);
             if (intM > 59)
             {
                 lblMsg.Text = "لطفا زمان را بافرمت صحیح وارد کنید";
                 return;
             }
-            PARMFILE setting = _stProvider.PARMFILE_GetLast();
             double EstehSaveDate = double.Parse(Request.QueryString["EmpID"].ToString());
             if (!setting.IS_MOR_DAY.Value)
             {
