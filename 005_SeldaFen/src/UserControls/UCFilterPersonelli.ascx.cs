@@ -84,13 +84,13 @@ namespace SeldaFen.UserControls
 
             if (DateSFrom.SelectedDateTime != null && DateSTo.SelectedDateTime != null)
                 filterString +=
-                    " and (EMP_DATE >= CONVERT(DATETIME, ' "+ DateSFrom.SelectedDateTime.Value.ToShortDateString()+" ',20) " +
-                    "and  EMP_DATE <= CONVERT(DATETIME, ' " + DateSTo.SelectedDateTime.Value.ToShortDateString() + " ',20))";
+                    " and (EMP_DATE >= CONVERT(DATETIME, ' "+ DateSFrom.SelectedDateTime.Value.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture)+" ',20) " +
+                    "and  EMP_DATE <= CONVERT(DATETIME, ' " + DateSTo.SelectedDateTime.Value.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) + " ',20))";
 
             if (DateEFrom.SelectedDateTime != null && DateETo.SelectedDateTime != null)
                 filterString += 
-                    " and (END_DATE >= CONVERT(DATETIME, ' " + DateEFrom.SelectedDateTime.Value.ToShortDateString() + " ',20) " +
-                    "and END_DATE <= CONVERT(DATETIME, ' " +  DateETo.SelectedDateTime.Value.ToShortDateString() + " ',20))";
+                    " and (END_DATE >= CONVERT(DATETIME, ' " + DateEFrom.SelectedDateTime.Value.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) + " ',20) " +
+                    "and END_DATE <= CONVERT(DATETIME, ' " +  DateETo.SelectedDateTime.Value.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) + " ',20))";
 
             if (chkMan.Checked && !chkWoman.Checked)
                 filterString += " and SEX= 1";
