@@ -52,6 +52,7 @@ namespace SeldaFen.UserControls
         public void ShowMsg(bool visibility, BtnCaps Capsbtn)
         {
             tblMsg.Visible = visibility;
+            btnSave.Visible = true;
             switch (Capsbtn)
             {
                 case BtnCaps.OkCancel:
