@@ -507,7 +507,7 @@ namespace SeldaFen
                 catch
                 {
                     UcMessageBox1.Text = "بروز خطا در نرم افزار";
-
+                    return new DataTable();
                 }
                 int result = 0;
                 double sDate = DateTime.Now.Date.AddDays(-30).AddYears(-1).ToOADate();
@@ -2498,12 +2498,13 @@ namespace SeldaFen
                     EMP_SHIF preEmpShif = _stProvider.GetEmpShift(empNo, (short)(preYear - 1), 12);
                     EMP_SHIF currentEmpShif = _stProvider.GetEmpShift(empNo, year, month);
 
+                    short preMonth = 12;
                     int endDayPreYear = 31;
-                    if (currentMonth <= 6)
+                    if (preMonth <= 6)
                     {
                         endDayPreYear = 31;
                     }
-                    else if (currentMonth > 6 & currentMonth < 12)
+                    else if (preMonth > 6 & preMonth < 12)
                     {
                         endDayPreYear = 30;
                     }
@@ -2541,14 +2542,15 @@ namespace SeldaFen
                         j++;
                     }
 
-                    for (short k = (short)countDay; k <= endDayCurrentYear; k++)
+                    for (short k = 1; k <= tempStartDay - 1; k++)
                     {
-                        PropertyInfo properties2 = typeof(EMP_SHIF).GetProperty("S" + k.ToString());
+                        PropertyInfo properties2 = typeof(EMP_SHIF).GetProperty("S" + j.ToString());
                         short? value2 = (short?)properties2.GetValue(empShif, null);
 
                         PropertyInfo properties22 = typeof(EMP_SHIF).GetProperty("S" + k.ToString());
                         properties22.SetValue(currentEmpShif, value2, null);
 
+                        j++;
                     }
 
                     _stProvider.EmpShiftUpdate(currentEmpShif);
