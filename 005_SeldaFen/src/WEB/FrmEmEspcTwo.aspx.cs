@@ -622,8 +622,17 @@ namespace SeldaFen
                 int TVal = 0;
                 if (par.TimerCounter1 == true)
                 {
-                    string Min = txtTimeInput.Text.Substring(4, 2);
-                    int MinInt = int.Parse(Min);
+                    int MinInt;
+                    try
+                    {
+                        string Min = txtTimeInput.Text.Substring(4, 2);
+                        MinInt = int.Parse(Min);
+                    }
+                    catch
+                    {
+                        lblMsg.Text = "لطفا زمان را درست وارد کنید";
+                        return;
+                    }
                     if (MinInt > 59)
                     {
                         lblMsg.Text = "لطفا زمان را درست وارد کنید";
@@ -899,7 +908,7 @@ namespace SeldaFen
 
 
 
-                string SQL = string.Format("UPDATE Emp_Spec SET {0}={1} WHERE YEAR_={2}", Month, vTimer, YearCur);
+                string SQL = string.Format("UPDATE Emp_Spec SET {0}={1} WHERE YEAR_={2} AND EMP_NO IN (SELECT es.EMP_NO FROM Web_EMP_Spec_TIMER es WHERE es.YEAR_={2} AND es.SEC_No in({3}))", Month, vTimer, YearCur, Session["SectionsNo"].ToString());
 
                 _stProvider.EmpEspcUpdateAll(SQL);
 
