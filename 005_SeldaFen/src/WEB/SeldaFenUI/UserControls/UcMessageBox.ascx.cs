@@ -90,9 +90,14 @@ namespace SeldaFen.UserControls
         #endregion
 
         #region Events
+        protected override void OnInit(EventArgs e)
+        {
+            base.OnInit(e);
+            Page.PreLoad += delegate { this.Visible = false; };
+        }
+
         protected void Page_Load(object sender, EventArgs e)
         {            
-            this.Visible = false;
 
 
             tr.ForeColor = ForeColor == Color.Empty ? Color.Red : ForeColor;
