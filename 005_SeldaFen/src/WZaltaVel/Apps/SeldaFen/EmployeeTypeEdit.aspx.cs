@@ -61,7 +61,12 @@ namespace SeldaFen
 
         protected void txtEmpTypeNo_TextChanged(object sender, EventArgs e)
         {
-            var EmpNo = int.Parse(this.txtEmpTypeNo.Text);
+            int EmpNo;
+            if (!int.TryParse(this.txtEmpTypeNo.Text, out EmpNo))
+            {
+                Ucmsg.Text = "بروز خطا ";
+                return;
+            }
             var et = _stProvider.GetEmpTypeData(EmpNo);
             if (et != null)
             {
