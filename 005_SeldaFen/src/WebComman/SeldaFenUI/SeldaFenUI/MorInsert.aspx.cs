@@ -55,7 +55,7 @@ namespace SeldaFen
             if (!IsPostBack)
             {
 
-                if (Request.QueryString["EmpID"] != null)
+                if (Request.QueryString["EmpID"] != null && IsEmpAccessible(Request.QueryString["EmpID"]))
                 {
                     hdEmp_No.Value = Request.QueryString["EmpID"];
                     btnSearch.Visible = false;
@@ -77,6 +77,7 @@ namespace SeldaFen
 
                 if (_UserAccessLevel == ViewType.ReadOnly)
                 {
+                    ViewState["ReadOnly"] = true;
                     btnOk.Enabled = false;
                     btnSearch.Enabled = false;
                     txtBabat.Enabled = false;
@@ -149,7 +150,7 @@ namespace SeldaFen
                 else
                 {
                     hdIsActive.Value = "0";
-                    btnOk.Enabled = true;
+                    btnOk.Enabled = ViewState["ReadOnly"] == null;
                     lblMsg.Text = "";
                 }
 
@@ -209,8 +210,21 @@ namespace SeldaFen
             DatePickerStart.Enabled = _ActiveDisactive;
         }
 
+        private bool IsEmpAccessible(string _EmpNo)
+        {
+            long _PersNo;
+            if (!long.TryParse(_EmpNo, out _PersNo)) return false;
+            string _AccessSec = "Sec_No in(" + Session["SectionsNo"].ToString() + ")  and EMP_No=" + _PersNo.ToString() + " ";
+            return _stProvider.SearchEmployee("", "", "", "", 1, _AccessSec).Count == 1;
+        }
+
         protected void Save()
         {
+            if (!IsEmpAccessible(hdEmp_No.Value))
+            {
+                lblMsg.Text = "شماره پرسنلی  یافت نشد";
+                return;
+            }
             
 
             PARMFILE _PARMFILE = _stProvider.PARMFILE_GetLast();
@@ -401,6 +415,12 @@ namespace SeldaFen
                 return;
             }
 
+            if (!IsEmpAccessible(hdEmp_No.Value))
+            {
+                lblMsg.Text = "شماره پرسنلی  یافت نشد";
+                return;
+            }
+
             double _EmpNo;
             double _SDate;
             double _EDate;
@@ -459,7 +479,7 @@ namespace SeldaFen
 
             if (_EmpEny.Count == 1)
             {
-                btnOk.Enabled = true;
+                btnOk.Enabled = ViewState["ReadOnly"] == null;
                 hdEmp_No.Value = txtPersNo.Text;
                 InitForm();
 
@@ -574,7 +594,7 @@ namespace SeldaFen
         protected void imgCalc_Click(object sender, ImageClickEventArgs e)
         {
 
-            btnOk.Enabled = true;
+            btnOk.Enabled = ViewState["ReadOnly"] == null;
             lblMsg.Text = "";
             txtDuration.Enabled = true;
             if (DatePickerStart.SelectedDateTime > DatePickerEnd.SelectedDateTime
@@ -629,7 +649,7 @@ namespace SeldaFen
 
         protected double DurationCalc()
         {
-            btnOk.Enabled = true;
+            btnOk.Enabled = ViewState["ReadOnly"] == null;
             lblMsg.Text = "";
             if (DatePickerStart.SelectedDateTime > DatePickerEnd.SelectedDateTime
                 && DatePickerEnd.SelectedDateTime != null
