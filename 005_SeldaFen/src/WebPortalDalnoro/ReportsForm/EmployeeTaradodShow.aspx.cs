@@ -210,7 +210,8 @@ namespace SeldaFen.ReportsForm
 				string persianDate = Common.csFunctions.GetPersianDate(now);
 				string[] dateParts = MyExtentions.Split(persianDate, "/");
 				int currentMonth = int.Parse(dateParts[1].ToString());
-				if (currentMonth - month >= parmFile.InvalidMonthToEdit)
+				int currentPersianYear = int.Parse(dateParts[0].ToString());
+				if ((currentPersianYear - CurrentYear) * 12 + currentMonth - month >= parmFile.InvalidMonthToEdit)
 				{
 					DisableGridViewTextxBox();
 				}
@@ -417,6 +418,7 @@ namespace SeldaFen.ReportsForm
 				catch
 				{
 					UcMessageBox1.Text = "بروز خطا در نرم افزار";
+					return new DataTable();
 				}
 				int errorCode = 0;
 				double startDate = DateTime.Now.Date.AddDays(-30.0).AddYears(-1).ToOADate();
@@ -1734,7 +1736,7 @@ namespace SeldaFen.ReportsForm
 				}
 				if (employee.IS_UNIQ)
 				{
-					switch (rowIndex)
+					switch (rowIndex + 1)
 					{
 					case 1:
 						newShift.S1 = short.Parse(hdShift.Value);
@@ -1874,7 +1876,7 @@ namespace SeldaFen.ReportsForm
 					EMP_SHIF prevShift = _stProvider.GetEmpShift(empNo, prevYear, 12);
 					EMP_SHIF currentShift = _stProvider.GetEmpShift(empNo, iYear, month);
 					int prevMonthDays = 31;
-					prevMonthDays = ((month1 > 6) ? ((month1 > 6 && month1 < 12) ? 30 : 29) : 31);
+					prevMonthDays = 29;
 					int monthDays = 31;
 					monthDays = ((month > 6) ? ((month > 6 && month < 12) ? 30 : 29) : 31);
 					int startDay = StartDay;
@@ -1888,12 +1890,13 @@ namespace SeldaFen.ReportsForm
 						targetProperty.SetValue(prevShift, value, null);
 						sourceDay++;
 					}
-					for (int n = secondStart; n <= monthDays; n++)
+					for (int n = 1; n <= startDay - 1; n++)
 					{
-						System.Reflection.PropertyInfo sourceProperty = newShift.GetType().GetProperty("S" + n);
+						System.Reflection.PropertyInfo sourceProperty = newShift.GetType().GetProperty("S" + sourceDay);
 						short? value = (short?)sourceProperty.GetValue(newShift, null);
 						System.Reflection.PropertyInfo targetProperty = currentShift.GetType().GetProperty("S" + n);
 						targetProperty.SetValue(currentShift, value, null);
+						sourceDay++;
 					}
 					_stProvider.EmpShiftUpdate(currentShift);
 					_stProvider.EmpShiftUpdate(prevShift);
