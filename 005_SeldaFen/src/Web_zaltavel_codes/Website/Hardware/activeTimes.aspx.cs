@@ -116,7 +116,8 @@ namespace SeldaFen.Hardware
 
         protected void Page_Load(object sender, EventArgs e)
         {
-            txtDEVICENO.Text = hdCode.Value;
+            if (!string.IsNullOrEmpty(hdCode.Value))
+                txtDEVICENO.Text = hdCode.Value;
             if (IsSearch.Value == "1")
             {
                 //کانال
