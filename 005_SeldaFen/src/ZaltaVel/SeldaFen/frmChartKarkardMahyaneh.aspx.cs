@@ -17,7 +17,7 @@ namespace SeldaFen
     public class frmChartKarkardMahyaneh : System.Web.UI.Page
     {
         CoreProvider _stProvider = new CoreProvider();
-        private static string[] IsDay;
+        private string[] IsDay;
 
         protected System.Web.UI.ScriptManager myScriptManager;
         protected System.Web.UI.WebControls.HiddenField hdSearch;
@@ -60,6 +60,7 @@ namespace SeldaFen
                     IsDay[iCount] = Cards.IS_DAY.ToString();
                     iCount += 1;
                 }
+                ViewState["IsDay"] = IsDay;
 
                 string YearNo = _stProvider.useParmfileDate().CUR_YEAR.Value.ToString();
                 txtYearS.Text = YearNo;
@@ -197,7 +198,7 @@ namespace SeldaFen
                 ReportViewer1.LocalReport.DataSources.Add(rds);
                 ReportViewer1.LocalReport.ReportPath = @"Reports\repPrintChart.rdlc";
 
-                ReportParameter IsDayRP = new ReportParameter("IsDay", IsDay[drpKarkerd.SelectedIndex]);
+                ReportParameter IsDayRP = new ReportParameter("IsDay", ((string[])ViewState["IsDay"])[drpKarkerd.SelectedIndex]);
                 ReportParameter repTitleSeldaFen = new ReportParameter("RepTitleSeldaFen", PelbeLixProperties.RepTitleSeldaFen);
                 ReportParameter repSubTitle = new ReportParameter("RepSubTitle", drpKarkerd.Items[drpKarkerd.SelectedIndex].Text);
                 ReportParameter repDate = new ReportParameter("RepDate", csFunctions.GetCurrentPersianDate());
