@@ -22,9 +22,9 @@ namespace SeldaFen.Hardware {
             if (IsSearch.Value == "1")
             {
                 CHANNEL obj = stCoreProvider.CHANNEL_GetOneRow(short.Parse(txtDEVICENO.Text));//دستگاهها
-                ShowData(obj.DEVICENUM);
                 if (obj != null)
                 {
+                    ShowData(obj.DEVICENUM);
                     txtDEVICENO.Text = obj.DEVICENUM.ToString();//کد دستگاه
                 }
                 else
@@ -762,6 +762,11 @@ namespace SeldaFen.Hardware {
             PARMFILE parm = stCoreProvider.useParmfileDate();
             Conf conf = stCoreProvider.getconf();
             CHANNEL obj = stCoreProvider.CHANNEL_GetOneRow(short.Parse(txtDEVICENO.Text));//دستگاهها
+            if (obj == null)
+            {
+                UcMessageBox1.Text = "اطلاعاتی وجود ندارد";
+                return;
+            }
             Int16 Result = 0;
 
             ClockTypes aType = (ClockTypes)Enum.Parse(typeof(ClockTypes), obj.ECHO.Value.ToString());
