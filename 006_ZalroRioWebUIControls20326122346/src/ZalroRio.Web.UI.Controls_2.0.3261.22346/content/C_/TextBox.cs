@@ -112,8 +112,8 @@ namespace ZalroRio.Web.UI.Controls
                 if (DesignMode) { _text = value; } else {
                     if (value != null)
                     {
-                        value = value.Replace("ي", "ی").Replace("ك", "ک");
-                        if (value.Length > MaxLength & MaxLength > 0) { base.Text = HttpContext.Current.Server.HtmlDecode(value).Substring(0, MaxLength); } else { base.Text = HttpContext.Current.Server.HtmlDecode(value); }
+                        value = HttpContext.Current.Server.HtmlDecode(value.Replace("ي", "ی").Replace("ك", "ک"));
+                        if (value.Length > MaxLength & MaxLength > 0) { base.Text = value.Substring(0, MaxLength); } else { base.Text = value; }
                     }
                 }
             }
