@@ -40,9 +40,12 @@ namespace Core
         {
             using (ZaltaVelDBDataContext dbTemp = new ZaltaVelDBDataContext(ConfigurationManager.ConnectionStrings["ZaltaVelConnection"].ConnectionString))
             {
+                dbTemp.Connection.Open();
+                dbTemp.Transaction = dbTemp.Connection.BeginTransaction();
                 dbTemp.ExecuteCommand("delete from AZHIRS where DeviceNo=" + _AZHIR[0].DeviceNo.ToString());
                 dbTemp.AZHIRs.InsertAllOnSubmit(_AZHIR);
                 dbTemp.SubmitChanges();
+                dbTemp.Transaction.Commit();
             }
         }
 
