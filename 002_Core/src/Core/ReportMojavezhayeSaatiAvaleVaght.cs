@@ -89,7 +89,7 @@ namespace Core
 
                                 if (Status == 1)
                                 {
-                                    _stProvider.findGrpsByEmpAndDate(emp.EMP_NO, DateTime.FromOADate(cDate), emp.GRP_NO.Value, ref SHIFT_NO);
+                                    _stProvider.findGrpsByEmpAndDate(emp.EMP_NO, DateTime.FromOADate(cDate), emp.GRP_NO ?? 0, ref SHIFT_NO);
                                 }
                                 SHIFT rstShift = _stProvider.GetShiftByShiftNo((short)SHIFT_NO);
 
