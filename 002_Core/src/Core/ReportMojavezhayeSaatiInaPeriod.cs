@@ -102,7 +102,7 @@ namespace Core
                     //period defined by user is constant. there may be more than 24 jore ta dar ruz
                     return;
                 }
-                _stProvider.findGrpsByEmpAndDate(Local_EMPLOYEE.EMP_NO, DateTime.FromOADate(globalVars.C_Date), Local_EMPLOYEE.GRP_NO.Value, ref SHIFT_NO);
+                _stProvider.findGrpsByEmpAndDate(Local_EMPLOYEE.EMP_NO, DateTime.FromOADate(globalVars.C_Date), Local_EMPLOYEE.GRP_NO ?? 0, ref SHIFT_NO);
 
                 SHIFT rstShift = _stProvider.GetShiftByShiftNo((short)SHIFT_NO);
 
