@@ -90,7 +90,7 @@ namespace Core
                             {
                                 _AbsentPersonnelc.IsAvalVaght = 0;
                             }
-                            Grp_No = _stProvider.findGrpsByEmpAndDate(_employee.EMP_NO, DateTime.FromOADate(CurrentDate), (short)_employee.GRP_NO, ref SHIFT_NO);
+                            Grp_No = _stProvider.findGrpsByEmpAndDate(_employee.EMP_NO, DateTime.FromOADate(CurrentDate), _employee.GRP_NO ?? 0, ref SHIFT_NO);
 
                             var _SHIFT = _stProvider.GetShiftByShiftNo((short)SHIFT_NO);
                             if (csFunctions._Between(SHIFT_NO, TAT_RASMI, TAT_RASMI2) || SHIFT_NO <= 0)
