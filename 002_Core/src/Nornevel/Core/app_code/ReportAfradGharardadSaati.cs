@@ -737,7 +737,7 @@ namespace Core
                     globalVars.BreakFastCount = 0;
                     globalVars.LunchCount = 0;
                     globalVars.DinnerCount = 0;
-                    if (_DayList.DateArray[RecNum] == ADODSAllTradod[_indexDataFile].DATE_ && !isEOF)
+                    if (!isEOF && _DayList.DateArray[RecNum] == ADODSAllTradod[_indexDataFile].DATE_)
                     {
                         TabTrafic temptab;
                         
@@ -790,7 +790,7 @@ namespace Core
                         temptab.Name = globalVars.Name;
                         temptab.Family = globalVars.Family;
                         temptab.C_Pos_Title = _EMPLOYEE.titlePos;
-                        temptab.Grp_No = (int)_EMPLOYEE.GRP_NO;
+                        temptab.Grp_No = _EMPLOYEE.GRP_NO ?? 0;
                         if (globalVars.A_Mor_Mam[RecNum] == _B_H_2 || globalVars.A_Mor_Mam[RecNum] == _BH ||
                             globalVars.A_Mor_Mam[RecNum] == _BIM ||
                             globalVars.A_Mor_Mam[RecNum] == _RZA)
@@ -839,7 +839,7 @@ namespace Core
                             minusIndexDataFile();
                         }
                         #endregion
-                        while (_DayList.DateArray[RecNum] == ADODSAllTradod[_indexDataFile].DATE_ && !isEOF && b < 24)
+                        while (!isEOF && _DayList.DateArray[RecNum] == ADODSAllTradod[_indexDataFile].DATE_ && b < 24)
                         {
                             #region Fill_TabTrafic.CARDx,STATUSx
                             b++;
@@ -977,7 +977,7 @@ namespace Core
                                 minusIndexDataFile();
                             }
                         }
-                        while (b == 24 && _DayList.DateArray[RecNum] == ADODSAllTradod[_indexDataFile].DATE_ && !isEOF)
+                        while (b == 24 && !isEOF && _DayList.DateArray[RecNum] == ADODSAllTradod[_indexDataFile].DATE_)
                         {
                             AddIndex();
 
@@ -1054,7 +1054,7 @@ namespace Core
                         temptab.C_Pers_NO = globalVars.C_Pers_NO;
                         temptab.Name = globalVars.Name;
                         temptab.Family = globalVars.Family;
-                        temptab.Grp_No = (int)_EMPLOYEE.GRP_NO;
+                        temptab.Grp_No = _EMPLOYEE.GRP_NO ?? 0;
                         temptab.KARKERD3 = (int)_EMPLOYEE.KARKERD3;
                         temptab.SABET_EZ = (int)_EMPLOYEE.SABET_EZ;
                         _TabTrafic.Add(temptab);
@@ -1273,7 +1273,7 @@ namespace Core
                 temptab.C_Pers_NO = globalVars.C_Pers_NO;
                 temptab.Name = globalVars.Name;
                 temptab.Family = globalVars.Family;
-                temptab.Grp_No = (int)_EMPLOYEE.GRP_NO;
+                temptab.Grp_No = _EMPLOYEE.GRP_NO ?? 0;
                 temptab.KARKERD3 = (int)_EMPLOYEE.KARKERD3;
                 temptab.SABET_EZ = (int)_EMPLOYEE.SABET_EZ;
                 _TabTrafic.Add(temptab);
