@@ -169,7 +169,7 @@ _DayList.A_Is_H[v.DAY_SER_NO] == 3)))
             }
             if (v.LX_GT_LE)
             {
-                if (v.LAST_STAT == 9 || v.LAST_STAT == 10 || v.LAST_STAT == 11)
+                if (v.LAST_STAT == 9 || v.LAST_STAT == 10 || v.LAST_STAT == 11 || v.LAST_STAT == 12)
                 {
                     if (v.Ma_Without_Ret == 1 && v.LAST_TIME > 0)
                     {
@@ -206,7 +206,7 @@ _DayList.A_Is_H[v.DAY_SER_NO] == 3)))
             }
             if (v.LX_GT_LE)
             {
-                if (v.LAST_STAT == 9 || v.LAST_STAT == 10 || v.LAST_STAT == 11)
+                if (v.LAST_STAT == 9 || v.LAST_STAT == 10 || v.LAST_STAT == 11 || v.LAST_STAT == 12)
                 {
                     if (v.Ma_Without_Ret == 2 && v.LAST_TIME > 0)
                     {
