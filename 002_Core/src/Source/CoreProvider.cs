@@ -299,15 +299,16 @@ namespace Core
 
         public void BackupDataBase(string FileName, string Path)
         {
-            SqlConnection myConn = new SqlConnection(ConfigurationManager.ConnectionStrings["ZaltaVelConnection"].ConnectionString);
-            SqlCommand myCommand = new SqlCommand();
-            myCommand.CommandText = "backup database [" + myConn.Database + "]to disk = @disk";
-            myCommand.Parameters.AddWithValue("@disk", string.Format(" {0} ", FileName));
-            myCommand.CommandType = CommandType.Text;
-            myCommand.Connection = myConn;
-            myConn.Open();
-            myCommand.ExecuteNonQuery();
-            myConn.Close();
+            using (SqlConnection myConn = new SqlConnection(ConfigurationManager.ConnectionStrings["ZaltaVelConnection"].ConnectionString))
+            {
+                SqlCommand myCommand = new SqlCommand();
+                myCommand.CommandText = "backup database [" + myConn.Database + "]to disk = @disk";
+                myCommand.Parameters.AddWithValue("@disk", string.Format(" {0} ", FileName));
+                myCommand.CommandType = CommandType.Text;
+                myCommand.Connection = myConn;
+                myConn.Open();
+                myCommand.ExecuteNonQuery();
+            }
         }
 
         public int getMax_EzEmp_Spec_Count()
