@@ -53,7 +53,7 @@ namespace Core
             double ot = 0, otn = 0;
 
             DateTime FirstDay = Common.csFunctions.PersianToGregorian(Year_.ToString() + "0101");
-            DateTime EndDay = Common.csFunctions.PersianToGregorian(Year_.ToString() + "1229");
+            DateTime EndDay = Common.csFunctions.PersianToGregorian((Year_ + 1).ToString() + "0101").AddDays(-1);
             int daykarAval, YearRemainAval, daykarHe, YearRemainHe, daykar, YearRemain;
 	        List<MyTempKardex> _Tempcard;
             _stProvider.KardexRemTime(_Employee.EMP_NO, FirstDay.AddDays(-1), out daykarAval, out YearRemainAval, false, false, DateTime.Now.Date, false, out _Tempcard, ref ot, ref otn);
