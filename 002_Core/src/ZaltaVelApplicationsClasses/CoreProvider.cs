@@ -108,14 +108,14 @@ namespace Core
                     int TypeDay = 1;
                     int day = startDay;
                     string colName = "D" + startDay;
-                    TypeDay = Common.csFunctions.GetInt(startcal.GetType().GetProperty(colName).GetValue(startcal, null).ToString());
+                    TypeDay = Common.csFunctions.GetInt(Convert.ToString(startcal.GetType().GetProperty(colName).GetValue(startcal, null)));
                     if (TypeDay == 2)
                         Days = Days + 1;
                     for (int i = startDay; i < EndDay; i++)
                     {
                         day++;
                         colName = "D" + day;
-                        TypeDay = Common.csFunctions.GetInt(startcal.GetType().GetProperty(colName).GetValue(startcal, null).ToString());
+                        TypeDay = Common.csFunctions.GetInt(Convert.ToString(startcal.GetType().GetProperty(colName).GetValue(startcal, null)));
                         if (TypeDay == 2)
                             Days = Days + 1;
                     }
