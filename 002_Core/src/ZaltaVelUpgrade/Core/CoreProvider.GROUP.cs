@@ -184,6 +184,8 @@ namespace Core
                     ConfigurationManager.ConnectionStrings["ZaltaVelConnection"].ConnectionString))
             {
                 GROUP group = db.GROUPs.Where(c => c.GRP_NO == GroupNo).FirstOrDefault();
+                if (group == null)
+                    return false;
 
                 db.GROUPs.DeleteOnSubmit(group);
 
