@@ -436,7 +436,7 @@ namespace Core
 
             if (ADODSAllTradod.Count > 0 && !isEOF)
             {
-                while (ADODSAllTradod[_indexDataFile].STATUS >= 100 && ADODSAllTradod[_indexDataFile].DATE_ == PolMEdtStartDate && !isEOF)
+                while (!isEOF && ADODSAllTradod[_indexDataFile].STATUS >= 100 && ADODSAllTradod[_indexDataFile].DATE_ == PolMEdtStartDate)
                 {
                     AddIndex();
                 }
@@ -572,7 +572,7 @@ namespace Core
                             }
                         }
 
-                        while (_DayList.DateArray[wDay] == ADODSAllTradod[_indexDataFile].DATE_ && !isEOF)
+                        while (!isEOF && _DayList.DateArray[wDay] == ADODSAllTradod[_indexDataFile].DATE_)
                         {
                             AddIndex();
                         }
