@@ -40,7 +40,7 @@ namespace Core
                 else
                 {
                     //کارمند بکیمه
-                    shift_no = findGrpsByEmpAndDate(Emp_No, Date_, xEmployee.GRP_NO.Value, ref GRP_NO);
+                    shift_no = findGrpsByEmpAndDate(Emp_No, Date_, xEmployee.GRP_NO ?? 0, ref GRP_NO);
                     group_ = CorePvdr.GetGroupByID(shift_no);
                     if (group_.MOR_KASR == 3 && group_.MOR_KASR != null)
                     {
@@ -520,6 +520,8 @@ namespace Core
                 POSITION position = (from entity in data.POSITIONs
                                      where entity.POS_NO == Pos_No
                                      select entity).FirstOrDefault();
+                if (position == null)
+                    return;
                 data.POSITIONs.DeleteOnSubmit(position);
                 data.SubmitChanges();
             }
