@@ -133,19 +133,22 @@ namespace ZENMEFEN.WebSetup
                 command.CommandType = CommandType.StoredProcedure;
                 
               
-                command.Connection = new SqlConnection(constr);
-                var ds = new DataTable();
-
-                command.Connection.Open();
-                var dr = command.ExecuteReader();
-                if (dr != null)
+                using (var connection = new SqlConnection(constr))
                 {
+                    command.Connection = connection;
+                    var ds = new DataTable();
+
+                    command.Connection.Open();
+                    var dr = command.ExecuteReader();
+                    if (dr != null)
+                    {
                    
-                    ds.Load(dr);
+                        ds.Load(dr);
+                    }
+                    command.Connection.Close();
+                    ds.DefaultView.RowFilter = "DATABASE_NAME like '" + (Catalog ?? "").Replace("'", "''") + "%'";
+                    return ds.DefaultView;
                 }
-                command.Connection.Close();
-                ds.DefaultView.RowFilter = "DATABASE_NAME like '" + (Catalog ?? "").Replace("'", "''") + "%'";
-                return ds.DefaultView;
             }
             catch 
             {
