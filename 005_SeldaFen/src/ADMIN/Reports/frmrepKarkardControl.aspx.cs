@@ -45,9 +45,18 @@ namespace SeldaFen
             String mySectionToSection = "false";
 
             int _val_01 = drpMonth.SelectedIndex + 1;//جهت مشخص کردن ماه
-            int _val_02 = int.Parse(txtYear.Text);//جهت مشخص کردن سال
-            int _val_03 = int.Parse(txtValS.Text.Replace(":", ""));//جهت مشخص کردن ساعت شروع
-            int _val_04 = int.Parse(txtValE.Text.Replace(":", ""));//جهت مشخص کردن ساعت پایان
+            int _val_02;//جهت مشخص کردن سال
+            if (!int.TryParse(txtYear.Text, out _val_02))
+            {
+                UcMessageBox1.Text = "لطفا مقدار عددی معتبر وارد نمایید";
+                return;
+            }
+            int _val_03, _val_04;//جهت مشخص کردن ساعت شروع و پایان
+            if (!int.TryParse(txtValS.Text.Replace(":", ""), out _val_03) || !int.TryParse(txtValE.Text.Replace(":", ""), out _val_04))
+            {
+                UcMessageBox1.Text = "لطفا مقدار عددی معتبر وارد نمایید";
+                return;
+            }
 
             if ((_val_03 > _val_04))
             {
