@@ -748,6 +748,12 @@ namespace SeldaFen
                 }
                 int _year = int.Parse(drpYear.SelectedValue);
                 int _Emp_no = int.Parse(hdSelectedEmpNo.Value);
+                string checkQuery = String.Format("SELECT COUNT(*) FROM Web_EMP_Spec_Counter es WHERE es.YEAR_={0} and es.EMP_NO={1} and SEC_No in({2})", _year, _Emp_no, Session["SectionsNo"]);
+                if (_stProvider.SumEmp_Spec_Count(checkQuery) == 0)
+                {
+                    lblMsg.Text = "خطا";
+                    return;
+                }
 
                 Emp_Spec _EmployeeEmp_Spec = _stProvider.GetMainEmp_Spec_Max_EmpNO_Year(_year, _Emp_no);
                 if (drpMount.SelectedValue == "1")
