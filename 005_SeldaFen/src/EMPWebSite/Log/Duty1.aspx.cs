@@ -61,6 +61,7 @@ namespace SeldaFen
                 ViewType uwAccessLevel = CheckUserAccess1.UserAccessLevel;
                 if (uwAccessLevel == ViewType.ReadOnly)
                 {
+                    ViewState["ReadOnly"] = true;
                     btnOk.Enabled = false;
                     btnSearch.Enabled = false;
                     txtPersNo.Enabled = false;
@@ -74,7 +75,7 @@ namespace SeldaFen
 
         private void InitForm()
         {
-            btnOk.Enabled = true;
+            btnOk.Enabled = ViewState["ReadOnly"] == null;
             lblStart.Text = csFunctions.GetPersianDate(DateTime.Now);
             if (hdEmp_No.Value != "")
             {
@@ -190,7 +191,7 @@ namespace SeldaFen
             jobYear = csFunctions.PersianToGregorian(yy + "0101").ToOADate();
 
             // محاسبه پایان سال
-            jobBig = csFunctions.PersianToGregorian(yy + "1229").ToOADate();
+            jobBig = csFunctions.PersianToGregorian((int.Parse(yy) + 1) + "0101").ToOADate() - 1;
 
             int? result = _stProvider.Sp_InsudpMorMam(Emp_No, jobstart, jobend,
                                                                      int.Parse(drpDutyType.SelectedValue),
