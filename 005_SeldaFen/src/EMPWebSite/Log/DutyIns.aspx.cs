@@ -49,7 +49,7 @@ namespace SeldaFen
         private void InitForm()
         {
             hdEmp_No.Value= Request.QueryString["EmpID"];
-           if (hdEmp_No.Value != "")
+           if (hdEmp_No.Value != "" && IsEmpAccessible(hdEmp_No.Value))
             {
                 EMPLOYEE emp = _stProvider.EMPLOYEE_GetByID(double.Parse(hdEmp_No.Value));
 
@@ -124,8 +124,22 @@ namespace SeldaFen
             DatePickerStart.Enabled = _ActiveDisactive;
         }
 
+        private bool IsEmpAccessible(string _EmpNo)
+        {
+            long _PersNo;
+            if (!long.TryParse(_EmpNo, out _PersNo)) return false;
+            string _AccessSec = "Sec_No in(" + Session["SectionsNo"].ToString() + ")  and EMP_No=" + _PersNo.ToString() + " ";
+            return _stProvider.SearchEmployee("", "", "", "", 1, _AccessSec).Count == 1;
+        }
+
         protected void Save()
         {
+            if (!IsEmpAccessible(hdEmp_No.Value))
+            {
+                Ucmsg.Text = "شماره پرسنلی  یافت نشد";
+                ActiveObjectes(true);
+                return;
+            }
             PARMFILE log1 = _stProvider.PARMFILE_GetLast();
             if (log1.InvalidMonthToEdit != 0 && Session["UserName"].ToString().ToLower() != "admin")
             {
@@ -137,6 +151,7 @@ namespace SeldaFen
                 if (difmount > log1.InvalidMonthToEdit * 30)
                 {
                     Ucmsg.Text = "شما قادر به ثبت این درخواست نمیباشید";
+                    ActiveObjectes(true);
                     return;
                 }
             }
@@ -161,7 +176,7 @@ namespace SeldaFen
             jobYear = csFunctions.PersianToGregorian(yy + "0101").ToOADate();
 
             // محاسبه پایان سال
-            jobBig = csFunctions.PersianToGregorian(yy + "1229").ToOADate();
+            jobBig = csFunctions.PersianToGregorian((int.Parse(yy) + 1) + "0101").ToOADate() - 1;
 
             int? result = _stProvider.Sp_InsudpMorMam(Emp_No, jobstart, jobend,
                                                                      int.Parse(drpDutyType.SelectedValue),
@@ -218,6 +233,11 @@ namespace SeldaFen
             if (hdEmp_No.Value == "")
             {
                 Ucmsg.Text = "شماره کارت را وارد کنید";
+                return;
+            }
+            if (!IsEmpAccessible(hdEmp_No.Value))
+            {
+                Ucmsg.Text = "شماره پرسنلی  یافت نشد";
                 return;
             }
             double Emp_No = double.Parse(hdEmp_No.Value);
