@@ -106,6 +106,7 @@ namespace SeldaFen
         void UserList_RefreshClick(object sender, EventArgs e)
         {
 
+            GridView2.Visible = false;
             GridView1.Visible = true;
             lblCount.Text = _stProvider.SelectCountByGroup(Session["UserName"].ToString(), Session["SectionsNo"].ToString(), 1, " ").ToString();
         }
