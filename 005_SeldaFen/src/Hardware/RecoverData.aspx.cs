@@ -185,10 +185,10 @@ namespace SeldaFen.Hardware
                     break;
 
                 case 11:
-                    result = 11;
+                    result = 31;
                     break;
                 case 12:
-                    result = 12;
+                    result = 32;
                     break;
 
                 default:
