@@ -106,7 +106,8 @@ namespace SeldaFen.Hardware
         //------------------- [Cancel]-------------------------------//
         protected void btnCancel_Click(object sender, EventArgs e)
         {
-            ShowData(Int16.Parse(Session["DEVICENUM"].ToString()), (Int16.Parse(Session["KeyNo"].ToString())));
+            if (Session["DEVICENUM"] != null && Session["KeyNo"] != null)
+                ShowData(Int16.Parse(Session["DEVICENUM"].ToString()), (Int16.Parse(Session["KeyNo"].ToString())));
         }
         //------------------- [btnSave]-------------------------//
         protected void btnSave_Click(object sender, EventArgs e)
