@@ -14,7 +14,8 @@ namespace SeldaFen.Hardware
 
         protected void Page_Load(object sender, EventArgs e)
         {
-            txtDEVICENO.Text = hdCode.Value;
+            if (!string.IsNullOrEmpty(hdCode.Value))
+                txtDEVICENO.Text = hdCode.Value;
             if (IsSearch.Value == "1")
             {
                 CHANNEL CH = stCoreProvider.CHANNEL_GetOneRow(short.Parse(txtDEVICENO.Text));
@@ -200,6 +201,11 @@ namespace SeldaFen.Hardware
             PARMFILE parmfile = stCoreProvider.useParmfileDate();
             Conf conf = stCoreProvider.getconf();
             CHANNEL chanel = stCoreProvider.CHANNEL_GetOneRow(short.Parse(txtDEVICENO.Text));
+            if (chanel == null)
+            {
+                UcMessageBox1.Text = "اطلاعاتی وجود ندارد";
+                return;
+            }
             short result = 0;
             NewHardWare.ClockTypes ctypeEnum = (NewHardWare.ClockTypes)Enum.Parse(typeof(NewHardWare.ClockTypes), chanel.ECHO.Value.ToString());
             UInt16 blklen = (UInt16)conf.blklen.Value;
@@ -247,6 +253,11 @@ namespace SeldaFen.Hardware
                 PARMFILE parmfile = stCoreProvider.useParmfileDate();
                 Conf conf = stCoreProvider.getconf();
                 CHANNEL chanel = stCoreProvider.CHANNEL_GetOneRow(short.Parse(txtDEVICENO.Text));
+                if (chanel == null)
+                {
+                    UcMessageBox1.Text = "اطلاعاتی وجود ندارد";
+                    return;
+                }
                 short result = 0;
                 NewHardWare.ClockTypes ctypeEnum = (NewHardWare.ClockTypes)Enum.Parse(typeof(NewHardWare.ClockTypes), chanel.ECHO.Value.ToString());
                 UInt16 blklen = (UInt16)conf.blklen.Value;
@@ -299,6 +310,11 @@ namespace SeldaFen.Hardware
                 PARMFILE parmfile = stCoreProvider.useParmfileDate();
                 Conf conf = stCoreProvider.getconf();
                 CHANNEL chanel = stCoreProvider.CHANNEL_GetOneRow(short.Parse(txtDEVICENO.Text));
+                if (chanel == null)
+                {
+                    UcMessageBox1.Text = "اطلاعاتی وجود ندارد";
+                    return;
+                }
                 short result = 0;
                 NewHardWare.ClockTypes ctypeEnum = (NewHardWare.ClockTypes)Enum.Parse(typeof(NewHardWare.ClockTypes), chanel.ECHO.Value.ToString());
                 UInt16 blklen = (UInt16)conf.blklen.Value;
