@@ -231,7 +231,7 @@ namespace SeldaFen
                     txtEzafeKari.Text = Hw.EZAFE1.Value.DoubleToTimeString_Three();
                     txtShabkari.Text = Hw.SHABKARI.Value.DoubleToTimeString_Three();
                     txtTatilKari.Text = Hw.HOLIDAY_W.Value.DoubleToTimeString_Three();
-                    txtNobatKari.Text = Hw.NOWBAT.Value.DoubleToTimeString_Three();
+                    txtNobatKari.Text = (Hw.NOWBAT ?? 0).DoubleToTimeString_Three();
                     txtMorakhasiSatiEstehghaghi.Text = Hw.S_ESTH.Value.DoubleToTimeString_Three();
                     if (Hw.PRSNT.Value == 0)
                     {
