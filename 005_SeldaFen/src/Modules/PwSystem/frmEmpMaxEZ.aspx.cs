@@ -350,9 +350,9 @@ namespace SeldaFen
         {
             if (hdSelectedEmpNo.Value != "0")
             {
-                string _Date = txtTimeInput.Text.Substring(4, 2);
-                int fresquency = int.Parse(_Date);
-                if (fresquency > 59)
+                string _Date = txtTimeInput.Text.Length >= 6 ? txtTimeInput.Text.Substring(4, 2) : "";
+                int fresquency;
+                if (!int.TryParse(_Date, out fresquency) || fresquency > 59)
                 {
                     lblMsg.Text = "لطفا زمان را درست وارد کنید";
                     return;
