@@ -423,9 +423,9 @@ namespace SeldaFen
         {
             if (hdSelectedEmpNo.Value != "0")
             {
-                string min = txtTimeInput.Text.Substring(4, 2);
-                int mintCheck = int.Parse(min);
-                if (mintCheck > 59)
+                string min = txtTimeInput.Text.Length >= 6 ? txtTimeInput.Text.Substring(4, 2) : "";
+                int mintCheck;
+                if (!int.TryParse(min, out mintCheck) || mintCheck > 59)
                 {
                     lblMsg.Text = "لطفا زمان را درست وارد کنید";
                     return;
@@ -434,6 +434,12 @@ namespace SeldaFen
 
                 int year_ = int.Parse(this.drpYear.SelectedValue);
                 int empNo = int.Parse(hdSelectedEmpNo.Value);
+                string checkQuery = String.Format("SELECT COUNT(*) FROM Web_EMP_Espec_Ezafeh es WHERE es.YEAR_={0} and es.EMP_NO={1} and SEC_No in({2})", year_, empNo, Session["SectionsNo"]);
+                if (_stProvider.SumEmp_Spec_Count(checkQuery) == 0)
+                {
+                    lblMsg.Text = "خطا";
+                    return;
+                }
 
                 Core.Emp_Spec mainEmpSpec = this._stProvider.GetMainEmp_Spec_Max_EmpNO_Year(year_, empNo);
 
