@@ -18,7 +18,7 @@ namespace SeldaFen
     {
         private XmlDocument xd;
 
-        private static Int32[] local_Shift;
+        private Int32[] local_Shift;
         private static string oprationstr = "";
         List<troubleshootingItems> _troubleshootingItems;
 
