@@ -26,7 +26,7 @@ namespace SeldaFen.Hardware
                 {
                     txtGateID.Enabled = true;
                 }
-                Session["Mode"] = "0";
+                Session["Mode"] = li != null && li.Count > 0 ? "0" : "1";
                 UcMessageBox1.Text = "";
             }
         }
@@ -56,6 +56,10 @@ namespace SeldaFen.Hardware
             if (Session["GateID"] != null)
             {
                 ShowData(short.Parse(Session["GateID"].ToString()));
+            }
+            else
+            {
+                Session["Mode"] = "1";
             }
         }
         protected void btnNew_Click(object sender, EventArgs e)
