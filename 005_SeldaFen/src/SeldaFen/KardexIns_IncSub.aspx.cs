@@ -166,7 +166,7 @@ namespace SeldaFen
             DateTime date2 = csFunctions.PersianToGregorian(year3 + "0101");
             dayStart = date2.ToOADate();
             int year = csFunctions.GetDateItem(_S_DATE, 2);
-            DateTime date3 = csFunctions.PersianToGregorian(year + "1229");
+            DateTime date3 = csFunctions.PersianToGregorian((year + 1) + "0101").AddDays(-1);
             dayEnd = date3.ToOADate();
 
             var ret = _stProvider.Sp_InsudpMorMam(_EMP_NO, _S_DATE, _E_DATE, (int)MorType.Mam, _MORTIME,
