@@ -129,6 +129,7 @@ namespace SeldaFen
                 if (diff > parm.InvalidMonthToEdit * 30)
                 {
                     ucMsg.Text = "شما قادر به ثبت این درخواست نمیباشید";
+                    ActiveObjectes(true);
                     return;
                 }
             }
@@ -143,6 +144,12 @@ namespace SeldaFen
             double dayStart = 0.0;
             double dayEnd = 0.0;
             imgCalc_Click(null, null);
+            if (!btnSave.Enabled)
+            {
+                ActiveObjectes(true);
+                btnSave.Enabled = false;
+                return;
+            }
 
 
             int year1 = csFunctions.GetDateItem(_S_DATE, 2);
@@ -156,7 +163,7 @@ namespace SeldaFen
             DateTime date2 = csFunctions.PersianToGregorian(year3 + "0101");
             dayStart = date2.ToOADate();
             int year = csFunctions.GetDateItem(_S_DATE, 2);
-            DateTime date3 = csFunctions.PersianToGregorian(year + "1229");
+            DateTime date3 = csFunctions.PersianToGregorian((year + 1) + "0101").AddDays(-1);
             dayEnd = date3.ToOADate();
             int? haserror = 0;
             var ret = _stProvider.Sp_InsudpMorMam(_EMP_NO, _S_DATE, _E_DATE, (int)MorType.Mam, morTime
