@@ -18,12 +18,12 @@ namespace SeldaFen.Hardware
             if (IsSearch.Value == "1")
             {
                 CHANNEL obj = stCoreProvider.CHANNEL_GetOneRow(short.Parse(txtWOFNG_DEVICENO.Text));
-                //حضور
-                FillgdvWithFingerPrint(obj.DEVICENUM);
-                //غیبت
-                FillgdvWithoutFingerPrint(obj.DEVICENUM);
                 if (obj != null)
                 {
+                    //حضور
+                    FillgdvWithFingerPrint(obj.DEVICENUM);
+                    //غیبت
+                    FillgdvWithoutFingerPrint(obj.DEVICENUM);
                     txtWOFNG_DEVICENO.Text = obj.DEVICENUM.ToString();
                 }
                 else
@@ -45,13 +45,13 @@ namespace SeldaFen.Hardware
                 if (objWOFNG.Count == 0)
                 {
                     UcMessageBox1.Text = "اطلاعات یافت نشد";
-                    FillgdvWithFingerPrint(obj.DEVICENUM);
+                    if (obj != null) FillgdvWithFingerPrint(obj.DEVICENUM);
                 }
 
-                //غیبت
-                FillgdvWithoutFingerPrint(obj.DEVICENUM);
                 if (obj != null)
                 {
+                    //غیبت
+                    FillgdvWithoutFingerPrint(obj.DEVICENUM);
                     txtWOFNG_DEVICENO.Text = obj.DEVICENUM.ToString();
                 }
                 else
@@ -202,6 +202,11 @@ namespace SeldaFen.Hardware
             PARMFILE pr = stCoreProvider.useParmfileDate();
             Conf objConf = stCoreProvider.getconf();
             CHANNEL objCH = stCoreProvider.CHANNEL_GetOneRow(short.Parse(txtWOFNG_DEVICENO.Text));
+            if (objCH == null)
+            {
+                UcMessageBox1.Text = "اطلاعاتی وجود ندارد";
+                return;
+            }
             short result = 0;
 
             int BaudRate = 115200;
@@ -256,6 +261,11 @@ namespace SeldaFen.Hardware
                 PARMFILE pr = stCoreProvider.useParmfileDate();
                 Conf objConf = stCoreProvider.getconf();
                 CHANNEL objCH = stCoreProvider.CHANNEL_GetOneRow(short.Parse(txtWOFNG_DEVICENO.Text));
+                if (objCH == null)
+                {
+                    UcMessageBox1.Text = "اطلاعاتی وجود ندارد";
+                    return;
+                }
                 short result = 0;
 
                 int BaudRate = 115200;
