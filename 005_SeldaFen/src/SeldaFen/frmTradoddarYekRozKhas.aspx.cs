@@ -358,7 +358,7 @@ namespace SeldaFen
                 {
                     if (!string.IsNullOrEmpty(shift.TITLE.Trim()))
                     {
-                        this.chlbShift.Items.Add(shift.TITLE);
+                        this.chlbShift.Items.Add(HttpUtility.HtmlEncode(shift.TITLE));
                     }
                     else
                     {
