@@ -21,7 +21,7 @@ namespace SeldaFen
         }
         protected void btnShow_Click(object sender, EventArgs e)
         {
-            if (Session["SectionsNo"] != null)
+            if (Session["SectionsNo"] != null && dpDateS.SelectedDateTime.HasValue)
             {
                 var myParms = _stProvider.PARMFILE_GetLast();
                 txFooter.Visible = true;
