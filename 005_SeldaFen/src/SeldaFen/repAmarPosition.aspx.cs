@@ -54,7 +54,7 @@ namespace SeldaFen
 
         protected void btnShow_Click(object sender, EventArgs e)
         {
-            if (Session["SectionsNo"] != null)
+            if (Session["SectionsNo"] != null && dpDateS.SelectedDateTime.HasValue)
             {
                 var strSec = Session["SectionsNo"].ToString();
                 btnPrint.Visible = true;
