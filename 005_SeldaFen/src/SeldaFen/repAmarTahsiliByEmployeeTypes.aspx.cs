@@ -56,7 +56,7 @@ namespace SeldaFen
 
         protected void btnShow_Click(object sender, EventArgs e)
         {
-            if (Session["SectionsNo"] != null)
+            if (Session["SectionsNo"] != null && dpDateS.SelectedDateTime.HasValue)
             {
                 txFooter.Visible = true;
                 lblMainHeader.Text = Core.PelbeLixProperties.RepTitleSeldaFen;
