@@ -27,8 +27,14 @@ namespace SeldaFen
             string _AccessFormName = (string)ViewState["UserAccessFormName"];
 
             panReport.Visible = false;
+            int PYear;
+            if (!int.TryParse(txtYear.Text, out PYear))
+            {
+                UcMessageBox1.Text = "لطفا مقدار عددی معتبر وارد نمایید";
+                return;
+            }
             DateTime StartDate = Common.csFunctions.PersianToGregorian(txtYear.Text + "0101");
-            DateTime EndDate = Common.csFunctions.PersianToGregorian((short.Parse(txtYear.Text) + 1).ToString() + "0101").AddDays(-1);
+            DateTime EndDate = Common.csFunctions.PersianToGregorian((PYear + 1).ToString() + "0101").AddDays(-1);
             List<Core.repYearly> _relist = new List<Core.repYearly>();
             hdFiterShowType.Value = "0";
             Double _sdate = StartDate.ToOADate();
@@ -58,7 +64,7 @@ namespace SeldaFen
 
 
             Core.ReportYearly rptYearly = new Core.ReportYearly();
-            rptYearly.startProcedure(listemp, int.Parse(txtYear.Text), ref _relist);
+            rptYearly.startProcedure(listemp, PYear, ref _relist);
             
             ReportViewer1.Reset();
             Microsoft.Reporting.WebForms.ReportDataSource rds = new Microsoft.Reporting.WebForms.ReportDataSource();
