@@ -51,8 +51,14 @@ namespace SeldaFen
             var UserAccessFormName = (string)this.ViewState["UserAccessFormName"];
              panReport.Visible = false;
            
+            int PYear;
+            if (!int.TryParse(txtYear.Text, out PYear))
+            {
+                UcMessageBox1.Text = "لطفا مقدار عددی معتبر وارد نمایید";
+                return;
+            }
             DateTime BeginDate = csFunctions.PersianToGregorian(txtYear.Text + "0101");
-            DateTime EndDate = csFunctions.PersianToGregorian((short.Parse(txtYear.Text) + 1).ToString() + "0101").AddDays(-1);
+            DateTime EndDate = csFunctions.PersianToGregorian((PYear + 1).ToString() + "0101").AddDays(-1);
             var reportList = new List<repYearly>();
             hdFiterShowType.Value = "0";
             var from = BeginDate.ToOADate();
@@ -78,7 +84,7 @@ namespace SeldaFen
             var empNOsToList = _stProvider.GetAll_EmployeeBySec_NowithTitle(emnoes, BeginDate, EndDate, chboxIsCut.Checked, List);
             var reportBuilder = new ReportYearlyAmalkard();
             var IsDayTadi = 0;
-            reportBuilder.startProcedure(empNOsToList, int.Parse(txtYear.Text), ref reportList, ref IsDayTadi);
+            reportBuilder.startProcedure(empNOsToList, PYear, ref reportList, ref IsDayTadi);
             ReportParameter IsDayTadipAR;
             if (IsDayTadi != 1)
             {
