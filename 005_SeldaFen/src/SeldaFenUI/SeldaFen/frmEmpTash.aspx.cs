@@ -346,13 +346,9 @@ namespace SeldaFen {
 					_sign = -1;
 				}
 
-				if (txtTimeInput.Text.Length < 6) {
-					lblMsg.Text = "لطفا زمان را درست وارد کنید";
-					return;
-				}
-				string _TimeInput = txtTimeInput.Text.Substring(4,2);
-				int _TimeInputNum = int.Parse(_TimeInput);
-				if (_TimeInputNum > 59 ) {
+				string _TimeInput = txtTimeInput.Text.Length >= 6 ? txtTimeInput.Text.Substring(4,2) : "";
+				int _TimeInputNum;
+				if (!int.TryParse(_TimeInput, out _TimeInputNum) || _TimeInputNum > 59 ) {
 					lblMsg.Text = "لطفا زمان را درست وارد کنید";
 					return;
 				}
@@ -360,6 +356,11 @@ namespace SeldaFen {
 
 				int _Year = int.Parse(drpYear.SelectedValue);
 				int _EmpNo = int.Parse(hdSelectedEmpNo.Value);
+				string checkQuery = String.Format("SELECT COUNT(*) FROM Web_EMP_Spec_Tash es WHERE es.YEAR_={0} and es.EMP_NO={1} and SEC_No in({2})", _Year, _EmpNo, Session["SectionsNo"]);
+				if (_stProvider.SumEmp_Spec_Count(checkQuery) == 0) {
+					lblMsg.Text = "خطا";
+					return;
+				}
 
 				Emp_Spec vEArz = _stProvider.GetMainEmp_Spec_Max_EmpNO_Year(_Year ,_EmpNo);
 
@@ -473,6 +474,7 @@ namespace SeldaFen {
 			string _DescriptionForEzafe = "'" + txtDescription.Text.Replace("'", "''") + "'";
 
 			string SQuery = "UPDATE Emp_Spec SET " + _CallName + "=" + _Description + "," + _CallDes + "=" + _DescriptionForEzafe + " WHERE YEAR_=" + _Year ;
+			SQuery += " and emp_no in (select EMP_NO from Web_EMP_Spec_Tash where SEC_No in(" + Session["SectionsNo"].ToString() + "))";
 			_stProvider.EmpEspcUpdateAll(SQuery);
 
 			GridView1.DataBind();
