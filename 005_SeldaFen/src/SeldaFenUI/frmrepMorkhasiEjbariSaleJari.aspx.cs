@@ -36,8 +36,14 @@ namespace SeldaFen
             string myFormName = ViewState["UserAccessFormName"].ToString();
 
             panReport.Visible = false;            
+            int PYear;
+            if (!int.TryParse(txtYear.Text, out PYear))
+            {
+                UcMessageBox1.Text = "لطفا مقدار عددی معتبر وارد نمایید";
+                return;
+            }
             DateTime datFillF = csFunctions.PersianToGregorian(txtYear.Text + "0101");
-            DateTime datFillT = csFunctions.PersianToGregorian((int.Parse(txtYear.Text) + 1).ToString() + "0101").AddDays(-1);
+            DateTime datFillT = csFunctions.PersianToGregorian((PYear + 1).ToString() + "0101").AddDays(-1);
              
             List<AbsentPersonnel> xResultList = new List<AbsentPersonnel>();
             hdFiterShowType.Value = "0";
