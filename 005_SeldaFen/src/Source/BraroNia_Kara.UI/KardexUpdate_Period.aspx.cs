@@ -108,7 +108,7 @@ namespace SeldaFen
             double MonthStart = csFunctions.PersianToGregorian(csFunctions.GetDateItem(oStart_Date, 2) + ((csFunctions.GetDateItem(oStart_Date, 1)).ToString("00")) + "01").ToOADate();
             double OldStartDay = csFunctions.PersianToGregorian(csFunctions.GetDateItem(oStart_Date, 2) + ((csFunctions.GetDateItem(oStart_Date, 1)).ToString("00")) + (csFunctions.DayofMonth(oStart_Date)).ToString("00")).ToOADate();
             double YearStart = csFunctions.PersianToGregorian(csFunctions.GetDateItem(StartDate, 2) + "0101").ToOADate();
-            double YearEnd = csFunctions.PersianToGregorian(csFunctions.GetDateItem(StartDate, 2) + "1229").ToOADate();
+            double YearEnd = csFunctions.PersianToGregorian((csFunctions.GetDateItem(StartDate, 2) + 1) + "0101").ToOADate() - 1;
             int? ReturnVal = 0;
             long RefID = long.Parse(Request.QueryString["RefID"]);
             ReturnVal = _stProvider.Sp_InsudpMorMam(EmpNo,
