@@ -112,6 +112,7 @@ namespace SeldaFen.ReportsForm
 
         private void UserList_RefreshClick(object sender, EventArgs e)
         {
+            GridView2.Visible = false;
             GridView1.Visible = true;
             lblCount.Text = _stProvider.SelectCountByGroup(Session["UserName"].ToString(), Session["SectionsNo"].ToString(), 1, " and (Sys_Active=1 or Sys_Active=0) ").ToString();
         }
