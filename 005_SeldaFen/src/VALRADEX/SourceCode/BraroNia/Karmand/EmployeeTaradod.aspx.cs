@@ -258,7 +258,8 @@ namespace SeldaFen
                 string currentPerYear = Common.csFunctions.GetPersianDate(dt);
                 string[] tmpStr = MyExtentions.Split(currentPerYear, "/");
                 int currentMonth = int.Parse(tmpStr[1].ToString());
-                if (currentMonth - requestedMonth >= parmfile.InvalidMonthToEdit)
+                int currentPersianYear = int.Parse(tmpStr[0].ToString());
+                if ((currentPersianYear - curYear) * 12 + currentMonth - requestedMonth >= parmfile.InvalidMonthToEdit)
                 {
                     btnSave.Enabled = false;
                     DisableGridViewTextxBox();
@@ -1323,8 +1324,8 @@ namespace SeldaFen
                                     "0101").ToOADate().ToString();
                             string eDayOfYear =
                                 csFunctions.PersianToGregorian(
-                                    csFunctions.GetDateItem((double)tempMormam.S_DATE, 2) +
-                                    "1229").ToOADate().ToString();
+                                    (csFunctions.GetDateItem((double)tempMormam.S_DATE, 2) + 1) +
+                                    "0101").AddDays(-1).ToOADate().ToString();
                             if (MorType == 60)
                             {
                                 double OccurredMonthly_Exit = _stProvider.GetEmployeePermisionsByDate((double)tempMormam.EMP_NO, 60, Convert.ToDouble(sDay), Convert.ToDouble(eDay));
@@ -1380,8 +1381,8 @@ namespace SeldaFen
                                     "0101").ToOADate().ToString();
                             string eDayOfYear =
                                 csFunctions.PersianToGregorian(
-                                    csFunctions.GetDateItem((double)tempMormam.S_DATE, 2) +
-                                    "1229").ToOADate().ToString();
+                                    (csFunctions.GetDateItem((double)tempMormam.S_DATE, 2) + 1) +
+                                    "0101").AddDays(-1).ToOADate().ToString();
                             if (MorType == 60)
                             {
                                 double OccurredMonthly_Exit = _stProvider.GetEmployeePermisionsByDate((double)tempMormam.EMP_NO, 60, Convert.ToDouble(sDay), Convert.ToDouble(eDay));
@@ -1483,8 +1484,8 @@ namespace SeldaFen
                                 "0101").ToOADate().ToString();
                         string eDayOfYear =
                             csFunctions.PersianToGregorian(
-                                csFunctions.GetDateItem((double)tempMormam.S_DATE, 2) +
-                                "1229").ToOADate().ToString();
+                                (csFunctions.GetDateItem((double)tempMormam.S_DATE, 2) + 1) +
+                                "0101").AddDays(-1).ToOADate().ToString();
                         if (MorType == 60)
                         {
                             double OccurredMonthly_Exit = _stProvider.GetEmployeePermisionsByDate((double)tempMormam.EMP_NO, 60, Convert.ToDouble(sDay), Convert.ToDouble(eDay));
@@ -1538,8 +1539,8 @@ namespace SeldaFen
                                 "0101").ToOADate().ToString();
                         string eDayOfYear =
                             csFunctions.PersianToGregorian(
-                                csFunctions.GetDateItem((double)tempMormam.S_DATE, 2) +
-                                "1229").ToOADate().ToString();
+                                (csFunctions.GetDateItem((double)tempMormam.S_DATE, 2) + 1) +
+                                "0101").AddDays(-1).ToOADate().ToString();
                         if (MorType == 60)
                         {
                             double OccurredMonthly_Exit = _stProvider.GetEmployeePermisionsByDate((double)tempMormam.EMP_NO, 60, Convert.ToDouble(sDay), Convert.ToDouble(eDay));
