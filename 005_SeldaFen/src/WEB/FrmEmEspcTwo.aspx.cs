@@ -654,6 +654,12 @@ namespace SeldaFen
 
                 int Year = int.Parse(drpYear.SelectedValue);
                 int EmpNoInt = int.Parse(hdSelectedEmpNo.Value);
+                string checkQuery = String.Format("SELECT COUNT(*) FROM Web_EMP_Spec_TIMER es WHERE es.YEAR_={0} and es.EMP_NO={1} and SEC_No in({2})", Year, EmpNoInt, Session["SectionsNo"]);
+                if (_stProvider.SumEmp_Spec_Count(checkQuery) == 0)
+                {
+                    lblMsg.Text = "خطا";
+                    return;
+                }
 
 
                 Emp_Spec ns = _stProvider.GetMainEmp_Spec_Max_EmpNO_Year(Year, EmpNoInt);
