@@ -223,6 +223,7 @@ namespace SeldaFen
             if (!IsEmpAccessible(hdEmp_No.Value))
             {
                 lblMsg.Text = "شماره پرسنلی  یافت نشد";
+                ActiveObjectes(true);
                 return;
             }
             
@@ -242,6 +243,7 @@ namespace SeldaFen
                     if (_DiffDate > _PARMFILE.InvalidMonthToEdit * 30)
                     {
                         lblMsg.Text = "شما قادر به ثبت این درخواست نمیباشید";
+                        ActiveObjectes(true);
                         return;
                     }
                     
@@ -288,7 +290,7 @@ namespace SeldaFen
             int _day11 = csFunctions.GetDateItem(_IssueDate, 2);  //2: Year
             double _BeginatYear = csFunctions.PersianToGregorian(_day11.ToString() + "0101").ToOADate();
 
-            double _EndYear = csFunctions.PersianToGregorian(csFunctions.GetDateItem(_IssueDate, 2) + "1229").ToOADate();
+            double _EndYear = csFunctions.PersianToGregorian((csFunctions.GetDateItem(_IssueDate, 2) + 1) + "0101").ToOADate() - 1;
 
 
             int? _Res = 0;
