@@ -937,7 +937,7 @@ namespace SeldaFen.ReportsForm
 						double monthStart = Common.csFunctions.PersianToGregorian(Common.csFunctions.GetDateItem(sDate, 2) + Common.csFunctions.GetDateItem(sDate, 1).ToString("00") + "01").ToOADate();
 						double monthEnd = Common.csFunctions.PersianToGregorian(Common.csFunctions.GetDateItem(sDate, 2).ToString() + Common.csFunctions.GetDateItem(sDate, 1).ToString("00") + Common.csFunctions.DayofMonth(sDate).ToString("00")).ToOADate();
 						double yearStart = Common.csFunctions.PersianToGregorian(Common.csFunctions.GetDateItem(sDate, 2).ToString() + "0101").ToOADate();
-						double yearEnd = Common.csFunctions.PersianToGregorian(Common.csFunctions.GetDateItem(sDate, 2).ToString() + "1229").ToOADate();
+						double yearEnd = Common.csFunctions.PersianToGregorian((Common.csFunctions.GetDateItem(sDate, 2) + 1).ToString() + "0101").ToOADate() - 1;
 						if (dailyCode == 60)
 						{
 							double monthUsed = _stProvider.GetEmployeePermisionsByDate(newMorMam.EMP_NO.Value, 60, monthStart, monthEnd);
@@ -981,7 +981,7 @@ namespace SeldaFen.ReportsForm
 						double monthStart = Common.csFunctions.PersianToGregorian(Common.csFunctions.GetDateItem(sDate, 2) + Common.csFunctions.GetDateItem(sDate, 1).ToString("00") + "01").ToOADate();
 						double monthEnd = Common.csFunctions.PersianToGregorian(Common.csFunctions.GetDateItem(sDate, 2).ToString() + Common.csFunctions.GetDateItem(sDate, 1).ToString("00") + Common.csFunctions.DayofMonth(sDate).ToString("00")).ToOADate();
 						double yearStart = Common.csFunctions.PersianToGregorian(Common.csFunctions.GetDateItem(sDate, 2).ToString() + "0101").ToOADate();
-						double yearEnd = Common.csFunctions.PersianToGregorian(Common.csFunctions.GetDateItem(sDate, 2).ToString() + "1229").ToOADate();
+						double yearEnd = Common.csFunctions.PersianToGregorian((Common.csFunctions.GetDateItem(sDate, 2) + 1).ToString() + "0101").ToOADate() - 1;
 						if (dailyCode == 60)
 						{
 							double monthUsed = _stProvider.GetEmployeePermisionsByDate(newMorMam.EMP_NO.Value, 60, monthStart, monthEnd);
@@ -1048,7 +1048,7 @@ namespace SeldaFen.ReportsForm
 						double monthStart = Common.csFunctions.PersianToGregorian(Common.csFunctions.GetDateItem(sDate, 2) + Common.csFunctions.GetDateItem(sDate, 1).ToString("00") + "01").ToOADate();
 						double monthEnd = Common.csFunctions.PersianToGregorian(Common.csFunctions.GetDateItem(sDate, 2).ToString() + Common.csFunctions.GetDateItem(sDate, 1).ToString("00") + Common.csFunctions.DayofMonth(sDate).ToString("00")).ToOADate();
 						double yearStart = Common.csFunctions.PersianToGregorian(Common.csFunctions.GetDateItem(sDate, 2).ToString() + "0101").ToOADate();
-						double yearEnd = Common.csFunctions.PersianToGregorian(Common.csFunctions.GetDateItem(sDate, 2).ToString() + "1229").ToOADate();
+						double yearEnd = Common.csFunctions.PersianToGregorian((Common.csFunctions.GetDateItem(sDate, 2) + 1).ToString() + "0101").ToOADate() - 1;
 						if (dailyCode == 60)
 						{
 							double monthUsed = _stProvider.GetEmployeePermisionsByDate(newMorMam.EMP_NO.Value, 60, monthStart, monthEnd);
@@ -1088,7 +1088,7 @@ namespace SeldaFen.ReportsForm
 						double monthStart = Common.csFunctions.PersianToGregorian(Common.csFunctions.GetDateItem(sDate, 2) + Common.csFunctions.GetDateItem(sDate, 1).ToString("00") + "01").ToOADate();
 						double monthEnd = Common.csFunctions.PersianToGregorian(Common.csFunctions.GetDateItem(sDate, 2).ToString() + Common.csFunctions.GetDateItem(sDate, 1).ToString("00") + Common.csFunctions.DayofMonth(sDate).ToString("00")).ToOADate();
 						double yearStart = Common.csFunctions.PersianToGregorian(Common.csFunctions.GetDateItem(sDate, 2).ToString() + "0101").ToOADate();
-						double yearEnd = Common.csFunctions.PersianToGregorian(Common.csFunctions.GetDateItem(sDate, 2).ToString() + "1229").ToOADate();
+						double yearEnd = Common.csFunctions.PersianToGregorian((Common.csFunctions.GetDateItem(sDate, 2) + 1).ToString() + "0101").ToOADate() - 1;
 						if (dailyCode == 60)
 						{
 							_stProvider.GetEmployeePermisionsByDate(newMorMam.EMP_NO.Value, 60, monthStart, monthEnd);
