@@ -122,9 +122,9 @@ namespace SeldaFen.Hardware
             {
                 //کانال
                 Core.CHANNEL CH = stCoreProvider.CHANNEL_GetOneRow(short.Parse(txtDEVICENO.Text));
-                ShowData(CH.DEVICENUM);
                 if (CH != null)
                 {
+                    ShowData(CH.DEVICENUM);
                     txtDEVICENO.Text = CH.DEVICENUM.ToString();
                 }
                 else
@@ -341,6 +341,11 @@ namespace SeldaFen.Hardware
             Core.PARMFILE parm = stCoreProvider.useParmfileDate();
             Core.Conf Conf = stCoreProvider.getconf();
             CHANNEL CH = stCoreProvider.CHANNEL_GetOneRow(short.Parse(txtDEVICENO.Text));
+            if (CH == null)
+            {
+                UcMessageBox1.Text = "اطلاعاتی وجود ندارد";
+                return;
+            }
             ClockTypes clk = (ClockTypes)Enum.Parse(typeof(ClockTypes), CH.ECHO.Value.ToString());
             ushort blklen = (ushort)Conf.blklen.Value;
             byte num = parm.MaxRetry;
@@ -566,6 +571,11 @@ namespace SeldaFen.Hardware
             Core.PARMFILE parm = stCoreProvider.useParmfileDate();
             Core.Conf Conf = stCoreProvider.getconf();
             CHANNEL CH = stCoreProvider.CHANNEL_GetOneRow(short.Parse(txtDEVICENO.Text));
+            if (CH == null)
+            {
+                UcMessageBox1.Text = "اطلاعاتی وجود ندارد";
+                return;
+            }
             ClockTypes clk = (ClockTypes)Enum.Parse(typeof(ClockTypes), CH.ECHO.Value.ToString());
             ushort blklen = (ushort)Conf.blklen.Value;
             byte maxretry = parm.MaxRetry;
