@@ -647,6 +647,11 @@ namespace SeldaFen
                 DatePicker2.SelectedDateTime = DateTime.FromOADate(EDate);
 
                 DatePicker3.SelectedDateTime = DateTime.Now.Date;
+                ViewState["local_Shift"] = local_Shift;
+            }
+            else
+            {
+                local_Shift = (int[]) ViewState["local_Shift"];
             }
         }
 
