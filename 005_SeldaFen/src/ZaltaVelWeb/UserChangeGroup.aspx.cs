@@ -150,7 +150,7 @@ namespace SeldaFen
 
         protected void Page_Load(object sender, EventArgs e)
         {
-            string _strUName = Session["UserName"].ToString();
+            string _strUName = Session["UserName"] == null ? "" : Session["UserName"].ToString();
             if (_strUName.ToLower() != "admin")
             {
                 Response.Redirect("AccessDenied.aspx");
