@@ -18,7 +18,8 @@ namespace SeldaFen.Hardware {
 
         protected void Page_Load(object sender, EventArgs e)
         {
-            txtDEVICENO.Text = hdCode.Value;//مقدار دهی به کنترل شماره دستگاه
+            if (!string.IsNullOrEmpty(hdCode.Value))
+                txtDEVICENO.Text = hdCode.Value;//مقدار دهی به کنترل شماره دستگاه
             if (IsSearch.Value == "1")
             {
                 CHANNEL obj = stCoreProvider.CHANNEL_GetOneRow(short.Parse(txtDEVICENO.Text));//دستگاهها
