@@ -152,7 +152,7 @@ namespace SeldaFen
 
             double lastdayofcurrmonth = Common.csFunctions.PersianToGregorian(Common.csFunctions.GetDateItem(dNewDateFrom, 2).ToString() + Common.csFunctions.GetDateItem(dNewDateFrom, 1).ToString("00") + Common.csFunctions.DayofMonth(dNewDateFrom).ToString("00")).ToOADate();
             double firstdayofcurrYear = Common.csFunctions.PersianToGregorian(Common.csFunctions.GetDateItem(dNewDateFrom, 2).ToString() + "0101").ToOADate();
-            double lastdayofcurrYear = Common.csFunctions.PersianToGregorian(Common.csFunctions.GetDateItem(dNewDateFrom, 2).ToString() + "1229").ToOADate();
+            double lastdayofcurrYear = Common.csFunctions.PersianToGregorian((Common.csFunctions.GetDateItem(dNewDateFrom, 2) + 1).ToString() + "0101").ToOADate() - 1;
 
             int? out_errcode = 0;
             
