@@ -121,9 +121,10 @@ namespace Site.Tests
             Punch(13002, 13001, new DateTime(2024, 5, 1, 8, 5, 0), 1);
             Punch(13002, 13001, new DateTime(2024, 5, 1, 10, 30, 0), 2);
             Punch(13002, 13999, new DateTime(2024, 5, 1, 8, 6, 0), 1);
+            Punch(13002, 13001, new DateTime(2024, 5, 1, 12, 0, 0), 11);
             Post(b, RowInput(b, "13002", "chkSelect") + "=on", "btnReceive=x");
-            Assert.Contains("تعداد رکوردهای درج شده 2", b.Last.Body);
-            Assert.Equal(new[] { "2024-05-01 805 0 13002 13000", "2024-05-01 1030 17 13002 13000" }, Records(13001));
+            Assert.Contains("تعداد رکوردهای درج شده 3", b.Last.Body);
+            Assert.Equal(new[] { "2024-05-01 805 0 13002 13000", "2024-05-01 1030 17 13002 13000", "2024-05-01 1200 31 13002 13000" }, Records(13001));
             Assert.Empty(Records(13999));
         }
 
@@ -136,9 +137,10 @@ namespace Site.Tests
             var b = Open("/Hardware/RecoverData.aspx");
             Punch(13003, 13002, new DateTime(2024, 6, 1, 8, 0, 0), 1);
             Punch(13003, 13002, new DateTime(2024, 6, 5, 8, 0, 0), 1);
+            Punch(13003, 13002, new DateTime(2024, 6, 1, 12, 0, 0), 12);
             Post(b, "Start_Date=" + Persian(new DateTime(2024, 5, 31)), "End_Date=" + Persian(new DateTime(2024, 6, 2)), RowInput(b, "13003", "chkSelect") + "=on", "btnReceive=x");
-            Assert.Contains("تعداد رکوردهای درج شده 1", b.Last.Body);
-            Assert.Equal(new[] { "2024-06-01 800 0 13003 " }, Records(13002));
+            Assert.Contains("تعداد رکوردهای درج شده 2", b.Last.Body);
+            Assert.Equal(new[] { "2024-06-01 800 0 13003 ", "2024-06-01 1200 32 13003 " }, Records(13002));
         }
 
         [Fact]

@@ -197,6 +197,16 @@ namespace Site.Tests
                 Assert.Equal("شیفت بزرگتر از 999 قابل ثبت نمیباشد", Label(b, "lblMsg"));
         }
 
+        /// <summary>A night shift's length, typed or worked out, is the span across midnight.</summary>
+        [Fact]
+        public void S1_NightShiftLengthSpansMidnight()
+        {
+            var b = Open("/BraroNia/Kara/frmShifts.aspx");
+            Post(b, "btnNew=x");
+            Post(b, "txtshftNo=903", "txtshftName=Shift903", "txtshftTitle=S903", "txtStartTime=22:00", "txtEndTime=06:00", "txtShiftTime=08:00", "btnSave=x");
+            Assert.Equal((short?)800, core.GetShiftByShiftNo(903)?.SHIF_TIME);
+        }
+
         [Theory]
         [InlineData("", "1405/05/01", "", "تداخل با رکورد دارد لطفا رکورد موجود  را ابتدا حذف کنید")]
         [InlineData("rdBemodat", "1405/05/10", "", "لطفا مدت را وارد کنید")]

@@ -169,6 +169,7 @@ namespace Site.Tests
                 var days = dc.DailyWorks.Where(d => d.Emp_no == 12001).OrderBy(d => d.Date1_).ToList();
                 Assert.Equal(31, days.Count);
                 Assert.Equal(new short?[] { 830, 1600 }, new[] { days[3].CARD1, days[3].CARD2 });
+                Assert.Equal(new short?[] { 130, 30 }, new[] { days[6].AFTER_EZ, days[6].AFTER_EZ2 });
             }
         }
 
