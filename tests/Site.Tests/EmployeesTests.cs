@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Site.Tests
 {
-    /// <summary>Employees and the organisation tables (issue 8) through the site; keys 8000-8999.</summary>
+    /// <summary>Employees and the organisation tables through the site; keys 8000-8999.</summary>
     [Collection("Site")]
     public class EmployeesTests
     {
@@ -21,7 +21,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void E1_AddEmployee()
+        public void AddEmployee()
         {
             Sql("DELETE FROM EMPLOYEE WHERE EMP_NO = 8001");
             var b = Open("/SeldaFen/EmployeeList.aspx", true);
@@ -39,7 +39,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void E1_FindEditAndMove()
+        public void FindEditAndMove()
         {
             Emp(8003);
             Emp(8004);
@@ -62,7 +62,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void E1_Photo()
+        public void Photo()
         {
             Emp(8005);
             var b = Open("/SeldaFen/EmployeeShow.aspx?EmpID=8005");
@@ -83,7 +83,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void E2_Terminate()
+        public void Terminate()
         {
             Emp(8006);
             Assert.Contains("ShowForm(&#39;EmployeeCut.aspx?EmpID=8006&#39;", Open("/SeldaFen/EmployeeShow.aspx?EmpID=8006").Last.Body);
@@ -94,7 +94,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void E3_Reactivate()
+        public void Reactivate()
         {
             Emp(8007);
             p.EMPLOYEE_SetIsCut(true, new DateTime(2024, 1, 1), "Left", 8007);
@@ -106,7 +106,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void E4_DeactivateAndActivate()
+        public void DeactivateAndActivate()
         {
             Emp(8008);
             Assert.Contains("ShowForm(&#39;EmployeeSysActiveEdit.aspx?ID=8008&#39;", Search("/NewUI/EmployeeIsActiveList.aspx", 8008).Body);
@@ -120,7 +120,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void E5_BrowseBySectionAndGroup()
+        public void BrowseBySectionAndGroup()
         {
             if (p.GetSECTIONSData(8001d) == null)
                 p.SectionInsert(new SECTION { SEC_NO = 8001, TITLE = "S8001" });
@@ -139,7 +139,7 @@ namespace Site.Tests
         [Theory]
         [InlineData("/SearchEmployee.aspx")]
         [InlineData("/Hardware/SearchEmployeeHDW.aspx")]
-        public void E6_SearchPopup(string url)
+        public void SearchPopup(string url)
         {
             Emp(8012, e => e.FAMILY = "Jostoju");
             Resp r = Post(Open(url), "btnFind", "txtFamil=Jostoju");
@@ -148,7 +148,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void E7_WorkTimeMethod()
+        public void WorkTimeMethod()
         {
             Emp(8013);
             Assert.Contains("ShowForm(&#39;RaveshMohasebehKarkardAll.aspx&#39;", Open("/Code/SeldaFen/RavesheMohasebeKarkarad.aspx", true).Last.Body);
@@ -161,7 +161,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void E8_ShiftWorkPercentage()
+        public void ShiftWorkPercentage()
         {
             const string list = "/Ralrator/Braronia_kara_ui/AttendDoghighTabdiliHa/DarsadNobatKari/";
             Emp(8014);
@@ -175,7 +175,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void E9_CompensableShortfall()
+        public void CompensableShortfall()
         {
             Emp(8015);
             var b = Open("/SeldaFen/KasrKareJobranShavandeh.aspx", true);
@@ -194,7 +194,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void O1_Positions()
+        public void Positions()
         {
             Sql("DELETE FROM POSITIONS WHERE POS_NO = 8002");
             Assert.Contains("ShowForm(&#39;PositionEdit.aspx&#39;", Open("/Code/SeldaFen/Positions.aspx", true).Last.Body);
@@ -209,7 +209,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void O2_Grades()
+        public void Grades()
         {
             Sql("DELETE FROM GRADES WHERE GRADE_NO = 8002");
             Assert.Contains("ShowForm(&#39;GradeEdit.aspx&#39;", Open("/GradesList.aspx", true).Last.Body);
@@ -227,7 +227,7 @@ namespace Site.Tests
         [Theory]
         [InlineData("4", "/GRP4.aspx", "/Grp4Edit.aspx")]
         [InlineData("5", "/Grp51.aspx", "/Grp5Edit.aspx")]
-        public void O3_O4_SpecialGroups(string level, string listUrl, string editUrl)
+        public void SpecialGroups(string level, string listUrl, string editUrl)
         {
             Func<string> title = () => level == "4" ? p.SPECIAL_GRP_GetByID(8001)?.title : p.SPECIAL_GRP5_GetByID(8001)?.Title;
             Sql(level == "4" ? "DELETE FROM SPECIAL_GRP WHERE spgrp_no = 8001" : "DELETE FROM SPECIAL_GRP5 WHERE Spgrp5_No = 8001");
@@ -253,7 +253,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void O5_EmploymentTypes()
+        public void EmploymentTypes()
         {
             Sql("DELETE FROM EmpTypes WHERE Emptype_no = 8002");
             Assert.Contains("ShowForm(&#39;EmployeeTypeEdit.aspx&#39;", Open("/WZaltaVel/Apps/SeldaFen/EmployeeTypeList.aspx", true).Last.Body);

@@ -14,7 +14,7 @@ using Xunit.Abstractions;
 namespace Site.Tests
 {
     /// <summary>
-    /// Issue 13: time clocks through the site. Devices are xLink stand-in devices at 127.0.0.1 (UDP port = device number), kept in
+    /// Time clocks through the site. Devices are xLink stand-in devices at 127.0.0.1 (UDP port = device number), kept in
     /// the site's AppDomain; keys 13000-13999 (gates, devices, cards, users hw13*).
     /// </summary>
     [Collection("Site")]
@@ -37,7 +37,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void H1_DefineDevice_AndPickIt()
+        public void DefineDevice_AndPickIt()
         {
             var b = Open("/Hardware/DefineDevice.aspx");
             Post(b, "btnNew=x");
@@ -54,7 +54,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void H2_DefineGate()
+        public void DefineGate()
         {
             var b = Open("/Hardware/DefineGate.aspx");
             Post(b, "btnNew=x");
@@ -64,7 +64,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void H3_GiveOperatorAGate()
+        public void GiveOperatorAGate()
         {
             User("hw13op");
             User("hw13adm", "acDevice_Users");
@@ -80,7 +80,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void H4_GeneralCommunicationParameters()
+        public void GeneralCommunicationParameters()
         {
             PARMFILE before = core.useParmfileDate();
             short? blklen = core.getconf().blklen;
@@ -98,7 +98,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void H5_TestLink_ShowsTheDeviceStatus()
+        public void TestLink_ShowsTheDeviceStatus()
         {
             Device(13005);
             var b = Open("/Hardware/TestLink.aspx");
@@ -112,7 +112,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void H6_CollectRecords_SkipsUnknownCards()
+        public void CollectRecords_SkipsUnknownCards()
         {
             Employee(13001);
             Device(13002);
@@ -129,7 +129,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void H7_RecoverRecordsOfADateRange()
+        public void RecoverRecordsOfADateRange()
         {
             Employee(13002);
             Device(13003);
@@ -144,7 +144,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void H8_DumpDeviceMemoryToADownload()
+        public void DumpDeviceMemoryToADownload()
         {
             Device(13004);
             var b = Open("/Hardware/GetRamImage.aspx");
@@ -160,7 +160,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void H9_SetDeviceDateAndTime()
+        public void SetDeviceDateAndTime()
         {
             Device(Dev);
             var b = Open("/Hardware/SetChannelDateTime.aspx");
@@ -171,7 +171,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void H10_SetSettingsPassword()
+        public void SetSettingsPassword()
         {
             Device(Dev);
             var b = Open("/Hardware/setSettingPassword.aspx");
@@ -181,7 +181,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void H11_GroupCodes_SavedAndSent()
+        public void GroupCodes_SavedAndSent()
         {
             Device(Dev);
             var b = Open("/Hardware/GroupCodes.aspx");
@@ -196,7 +196,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void H12_PutDeviceInAnIOMode()
+        public void PutDeviceInAnIOMode()
         {
             Device(Dev);
             var b = Open("/Hardware/PutInIOMode.aspx");
@@ -206,7 +206,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void H13_DaylightSavingDates()
+        public void DaylightSavingDates()
         {
             Device(Dev);
             var b = Open("/Hardware/ChangeDaylight.aspx");
@@ -216,7 +216,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void H14_IOTitles()
+        public void IOTitles()
         {
             Device(Dev);
             var b = Open("/Hardware/adjustTitles.aspx");
@@ -228,7 +228,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void H15_FunctionKeysAndKeyCards()
+        public void FunctionKeysAndKeyCards()
         {
             Device(Dev);
             var b = Open("/Hardware/adjustKeyCards.aspx");
@@ -244,7 +244,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void H16_AllowedCards_SentAndCopied()
+        public void AllowedCards_SentAndCopied()
         {
             Employee(13003);
             Device(Dev);
@@ -269,7 +269,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void H17_CardsWithoutFingerprint()
+        public void CardsWithoutFingerprint()
         {
             Employee(13001);
             Device(Dev);
@@ -289,7 +289,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void H18_ReaderActiveTimes()
+        public void ReaderActiveTimes()
         {
             Device(Dev);
             var b = Open("/Hardware/activeTimes.aspx");
@@ -302,7 +302,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void H19_BellTimes()
+        public void BellTimes()
         {
             Device(Dev);
             var b = Open("/Hardware/AZHIRSTIMES.aspx");
@@ -318,7 +318,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void H20_CommunicationLogReport()
+        public void CommunicationLogReport()
         {
             using (var db = SiteHost.Db())
             {

@@ -9,7 +9,7 @@ using Xunit.Abstractions;
 
 namespace Site.Tests
 {
-    /// <summary>Overtime, permits and the payroll export (issue 11) through the site; employees and sections 11000-11999.</summary>
+    /// <summary>Overtime, permits and the payroll export through the site; employees and sections 11000-11999.</summary>
     [Collection("Site")]
     public class OvertimeTests
     {
@@ -133,7 +133,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void P1_IndividualPermits()
+        public void IndividualPermits()
         {
             double emp = Emp(11001);
             var b = Open("/ZaltaVelUI/frmMojavezEzafeKarFardi.aspx");
@@ -159,7 +159,7 @@ namespace Site.Tests
         [InlineData("0", 11011)]
         [InlineData("1", 11012)]
         [InlineData("2", 11013)]
-        public void P2_GroupPermits(string by, double emp)
+        public void GroupPermits(string by, double emp)
         {
             Emp(emp, by == "1" ? 11010 : 1);
             var b = Open("/SeldaFenUI/Admin/frmMojavezEzafehKarGrohi.aspx");
@@ -174,7 +174,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void P3_OvertimeWithoutPermit()
+        public void OvertimeWithoutPermit()
         {
             double emp = Emp(11021, 11020);
             var b = Open("/Personeli/EzafehKarBiniazBeMojavez.aspx");
@@ -194,7 +194,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void P4_SurplusForSpecialCalendar()
+        public void SurplusForSpecialCalendar()
         {
             double emp = Emp(11031, 11030);
             using (var dc = SiteHost.Db())
@@ -214,14 +214,14 @@ namespace Site.Tests
             Assert.Contains("مازاد ماهیانه", Text(b.Last));
         }
 
-        /// <summary>P5-P8: a month's figure for one employee (found through the search popup), then for all.</summary>
+        /// <summary>A month's figure for one employee (found through the search popup), then for all.</summary>
         [Theory]
         [InlineData("/frmEmpMaxEZ.aspx", "MAXEZ", "txtTimeInput", "012:30", 1230, "-")]
         [InlineData("/frmEmpTash.aspx", "TASH", "txtTimeInput", "003:15", -315, "drpSign=1")]
         [InlineData("/FrmEmEspcThree.aspx", "EzafeKari", "txtTimeInput", "010:00", 1000, "-")]
         [InlineData("/FrmEmEspcOne.aspx", "COUNTER", "txtTimeInput", "002:05", 205, "-")]
         [InlineData("/FrmEmEspcTwo.aspx", "TIMER", "txtCounterInput", "7", 7, "-")]
-        public void P5to8_MonthlyFigures(string url, string column, string input, string value, int expected, string extra)
+        public void MonthlyFigures(string url, string column, string input, string value, int expected, string extra)
         {
             double emp = Emp(11041);
             var b = Open(url);
@@ -241,7 +241,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void P9_HourlyPermit()
+        public void HourlyPermit()
         {
             double emp = Emp(11051), day = Common.csFunctions.PersianToGregorianDouble("1405/05/10");
             using (var dc = SiteHost.Db())
@@ -260,7 +260,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void P10_PermitsReport()
+        public void PermitsReport()
         {
             double emp = Emp(11061);
             if (!p.EmpType_GetAll().Any(t => t.Emptype_no == 1))
@@ -278,7 +278,7 @@ namespace Site.Tests
         [Theory]
         [InlineData("/SeldaFenUI/frmPayFormulaText.aspx", "GridPayStructureText", "btnSave", "txtLenChr")]
         [InlineData("/SeldaFenUI/frmPayFormulaDBF.aspx", "GridViewPayStructureDBF", "btnSave0", "txtLen_")]
-        public void Y1Y2_PayrollLayout(string url, string grid, string save, string length)
+        public void PayrollLayout(string url, string grid, string save, string length)
         {
             bool dbf = grid.EndsWith("DBF");
             Func<List<Tuple<int, string, short?>>> layout = () => dbf
@@ -300,11 +300,11 @@ namespace Site.Tests
             Assert.DoesNotContain(layout(), r => r.Item1 == row.Item1);
         }
 
-        /// <summary>Y3: the month's payroll file from the text layout (formulas through dbo.EXPER), or for Namad, offered for download.</summary>
+        /// <summary>The month's payroll file from the text layout (formulas through dbo.EXPER), or for Namad, offered for download.</summary>
         [Theory]
         [InlineData("0", 11081, "6", "0011081,012:30")]
         [InlineData("2", 11082, "7", "11082,1403,07,EZ_PAY,1230|11082,1403,07,PRSNT,22,NOWBAT,0")]
-        public void Y3_PayrollFile(string place, double emp, string month, string lines)
+        public void PayrollFile(string place, double emp, string month, string lines)
         {
             Emp(emp, 11080);
             using (var dc = SiteHost.Db())
@@ -334,7 +334,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void Y4_ReportItemSetup()
+        public void ReportItemSetup()
         {
             using (var dc = SiteHost.Db())
             {
@@ -373,7 +373,7 @@ namespace Site.Tests
         [Theory]
         [InlineData("02:75", "1405/03/01", "لطفا زمان را با فرمت صحیح وارد کنید")]
         [InlineData("02:30", "1405/03/05", "زمان شروع از زمان پایان بزرگتر است")]
-        public void P1_RefusesBadTimeOrRange(string time, string from, string message)
+        public void IndividualPermitRefusesBadTimeOrRange(string time, string from, string message)
         {
             double emp = Emp(11002);
             var b = Open("/ZaltaVelUI/frmMojavezEzafeKarFardi.aspx");
@@ -384,7 +384,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void P1_UnknownCardIsCleared()
+        public void UnknownCardIsCleared()
         {
             var b = Open("/ZaltaVelUI/frmMojavezEzafeKarFardi.aspx");
             Post(b, "txtCard2", "txtCard2=11999");
@@ -394,7 +394,7 @@ namespace Site.Tests
 
         /// <summary>A day that has a permit: the card's entry warns of it, and saving replaces it (one permit a day).</summary>
         [Fact]
-        public void P1_ExistingPermitIsWarnedAndReplaced()
+        public void ExistingPermitIsWarnedAndReplaced()
         {
             double emp = Emp(11003);
             p.UpdateInsertOvers(new OVER { EMP_NO = emp, DATE_ = Common.csFunctions.PersianToGregorianDouble("1405/03/10"), TIME_ = 100, IssuDate = Common.csFunctions.PersianToGregorianDouble("1405/03/01"), USERS_ID = "admin" });
@@ -409,7 +409,7 @@ namespace Site.Tests
         [Theory]
         [InlineData("25:00", "1403/04/01", "زمان را درست ثبت کنید")]
         [InlineData("01:00", "1403/04/20", "تعداد 0 نفر رکورد ثبت شد")]
-        public void P2_RefusesBadTimeOrRange(string time, string from, string message)
+        public void GroupPermitRefusesBadTimeOrRange(string time, string from, string message)
         {
             double emp = Emp(11014, 11010);
             var b = Open("/SeldaFenUI/Admin/frmMojavezEzafehKarGrohi.aspx");
@@ -423,7 +423,7 @@ namespace Site.Tests
         [Theory]
         [InlineData("/Personeli/EzafehKarBiniazBeMojavez.aspx", "btnBeforShift", "txtBeforShift", "خطا در ثبت قبل از شیفت")]
         [InlineData("/Personeli/PersonelTaghvimeKhasMazadeKar.aspx", "btnTime", "txtTime", "خطا در ثبت زمان")]
-        public void P3P4_RefuseWhatIsNoTime(string url, string button, string field, string message)
+        public void RefuseWhatIsNoTime(string url, string button, string field, string message)
         {
             double emp = Emp(11022, 11020);
             var b = Open(url);
@@ -435,7 +435,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void P5_RefusesMinutesOver59()
+        public void RefusesMinutesOver59()
         {
             double emp = Emp(11042);
             var b = Open("/frmEmpMaxEZ.aspx");
@@ -449,7 +449,7 @@ namespace Site.Tests
 
         /// <summary>P9 recodes only an employee's existing clock record, chosen from the day's records.</summary>
         [Fact]
-        public void P9_RecodesOnlyAChosenRecord()
+        public void RecodesOnlyAChosenRecord()
         {
             double emp = Emp(11052), day = Common.csFunctions.PersianToGregorianDouble("1405/05/11");
             using (var dc = SiteHost.Db())
@@ -471,7 +471,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void P10_NeedsAnEmployee()
+        public void NeedsAnEmployee()
         {
             var b = Open("/SeldaFen/Reports/RepMojavezEzafehKari.aspx");
             Post(b, "btnView", "UcFilterMainSelect=rdbPeriod", "txtFrom=11999", "txtTo=11999", "DateFrom=1405/07/01", "DateEnd=1405/07/30");
@@ -481,7 +481,7 @@ namespace Site.Tests
 
         /// <summary>Y3 for "employees not yet transferred": a month already sent to payroll is not exported again.</summary>
         [Fact]
-        public void Y3_TransferredMonthIsNotExportedAgain()
+        public void TransferredMonthIsNotExportedAgain()
         {
             double emp = Emp(11085, 11080);
             using (var dc = SiteHost.Db())

@@ -9,7 +9,7 @@ using Xunit;
 namespace Site.Tests
 {
     /// <summary>
-    /// Issue 12, jobs R2-R17: the reports through the site; keys 12500-12999. Section 12500; group, shift (08:00-16:00 every
+    /// The reports through the site; keys 12500-12999. Section 12500; group, shift (08:00-16:00 every
     /// day of 1405), position, grade and special group 125; employment type 12500; employees 12501 (a man), 12502 (a woman),
     /// 12503 (left on 2024-01-01) and 12504 (hired on 2026-06-01); clock records of 12501 on 1405/02/01 and 02 (2026-04-21
     /// and 22); stored work-time (KARKERD) of 12501 for months 1 and 2 of 1405 and of 12502 for month 2.
@@ -34,7 +34,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void R2_AttendanceCard()
+        public void AttendanceCard()
         {
             var b = Open("/SeldaFen/adm/frmrepKartTradod.aspx");
             var rows = Data(Post(b, "btnView", Filter(12501, 12501), "DropDownList1=2"), "TabTrafic");
@@ -43,7 +43,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void R3_AttendanceOnADay()
+        public void AttendanceOnADay()
         {
             var b = Open("/SeldaFen/frmTradoddarYekRozKhas.aspx");
             var rows = Data(Post(b, "btnView", Filter(12501, 12502), "DatePicker1=1405/02/02"), "TradodDarYekRozKhas");
@@ -54,7 +54,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void R4_StoredWorkTime()
+        public void StoredWorkTime()
         {
             var search = Open("/SeldaFen/OldKarkerdSearch.aspx", false);
             Assert.Contains("okClick(12501)", Post(search, "btnOk", "txtEmpNo=12501").Body);
@@ -66,7 +66,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void R5_WorkTimeControl()
+        public void WorkTimeControl()
         {
             var b = Open("/ADMIN/Reports/frmrepKarkardControl.aspx");
             var rows = Data(Post(b, "btnView", Filter(12501, 12502), "drpMonth=2", "txtYear=1405", "txtValS=00600", "txtValE=02100"), "MyKarkardControlItem");
@@ -74,7 +74,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void R6_WorkStatisticsBySection()
+        public void WorkStatisticsBySection()
         {
             var b = Open("/Code/SeldaFen/repAmareKarkerd.aspx");
             Resp r = Post(b, "btnView", "txtYear=1405", "DropDownList2=2", "DropDownList1=0", Box(b, "CheckBoxList1", 12500));
@@ -82,7 +82,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void R8_MultiMonthWorkTime()
+        public void MultiMonthWorkTime()
         {
             var b = Open("/SeldaFenUI/frmrepKarkardChandMahayePersonnel.aspx");
             var rows = Data(Post(b, "btnView", Filter(12501, 12502), "txtYear=1405", "drpSMonth=1", "drpEMonth=2", "txtAlalHesab=0"), "AbsentPersonnel");
@@ -90,7 +90,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void R9_MonthlyChart()
+        public void MonthlyChart()
         {
             var b = Open("/ZaltaVel/SeldaFen/frmChartKarkardMahyaneh.aspx");
             var rows = Data(Post(b, "btnView", Filter(12501, 12501), "txtYearS=1405", "txtYearE=1405", "drpKarkerd=ADI"), "MyChart");
@@ -98,7 +98,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void R10_Yearly()
+        public void Yearly()
         {
             var b = Open("/SeldaFenUI/Reports/frmrepYearly.aspx");
             var rows = Data(Post(b, "btnView", Filter(12501, 12501), "txtYear=1405"), "repYearly");
@@ -109,7 +109,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void R11_YearlyPerformance()
+        public void YearlyPerformance()
         {
             var b = Open("/SeldaFenUI/SELDAFENUI/ReportsJustifyAmalKard/rep/repYearlyAmalkard1.aspx");
             var rows = Data(Post(b, "btnView", Filter(12501, 12501), "txtYear=1405"), "repYearly");
@@ -119,7 +119,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void R7_SelectiveItemAcrossMonths()
+        public void SelectiveItemAcrossMonths()
         {
             var b = Open("/SeldaFenUI/frmrepKarKardSelection.aspx");
             Post(b, "btnAghlameReport");
@@ -143,7 +143,7 @@ namespace Site.Tests
         [InlineData("/SeldaFen/repAmarGroups.aspx", "SG125")]
         [InlineData("/SeldaFen/repAmarPosition.aspx", "P125")]
         [InlineData("/SeldaFen/repAmarTahsiliByEmployeeTypes.aspx", "GR125")]
-        public void R12_Headcount(string url, string title)
+        public void Headcount(string url, string title)
         {
             string grp4 = p.PARMFILE_GetLast().GRP4_TIT;
             Settings(prm => prm.GRP4_TIT = "G4"); // the menu shows the special-group page only when the 4th group has a title
@@ -163,7 +163,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void R13_SelectivePersonnel()
+        public void SelectivePersonnel()
         {
             var titles = Open("/Code/SeldaFen/PersonelRepTitles.aspx");
             Assert.Contains("id=6   checked='checked'", Post(titles, null, "hdTitle=6").Body);
@@ -187,7 +187,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void R13_ListsEmployeesSavedWithoutSpecialGroup()
+        public void ListsEmployeesSavedWithoutSpecialGroup()
         {
             // as EmployeeShow saves an employee while special group 4 is not in use (PARMFILE.GRP4_TIT empty): no group 4, no grade (-1)
             Emp(12505, e => { e.SEC_NO = 1; e.EMP_TYPE = 3; e.POS_NO = 1; e.GRP_NO = 1; e.GRADE_NO = -1; e.GRP4_NO = null; });
@@ -196,7 +196,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void R14_PersonnelByAttribute()
+        public void PersonnelByAttribute()
         {
             var b = Open("/pwwwwKarRie/ZaltaVelUI/repListPersonnelwithSpecialGroup.aspx");
             Post(b, "rgrpPersonnelwithSpecialGroup", "rgrpPersonnelwithSpecialGroup=12");
@@ -205,7 +205,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void R15_WorkGroupPersonnel()
+        public void WorkGroupPersonnel()
         {
             var b = Open("/NewSeldaFen/ZaltaVelUI/repUnusable/frmrepGroupPersonnelList.aspx");
             var rows = Data(Post(b, "btnView", Filter(12501, 12504), Box(b, "CheckBoxList1", 125)), "EmployeeSection");
@@ -213,7 +213,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void R16_InServiceOnADate()
+        public void InServiceOnADate()
         {
             var rows = Data(Post(Open("/Reports/frmListePersonnelShagheldarYekTariekheKhas.aspx"), "btnShow", "dpDate_=1405/03/01"), "AbsentPersonnel");
             Assert.Equal(new[] { "12501 N12501-F12501 T12500", "12502 N12502-F12502 T12500" },
@@ -221,7 +221,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void R17_TerminatedInAPeriod()
+        public void TerminatedInAPeriod()
         {
             var rows = Data(Post(Open("/SeldaFenUI/frmrepIsCut.aspx"), "btnView", "dpDateS=1402/10/01", "dpDateE=1402/10/30"), "EmployeeSection");
             Assert.Equal(new[] { "12503 Moved" }, rows.Where(r => r["EMP_NO"].StartsWith("125")).Select(r => r["EMP_NO"] + " " + r["Cut_Reason"]));

@@ -9,7 +9,7 @@ using Xunit;
 namespace Site.Tests
 {
     /// <summary>
-    /// The self-service pages (issue 14, jobs I1-I7) as a self-service user made the way L5 makes it (user id and password = employee no).
+    /// The self-service pages as a self-service user made the way the bulk self-service user page makes it (user id and password = employee no).
     /// Own keys: employees and users 14000-14999, employment type 14000.
     /// </summary>
     [Collection("Site")]
@@ -25,7 +25,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void I1_HomeShowsNameAndLeadsToEachPage()
+        public void HomeShowsNameAndLeadsToEachPage()
         {
             var b = Open(User(14001));
             Assert.Contains(">14001</span>", b.Last.Body);
@@ -46,7 +46,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void I2_MyDailyWork()
+        public void MyDailyWork()
         {
             var b = Open(User(14002), "/IsSelf/ViewKarKardIsSelfQuic.aspx");
             User(14012);
@@ -61,7 +61,7 @@ namespace Site.Tests
         [Theory]
         [InlineData(14000, "/IsSelf/ViewRepKarkerd.aspx?Emp_No=14003&RepID=26")]
         [InlineData(3, "/ReportsForm/RepKarkerd.aspx?Emp_No=14003&RepID=5")]
-        public void I3_MyDailyWorkReport(short type, string report)
+        public void MyDailyWorkReport(short type, string report)
         {
             var b = Open(User(14003, type));
             DateTime day = DateTime.Today.AddDays(-3);
@@ -76,7 +76,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void I4_MyAttendanceCard()
+        public void MyAttendanceCard()
         {
             string user = User(14004);
             Shift(14004, 1405);
@@ -92,7 +92,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void I5_MyLeaveLedgerAndExcel()
+        public void MyLeaveLedgerAndExcel()
         {
             var b = Open(User(14005), "/IsSelf/ViewKardex.aspx");
             Earned(14005, "1405/01/10", null, 1000, 7);
@@ -109,7 +109,7 @@ namespace Site.Tests
         [Theory]
         [InlineData("/IsSelf/ViewDutyList.aspx", 53)]
         [InlineData("/IsSelf/ViewMorList.aspx", 58)]
-        public void I6_I7_MyMissionsAndLeavesAndExcel(string url, short typ)
+        public void MyMissionsAndLeavesAndExcel(string url, short typ)
         {
             double emp = 14006 + (typ == 53 ? 0 : 1);
             string user = User(emp);
@@ -129,7 +129,7 @@ namespace Site.Tests
         [Theory]
         [InlineData(true, false, "btnMain btnKarKerd btnTaradod")]
         [InlineData(false, true, "btnMain btnTaradod btnKardex btnMamoriat btnSayer")]
-        public void I1_HomeButtonsFollowTheUsersFlags(bool karkerd, bool morkhasi, string buttons)
+        public void HomeButtonsFollowTheUsersFlags(bool karkerd, bool morkhasi, string buttons)
         {
             var b = Open(User(14021, 14000, karkerd, morkhasi));
             Assert.Equal(buttons, string.Join(" ", Regex.Matches(b.Last.Body, "name=\"ctl00\\$CPMain\\$(btn\\w+)\"").Cast<Match>().Select(m => m.Groups[1].Value)));
@@ -143,7 +143,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void I2_DateRangeTheWrongWayRoundShowsNothing()
+        public void DateRangeTheWrongWayRoundShowsNothing()
         {
             var b = Open(User(14022), "/IsSelf/ViewKarKardIsSelfQuic.aspx");
             Work(14022, "1405/02/05", "ح", 480, 470);

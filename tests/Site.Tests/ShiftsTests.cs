@@ -9,7 +9,7 @@ using Xunit.Abstractions;
 
 namespace Site.Tests
 {
-    /// <summary>Issue 9: shifts, work groups, calendars and attendance records, through the site; keys 900-999 (shifts), 9000-9999.</summary>
+    /// <summary>Shifts, work groups, calendars and attendance records, through the site; keys 900-999 (shifts), 9000-9999.</summary>
     [Collection("Site")]
     public class ShiftsTests
     {
@@ -24,7 +24,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void S1_DefineShift()
+        public void DefineShift()
         {
             var b = Open("/BraroNia/Kara/frmShifts.aspx");
             Post(b, "btnNew=x");
@@ -35,7 +35,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void S2_DefineGroup()
+        public void DefineGroup()
         {
             var b = Open("/Forms/frmGroups.aspx");
             Post(b, "btnNew=x");
@@ -47,7 +47,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void S3_GroupRotationSheet()
+        public void GroupRotationSheet()
         {
             Group(9003);
             var b = Open("/SeldaFen/frmGroupCircular.aspx");
@@ -64,7 +64,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void S4_MoveEmployeeToGroup()
+        public void MoveEmployeeToGroup()
         {
             Group(9004);
             Employee(9004);
@@ -83,7 +83,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void S5_OfficialCalendar()
+        public void OfficialCalendar()
         {
             var b = Open("/GalveTro/SeldaFen/OfficialCalender.aspx");
             Click(b, "GridView1", "Edit$11");
@@ -104,7 +104,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void S6_ShiftSheets()
+        public void ShiftSheets()
         {
             // an own-calendar employee (their group's rotation until then) saves their first month of shifts on the attendance card
             Staff(9006, true);
@@ -122,7 +122,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void A1_AttendanceCard()
+        public void AttendanceCard()
         {
             Staff(9010);
             var b = Open("/ReportsForm/EmployeeTaradodSearch.aspx?Mount=2");
@@ -147,7 +147,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void A2_ManualWorkTime()
+        public void ManualWorkTime()
         {
             Employee(9020, fix: 2);
             Employee(9021, fix: 2);
@@ -170,7 +170,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void A3_ExportClockRecords()
+        public void ExportClockRecords()
         {
             core.DataFile_Insert(new DataFile { EMP_NO = 9030, DATE_ = Common.csFunctions.PersianToGregorianDouble("1405/10/05"), TIME_ = 745, STATUS = 1, Clock_No = 2 });
             core.DataFile_Insert(new DataFile { EMP_NO = 9030, DATE_ = Common.csFunctions.PersianToGregorianDouble("1405/10/06"), TIME_ = 1610, MODIFY = true, Clock_No = 2 });
@@ -187,7 +187,7 @@ namespace Site.Tests
         [Theory]
         [InlineData(902, "22:00", "06:00", (short)3000)]
         [InlineData(1000, "07:30", "15:30", null)]
-        public void S1_ShiftRules(short no, string start, string end, short? endTime)
+        public void ShiftRules(short no, string start, string end, short? endTime)
         {
             var b = Open("/BraroNia/Kara/frmShifts.aspx");
             Post(b, "btnNew=x");
@@ -199,7 +199,7 @@ namespace Site.Tests
 
         /// <summary>A night shift's length, typed or worked out, is the span across midnight.</summary>
         [Fact]
-        public void S1_NightShiftLengthSpansMidnight()
+        public void NightShiftLengthSpansMidnight()
         {
             var b = Open("/BraroNia/Kara/frmShifts.aspx");
             Post(b, "btnNew=x");
@@ -211,7 +211,7 @@ namespace Site.Tests
         [InlineData("", "1405/05/01", "", "تداخل با رکورد دارد لطفا رکورد موجود  را ابتدا حذف کنید")]
         [InlineData("rdBemodat", "1405/05/10", "", "لطفا مدت را وارد کنید")]
         [InlineData("rdBemodat", "1405/05/01", "9", "تداخل")]
-        public void S4_MoveRules(string kind, string date, string duration, string message)
+        public void MoveRules(string kind, string date, string duration, string message)
         {
             Group(9041);
             Employee(9041);
@@ -234,7 +234,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void S2_GroupInUseIsKept()
+        public void GroupInUseIsKept()
         {
             Group(9042);
             Employee(9042, 9042);
@@ -251,7 +251,7 @@ namespace Site.Tests
         [InlineData(3)]
         [InlineData(4)]
         [InlineData(5)]
-        public void A1_TraverseToNext(int by)
+        public void TraverseToNext(int by)
         {
             Staff(9050);
             Employee(9051, 9050);
@@ -262,7 +262,7 @@ namespace Site.Tests
 
         /// <summary>A user of section 1 with write access to the card: a month InvalidMonthToEdit months back is read-only, an employee of another section is not shown.</summary>
         [Fact]
-        public void A1_LockedMonthAndOtherSection()
+        public void LockedMonthAndOtherSection()
         {
             Staff(9052);
             Employee(9053, sec: 2);
@@ -304,7 +304,7 @@ namespace Site.Tests
         [InlineData("9022", "txtBimaryTime=7:2x", "btnSave", "لطفا مقادیر درست را وارد کنید")]
         [InlineData("9022", "txtBimary=20", "btnSave", "تعداد روزهای مجوزهای روزانه از روزهای ماه بیشتر است")]
         [InlineData("9022", "", "btnCopy", "هیچ اطلاعاتی یافت نشد")]
-        public void A2_Rules(string emp, string field, string button, string message)
+        public void Rules(string emp, string field, string button, string message)
         {
             Employee(9022, fix: 2);
             var b = Open("/KARKARD/KarkardeDastiInput.aspx");
@@ -316,7 +316,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void A3_RangeTheWrongWayRoundFindsNothing()
+        public void RangeTheWrongWayRoundFindsNothing()
         {
             core.DataFile_Insert(new DataFile { EMP_NO = 9031, DATE_ = Common.csFunctions.PersianToGregorianDouble("1405/10/06"), TIME_ = 800, Clock_No = 1 });
             var b = Open("/Poshtibany/InOutConvert.aspx");

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Site.Tests
 {
-    /// <summary>Sign-in, users and access rights, messages, system settings and backup (issue 7) through the site; keys 7000-7999.</summary>
+    /// <summary>Sign-in, users and access rights, messages, system settings and backup through the site; keys 7000-7999.</summary>
     [Collection("Site")]
     public class UsersTests
     {
@@ -24,7 +24,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void L1_SignInAndOut()
+        public void SignInAndOut()
         {
             AddUser("u7001", "pw7001");
             P.USRGRP_Insert("u7001", "1;");
@@ -40,7 +40,7 @@ namespace Site.Tests
         [InlineData("u7011", "bad", 1, false, null)]
         [InlineData("u7012", "pw", -1, false, null)]
         [InlineData("u7013", "pw", 1, true, "/IsSelf/ISelfDefault.aspx")]
-        public void L1_SignInChecksPasswordValidityAndKind(string user, string password, int years, bool onlySelf, string landing)
+        public void SignInChecksPasswordValidityAndKind(string user, string password, int years, bool onlySelf, string landing)
         {
             Emp(7013, 1);
             AddUser(user, "pw", 7013, onlySelf, years);
@@ -51,7 +51,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void L2_ChangeOwnPassword()
+        public void ChangeOwnPassword()
         {
             AddUser("u7002", "old");
             var b = Open("u7002", "/SeldaFenUI/CodePage/ChangePassword.aspx");
@@ -62,7 +62,7 @@ namespace Site.Tests
         [Theory]
         [InlineData("u7021", "old", "new7", "other", "تکرار رمز عبور صحیح نمیباشد")]
         [InlineData("u7022", "bad", "new7", "new7", "پسورد وارد شده صحیح نمیباشد")]
-        public void L2_PasswordChangeRefused(string user, string old, string password, string repeat, string message)
+        public void PasswordChangeRefused(string user, string old, string password, string repeat, string message)
         {
             AddUser(user, "old");
             var b = Open(user, "/SeldaFenUI/CodePage/ChangePassword.aspx");
@@ -71,7 +71,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void L3_AddEditFindAndDeleteUser()
+        public void AddEditFindAndDeleteUser()
         {
             Section(7300);
             Emp(7301, 7300);
@@ -110,7 +110,7 @@ namespace Site.Tests
         [InlineData("txtTel=02112345678", "شماره تلفن نمیتواند از ده رقم بیشتر باشد")]
         [InlineData("UserAccess=rdSections", "حداقل یک گروه را انتخاب کنید")]
         [InlineData("txtUserID=admin", "خطا در ثبت اطلاعات")]
-        public void L3_NewUserRefused(string field, string message)
+        public void NewUserRefused(string field, string message)
         {
             var b = Open("admin", "/UserData.aspx");
             Resp r = Post(b, "btnOk", "txtUserID=u7030", "txtPass=x", "hdEmp_No=1", "DateStart=1405/01/01", "DateEnd=1406/01/01", field);
@@ -119,7 +119,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void L4_MenuAccessRights()
+        public void MenuAccessRights()
         {
             AddUser("u7004", "pw");
             var b = Open("admin", "/UsersList.aspx");
@@ -154,7 +154,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void L4_SignInOnlyInAllowedHours()
+        public void SignInOnlyInAllowedHours()
         {
             AddUser("u7041", "pw");
             int today = ((int)DateTime.Now.DayOfWeek + 1) % 7 + 1;  // the hour grids' days: 1 Saturday ... 7 Friday
@@ -167,7 +167,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void L5_BulkCreateSelfServiceUsers()
+        public void BulkCreateSelfServiceUsers()
         {
             Section(7500);
             foreach (double no in new[] { 7501, 7502, 7503, 7504 })
@@ -190,7 +190,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void L6_BulkUpdateSelfServiceUsers()
+        public void BulkUpdateSelfServiceUsers()
         {
             Section(7600);
             Emp(7601, 7600);
@@ -209,14 +209,14 @@ namespace Site.Tests
         [Theory]
         [InlineData("/UserDefineGroup.aspx")]
         [InlineData("/UserChangeGroup.aspx")]
-        public void L5_L6_AdminOnly(string url)
+        public void AdminOnly(string url)
         {
             AddUser("u7056", "pw");
             Assert.Equal("/AccessDenied.aspx", new Browser(site, "u7056").Get(url).Header("Location"));
         }
 
         [Fact]
-        public void L7_UserActivityLog()
+        public void UserActivityLog()
         {
             AddUser("u7007", "pw");
             AddUser("u7077", "pw");
@@ -236,7 +236,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void G1_SendMessage()
+        public void SendMessage()
         {
             AddUser("u7008", "pw");
             AddUser("u7009", "pw");
@@ -251,7 +251,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void G2_ReadAndReply()
+        public void ReadAndReply()
         {
             Emp(7010, 1);
             AddUser("u7010", "pw", 7010);
@@ -271,7 +271,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void B1_SystemParametersAndPayrollLayout()
+        public void SystemParametersAndPayrollLayout()
         {
             PARMFILE before = P.PARMFILE_GetLast();
             try
@@ -305,7 +305,7 @@ namespace Site.Tests
         [InlineData("txtLunch_S=25:70", "زمان را اشتباه وارد کرده اید")]
         [InlineData("dpStartDateRamedan=1405/01/01|dpEndDateRamedan=1405/03/01", "تاریخ ماه رمضان حداکثر می تواند 31 روز باشد")]
         [InlineData("dpStartDateRamedan=1405/01/10|dpEndDateRamedan=1405/01/05", "تاریخ شروع ماه رمضان از تاریخ پایان آن باید کوچکتر باشد")]
-        public void B1_ParametersRefused(string field, string message)
+        public void ParametersRefused(string field, string message)
         {
             Func<string> saved = () => string.Join(",", P.PARMFILE_GetAll().Select(c => c.CUR_YEAR + " " + c.START_DAY + " " + c.LUNCH_S + " " + c.EndDateRamedan + " " + c.GRP5_TIT));
             string before = saved();
@@ -315,7 +315,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void B2_WorkingYearForTheSession()
+        public void WorkingYearForTheSession()
         {
             var b = Open("admin", "/Poshtibany/ChangeCurrentYearTemporery.aspx", true);
             Assert.Contains("تغیرات ثبت شد", Text(Post(b, "btnOk", "txtCurrentYear=1399", "txtCurrentDay=21")));
@@ -327,7 +327,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void B3_SwitchDatabase()
+        public void SwitchDatabase()
         {
             var b = Open("admin", "/Poshtibany/ChangeDataBaseInstance.aspx", true);
             var names = Regex.Matches(b.Last.Body, "name=\"[^\"]*RadioButtonListMain\" value=\"([^\"]*)\"").Cast<Match>().Select(m => m.Groups[1].Value).ToList();
@@ -347,7 +347,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void B4_BackupDatabase()
+        public void BackupDatabase()
         {
             AddUser("u7040", "pw");
             string file = Path.Combine(Path.GetTempPath(), "backup7-" + Guid.NewGuid().ToString("N") + ".sql");
@@ -366,7 +366,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void B5_ReportFooter()
+        public void ReportFooter()
         {
             var b = Open("admin", "/ReportsForm/RepSubFooters.aspx", true);
             Post(b, "drpReportLists", "drpReportLists=acN81");
@@ -378,7 +378,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void B6_RoundingRules()
+        public void RoundingRules()
         {
             var b = Open("admin", "/ReportsForm/frmRound.aspx", true);
             Post(b, "btnOk", "drpReportLists=7", "txtFrom=7", "txtTo=37", "txtRound=30");
@@ -393,7 +393,7 @@ namespace Site.Tests
         }
 
         [Fact]
-        public void B6_RoundingAbove59Refused()
+        public void RoundingAbove59Refused()
         {
             var b = Open("admin", "/ReportsForm/frmRound.aspx");
             Assert.Contains("سقف مجاز 59 میباشد", Text(Post(b, "btnOk", "drpReportLists=6", "txtFrom=7", "txtTo=70", "txtRound=30")));

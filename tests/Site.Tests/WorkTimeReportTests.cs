@@ -11,7 +11,7 @@ using Xunit.Abstractions;
 namespace Site.Tests
 {
     /// <summary>
-    /// The monthly work-time report suite (issue 12, R1) through ~/ReportsForm/RepKarkerd.aspx and ~/IsSelf/ViewRepKarkerd.aspx
+    /// The monthly work-time report suite through ~/ReportsForm/RepKarkerd.aspx and ~/IsSelf/ViewRepKarkerd.aspx
     /// (ViewRepKarkerd1); employees 12000-12499, section 12001, group and shift 120. Month 5 of the settings' year 1405
     /// (1405/5/1 = 2026-07-23, a Thursday; Fridays 2, 9, 16, 23, 30). Shift 120: 08:00-16:00, 10 minutes' grace at both
     /// ends, at most 4h overtime a day and 1:30 of it after the shift; group 120 works it every day but Fridays.
