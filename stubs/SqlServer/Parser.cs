@@ -234,7 +234,7 @@ namespace SqlServerStandIn
 		Stmt Declare()
 		{
 			pos++;
-			var list = new BlockStmt();
+			var block = new BlockStmt();
 			do
 			{
 				if (Cur.Kind != TokenKind.Variable) throw Error();
@@ -243,9 +243,9 @@ namespace SqlServerStandIn
 				if (Is("TABLE") || Is("CURSOR")) throw new TranslationException(102, "Table variables and cursors are not supported.");
 				d.Type = Type();
 				if (AcceptSym("=")) d.Init = Expression();
-				list.Body.Add(d);
+				block.Body.Add(d);
 			} while (AcceptSym(","));
-			return list.Body.Count == 1 ? list.Body[0] : list;
+			return block.Body.Count == 1 ? block.Body[0] : block;
 		}
 
 		Stmt Set()
@@ -1045,8 +1045,7 @@ namespace SqlServerStandIn
 			var e = Multiplicative();
 			while (Cur.Kind == TokenKind.Symbol && (Cur.Text == "+" || Cur.Text == "-" || Cur.Text == "&" || Cur.Text == "^" || Cur.Text == "|"))
 			{
-				string op = Next().Text;
-				e = new Bin { Op = op, L = e, R = Multiplicative() };
+				e = new Bin { Op = Next().Text, L = e, R = Multiplicative() };
 			}
 			return e;
 		}
@@ -1056,8 +1055,7 @@ namespace SqlServerStandIn
 			var e = UnaryExpr();
 			while (Cur.Kind == TokenKind.Symbol && (Cur.Text == "*" || Cur.Text == "/" || Cur.Text == "%"))
 			{
-				string op = Next().Text;
-				e = new Bin { Op = op, L = e, R = UnaryExpr() };
+				e = new Bin { Op = Next().Text, L = e, R = UnaryExpr() };
 			}
 			return e;
 		}

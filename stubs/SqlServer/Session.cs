@@ -98,7 +98,6 @@ namespace SqlServerStandIn
 
 		bool Login(byte[] msg)
 		{
-			var r = new TdsReader(msg);
 			int packetSize = BitConverter.ToInt32(msg, 8);
 			string Field(int at, bool password = false)
 			{
@@ -704,7 +703,7 @@ namespace SqlServerStandIn
 				case MySqlDbType.UInt64: return "decimal(20,0)";
 				case MySqlDbType.Bit: return size <= 1 ? "bit" : "bigint";
 				case MySqlDbType.Decimal: case MySqlDbType.NewDecimal:
-					return "decimal(" + Math.Min(38, Math.Max(1, (int)(col.NumericPrecision ?? 18))) + "," + Math.Min(Math.Min(38, (int)(col.NumericPrecision ?? 18)), (int)(col.NumericScale ?? 0)) + ")";
+					return "decimal(" + Math.Min(38, Math.Max(1, col.NumericPrecision ?? 18)) + "," + Math.Min(Math.Min(38, col.NumericPrecision ?? 18), col.NumericScale ?? 0) + ")";
 				case MySqlDbType.Double: return "float";
 				case MySqlDbType.Float: return "real";
 				case MySqlDbType.DateTime: case MySqlDbType.Timestamp: return "datetime";

@@ -1,5 +1,5 @@
 // Stand-in for Microsoft SQL Server: the TDS 7.4 wire format (packets, tokens, data types) as Mono's
-// System.Data.SqlClient speaks it. notes/tds-feasibility.md describes every byte written here.
+// System.Data.SqlClient speaks it.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -486,7 +486,7 @@ namespace SqlServerStandIn
 			if (v == null || v is DBNull) return null;
 			var ci = CultureInfo.InvariantCulture;
 			if (v is byte[] raw && !IsBinary && Name != "uniqueidentifier") v = Encoding.UTF8.GetString(raw);
-			if (v is string str && !IsString && Name != "uniqueidentifier") { str = str.Trim(); v = str; }
+			if (v is string str && !IsString && Name != "uniqueidentifier") v = str.Trim();
 			switch (Name)
 			{
 				case "bit":

@@ -213,9 +213,9 @@ namespace SqlServerStandIn
 					if (IsArith(b.Op)) return SqlTypes.Arith(b.Op, TypeOf(b.L, sc), TypeOf(b.R, sc), Digits(b.L), Digits(b.R));
 					if (b.Op == "&" || b.Op == "|" || b.Op == "^")
 					{
-						var a = TypeOf(b.L, sc);
-						var c2 = TypeOf(b.R, sc);
-						return a == null || c2 == null ? SqlTypes.Int : SqlTypes.Higher(a, c2);
+						var left = TypeOf(b.L, sc);
+						var right = TypeOf(b.R, sc);
+						return left == null || right == null ? SqlTypes.Int : SqlTypes.Higher(left, right);
 					}
 					return null;
 				case CastE c: return SqlTypes.Norm(c.Type, true);
@@ -588,9 +588,7 @@ namespace SqlServerStandIn
 		{
 			if (f.IsUdf)
 			{
-				var p = f.Name;
-				string name = p.Count >= 3 && p[p.Count - 3] != "" ? Q(p[p.Count - 3]) + "." + Q(Last(p)) : Q(Last(p));
-				return name + "(" + Args(f, sc) + ")";
+				return RoutineName(f.Name) + "(" + Args(f, sc) + ")";
 			}
 			string n = f.Simple.ToUpperInvariant();
 			string over = f.Over == null ? "" : OverSql(f.Over, sc);

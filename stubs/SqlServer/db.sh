@@ -35,7 +35,7 @@ down() {
 	stop_pid "$MPID" 60 mariadbd
 }
 
-output() { # pattern
+newest() { # pattern
 	ls -t $1 2>/dev/null | head -n 1
 }
 
@@ -62,8 +62,8 @@ start_mariadb() {
 
 start_standin() {
 	local dll
-	dll="$(output "$PROJ/bin/*/net10.0/SqlServer.dll")"
-	[ -n "$dll" ] || { dotnet build "$PROJ/SqlServer.csproj" > "$RUN/build-sqlserver.log" 2>&1 || { tail -30 "$RUN/build-sqlserver.log"; return 1; }; dll="$(output "$PROJ/bin/*/net10.0/SqlServer.dll")"; }
+	dll="$(newest "$PROJ/bin/*/net10.0/SqlServer.dll")"
+	[ -n "$dll" ] || { dotnet build "$PROJ/SqlServer.csproj" > "$RUN/build-sqlserver.log" 2>&1 || { tail -30 "$RUN/build-sqlserver.log"; return 1; }; dll="$(newest "$PROJ/bin/*/net10.0/SqlServer.dll")"; }
 	dotnet "$dll" --port 1433 --backend "Server=127.0.0.1;Port=3307;User ID=sa;Password=$SA_PASSWORD" > "$SLOG" 2>&1 9>&- &
 	echo $! > "$SPID"
 	for _ in $(seq 1 300); do standin_alive && break; kill -0 "$(cat "$SPID")" 2>/dev/null || break; sleep 0.1; done
@@ -78,8 +78,8 @@ up() {
 		standin_alive || start_standin || exit 1
 	) 9> "$RUN/db.lock" || return 1
 	local exe
-	exe="$(output "$PROJ/RunScript/bin/*/net48/RunScript.exe")"
-	[ -n "$exe" ] || { dotnet build "$PROJ/RunScript/RunScript.csproj" > "$RUN/build-runscript.log" 2>&1 || { tail -30 "$RUN/build-runscript.log"; return 1; }; exe="$(output "$PROJ/RunScript/bin/*/net48/RunScript.exe")"; }
+	exe="$(newest "$PROJ/RunScript/bin/*/net48/RunScript.exe")"
+	[ -n "$exe" ] || { dotnet build "$PROJ/RunScript/RunScript.csproj" > "$RUN/build-runscript.log" 2>&1 || { tail -30 "$RUN/build-runscript.log"; return 1; }; exe="$(newest "$PROJ/RunScript/bin/*/net48/RunScript.exe")"; }
 	local cs="Data Source=127.0.0.1;user Id=sa;Password=$SA_PASSWORD;Integrated Security=False;"
 	mono "$exe" "${cs}Initial Catalog=master;" --statement "IF DB_ID(N'$DB_NAME') IS NOT NULL DROP DATABASE [$DB_NAME]" || { echo "could not drop $DB_NAME" >&2; return 1; }
 	mono "$exe" "${cs}Initial Catalog=master;" --statement "CREATE DATABASE [$DB_NAME]" || { echo "could not create $DB_NAME" >&2; return 1; }
