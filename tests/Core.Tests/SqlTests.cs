@@ -134,7 +134,7 @@ namespace Core.Tests
             ("GetTimerCounter", () => J(P.GetTimerCounter(), c => c.CARD_NO + " " + c.R2T_NAME), "90 Timer1,91 Timer2,92 Timer3,93 Timer4,94 Timer5,95 Counter1,96 Counter2,97 Counter3,98 Counter4,99 Counter5"),
             ("GetCradOther", () => J(P.GetCradOther().OrderBy(c => c.CARD_NO), c => c.CARD_NO), "60,61,62,63,64,65,66,67,68,69"),
             ("filterCards", () => { var c = P.filterCards(); return J(c.Select(x => x.CARD_TYPE).Distinct(), t => t) + " " + J(c.Select(x => x.CARD_NO).OrderBy(n => n), n => n); }, "1,3,5,9 9,10,11,12,17,20,25,26,53,54,55,57,58,59,60,61,62,63,64,65,66,67,68,70,90,91,92,93,94,95,96,97,98,99,201,203,204,205,206,207,208,209,219"),
-            ("getListTradoddaryekRozeKhas2", () => J(P.getListTradoddaryekRozeKhas2("0700", "1700", "45809", "1", "91001,91002").OrderBy(t => t.TIME_), t => string.Join(" ", t.EMP_NO, t.TIME_, t.Clock_No, t.SEC_NO, t.TITLE, t.FullName)), "91001 800 1 9101 TestA Ali Ahmadi,91002 900 1 9102 TestB Sara Karimi,91001 1600 1 9101 TestA Ali Ahmadi"),
+            ("getListTradoddaryekRozeKhas2", () => J(P.getListTradoddaryekRozeKhas2("0700", "1700", June1.ToString(), "1", "91001,91002").OrderBy(t => t.TIME_), t => string.Join(" ", t.EMP_NO, t.TIME_, t.Clock_No, t.SEC_NO, t.TITLE, t.FullName)), "91001 800 1 9101 TestA Ali Ahmadi,91002 900 1 9102 TestB Sara Karimi,91001 1600 1 9101 TestA Ali Ahmadi"),
             ("ReportMojavezhayeSaatiInaPeriod.StartProcedure", () =>
             {
                 var list = new List<AbsentPersonnel>();

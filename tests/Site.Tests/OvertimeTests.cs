@@ -66,14 +66,14 @@ namespace Site.Tests
             var form = b.Form();
             foreach (string f in fields)
                 form[f.StartsWith("__") ? f.Substring(0, f.IndexOf('=')) : Name(html, f.Substring(0, f.IndexOf('=')))] = f.Substring(f.IndexOf('=') + 1);
-            string by_ = by == null ? "" : Name(html, by);
-            Match button = Regex.Match(html, "<input[^>]*name=\"" + Regex.Escape(by_) + "\"[^>]*>");
+            string byName = by == null ? "" : Name(html, by);
+            Match button = Regex.Match(html, "<input[^>]*name=\"" + Regex.Escape(byName) + "\"[^>]*>");
             if (button.Success && Browser.Attr(button.Value, "type") == "image")
-                form[by_ + ".x"] = form[by_ + ".y"] = "1";
+                form[byName + ".x"] = form[byName + ".y"] = "1";
             else if (button.Success && Browser.Attr(button.Value, "type") == "submit")
-                form[by_] = Browser.Attr(button.Value, "value");
+                form[byName] = Browser.Attr(button.Value, "value");
             else if (by != null)
-                form["__EVENTTARGET"] = by_;
+                form["__EVENTTARGET"] = byName;
             Resp r = b.PostBack(form.Select(kv => kv.Key + "=" + kv.Value).ToArray());
             string text = Text(r);
             output.WriteLine(by + ": " + r + " " + text.Substring(Math.Max(0, text.IndexOf("در حال بارگذاری"))));
@@ -94,7 +94,7 @@ namespace Site.Tests
         }
 
         /// <summary>
-        /// Each job's page is in the menu (P7 and P8 once the settings name them, as the settings page does); the payroll
+        /// Each job's page is in the menu (the counter, timer and monthly overtime pages once the settings name them, as the settings page does); the payroll
         /// text layout opens from the settings page (pay format text).
         /// </summary>
         [Fact]
@@ -142,7 +142,7 @@ namespace Site.Tests
             Post(b, "btnOk", "dateFrom=1405/03/01", "dateTo=1405/03/02", "txtTime1=02:30");
             var rows = Overs(emp);
             Assert.Equal(new[] { Common.csFunctions.PersianToGregorianDouble("1405/03/01"), Common.csFunctions.PersianToGregorianDouble("1405/03/02") }, rows.Select(o => o.DATE_));
-            Assert.All(rows, o => Assert.Equal(230, (int)o.TIME_));
+            Assert.All(rows, o => Assert.Equal(230, o.TIME_));
 
             b = Open("/SeldaFenUI/Admin/frmMojavezEzafehKarFardiEdit.aspx");
             Post(b, "btnSearch", "txtCardNo=" + emp, "dateFrom=1405/03/01");
@@ -152,7 +152,7 @@ namespace Site.Tests
             Post(b, "GridView2$ctl03$btnDelete");
             rows = Overs(emp);
             Assert.Equal(Common.csFunctions.PersianToGregorianDouble("1405/03/01"), rows.Single().DATE_);
-            Assert.Equal(315, (int)rows.Single().TIME_);
+            Assert.Equal(315, rows.Single().TIME_);
         }
 
         [Theory]
@@ -168,7 +168,7 @@ namespace Site.Tests
             Post(b, "btnAdd", by == "1" ? fields : fields.Take(3).ToArray());
             var rows = Overs(emp);
             Assert.Equal(11, rows.Count);
-            Assert.All(rows, o => Assert.Equal(130, (int)o.TIME_));
+            Assert.All(rows, o => Assert.Equal(130, o.TIME_));
             Post(b, "btnDel");
             Assert.Empty(Overs(emp));
         }
@@ -209,7 +209,7 @@ namespace Site.Tests
             Post(b, "btnType", "RadioButtonList1=2");
             Post(b, "btnTime", "txtTime=05:30");
             var x = p.EMPLOYEE_GetByID(emp);
-            Assert.Equal(2, (int)x.EZ_TYPE);
+            Assert.Equal(2, x.EZ_TYPE);
             Assert.Equal(530, (int)x.MAZAD_TIME);
             Assert.Contains("مازاد ماهیانه", Text(b.Last));
         }
@@ -274,7 +274,7 @@ namespace Site.Tests
             Assert.Equal("11061</td><td>" + Common.csFunctions.PersianToGregorianDouble("1405/07/05") + "</td><td>09/27/2026 00:00:00</td><td>145</td><td>admin</td><td>", rows.Single());
         }
 
-        /// <summary>The payroll file's layout (Y1 text, Y2 DBF): a new row, edited, deleted.</summary>
+        /// <summary>The payroll file's layout (text or DBF): a new row, edited, deleted.</summary>
         [Theory]
         [InlineData("/SeldaFenUI/frmPayFormulaText.aspx", "GridPayStructureText", "btnSave", "txtLenChr")]
         [InlineData("/SeldaFenUI/frmPayFormulaDBF.aspx", "GridViewPayStructureDBF", "btnSave0", "txtLen_")]
@@ -419,7 +419,7 @@ namespace Site.Tests
             Assert.Empty(Overs(emp));
         }
 
-        /// <summary>P3 and P4 take their times as hh:mm; anything else changes nobody.</summary>
+        /// <summary>The overtime-without-permit and special-calendar surplus pages take their times as hh:mm; anything else changes nobody.</summary>
         [Theory]
         [InlineData("/Personeli/EzafehKarBiniazBeMojavez.aspx", "btnBeforShift", "txtBeforShift", "خطا در ثبت قبل از شیفت")]
         [InlineData("/Personeli/PersonelTaghvimeKhasMazadeKar.aspx", "btnTime", "txtTime", "خطا در ثبت زمان")]
@@ -447,7 +447,7 @@ namespace Site.Tests
                 Assert.Equal(0, dc.Emp_Specs.Single(x => x.EMP_NO == emp && x.YEAR_ == 1405).MAXEZ3);
         }
 
-        /// <summary>P9 recodes only an employee's existing clock record, chosen from the day's records.</summary>
+        /// <summary>The hourly-permit page recodes only an employee's existing clock record, chosen from the day's records.</summary>
         [Fact]
         public void RecodesOnlyAChosenRecord()
         {
@@ -479,7 +479,7 @@ namespace Site.Tests
             Assert.DoesNotContain("ReportData", b.Last.Body);
         }
 
-        /// <summary>Y3 for "employees not yet transferred": a month already sent to payroll is not exported again.</summary>
+        /// <summary>The payroll export for "employees not yet transferred": a month already sent to payroll is not exported again.</summary>
         [Fact]
         public void TransferredMonthIsNotExportedAgain()
         {

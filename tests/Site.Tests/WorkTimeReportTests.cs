@@ -88,12 +88,12 @@ namespace Site.Tests
             var form = b.Form();
             foreach (string f in fields)
                 form[Name(html, f.Substring(0, f.IndexOf('=')))] = f.Substring(f.IndexOf('=') + 1);
-            string by_ = Name(html, by);
-            Match button = Regex.Match(html, "<input[^>]*name=\"" + Regex.Escape(by_) + "\"[^>]*>");
+            string byName = Name(html, by);
+            Match button = Regex.Match(html, "<input[^>]*name=\"" + Regex.Escape(byName) + "\"[^>]*>");
             if (button.Success && Browser.Attr(button.Value, "type") == "submit")
-                form[by_] = Browser.Attr(button.Value, "value");
+                form[byName] = Browser.Attr(button.Value, "value");
             else
-                form["__EVENTTARGET"] = by_;
+                form["__EVENTTARGET"] = byName;
             Resp r = b.PostBack(form.Select(kv => kv.Key + "=" + kv.Value).ToArray());
             output.WriteLine(by + ": " + r + " " + Text(r));
             Assert.True(r.Status < 500 && !Regex.IsMatch(r.Body, "Server Error|Exception"), by + ": " + r + "\n" + Text(r));
@@ -157,7 +157,7 @@ namespace Site.Tests
         [Fact]
         public void DailyWorkOfOneEmployeeShowsTheMonthAndSavesItsDays()
         {
-            // the shipped PARMFILE has Haveweb on: the report saves the days that self-service I2 shows
+            // the shipped PARMFILE has Haveweb on: the report saves the days that the self-service daily-work page shows
             Emp(12001, 1, Month5);
             Resp r = Post(Report(1), "btnView", "txtCardNO=12001");
             var s = Source(r, "GlobalVars").Single();
