@@ -165,7 +165,7 @@ namespace Site.Tests
             Device(Dev);
             var b = Open("/Hardware/SetChannelDateTime.aspx");
             Assert.Equal(Persian(DateTime.Today), Label(b, "labDate"));
-            Click(b, "13001", "Select");
+            Click(b, Dev.ToString(), "Select");
             Assert.Contains(Ok, b.Last.Body);
             Assert.Equal("00:00:00", State(Dev, "ClockOffset"));
         }
@@ -175,7 +175,7 @@ namespace Site.Tests
         {
             Device(Dev);
             var b = Open("/Hardware/setSettingPassword.aspx");
-            Click(b, "13001", "Select", "txtPassword=1234", "txtrePassword=1234");
+            Click(b, Dev.ToString(), "Select", "txtPassword=1234", "txtrePassword=1234");
             Assert.Contains(Ok, b.Last.Body);
             Assert.Equal("00001234", State(Dev, "Password"));
         }
@@ -185,13 +185,13 @@ namespace Site.Tests
         {
             Device(Dev);
             var b = Open("/Hardware/GroupCodes.aspx");
-            Post(b, "txtDeviceNo=13001", "txtGrp1=11", "txtGrp2=12", "txtGrp3=13", "txtGrp4=14", "txtGrp5=15", "btnSave=x");
+            Post(b, "txtDeviceNo=" + Dev, "txtGrp1=11", "txtGrp2=12", "txtGrp3=13", "txtGrp4=14", "txtGrp5=15", "btnSave=x");
             GROUPS1 g = core.GetGROUPS1ByDeviceNo(Dev);
             Assert.Equal(new short?[] { 11, 12, 13, 14, 15 }, new[] { g.Grp1, g.Grp2, g.Grp3, g.Grp4, g.Grp5 });
-            Click(b, "13001", "btnSend");
+            Click(b, Dev.ToString(), "btnSend");
             Assert.Contains(Ok, b.Last.Body);
             var t = Open("/Hardware/TestLink.aspx");
-            Click(t, "13001", "Select");
+            Click(t, Dev.ToString(), "Select");
             Assert.Equal("011+012+013+014+015", Label(t, "labGrpsCode"));
         }
 
@@ -200,7 +200,7 @@ namespace Site.Tests
         {
             Device(Dev);
             var b = Open("/Hardware/PutInIOMode.aspx");
-            Click(b, "13001", "Select", "rblIOMode=17");
+            Click(b, Dev.ToString(), "Select", "rblIOMode=17");
             Assert.Contains(Ok, b.Last.Body);
             Assert.Equal("2", State(Dev, "IOMode"));
         }
@@ -210,7 +210,7 @@ namespace Site.Tests
         {
             Device(Dev);
             var b = Open("/Hardware/ChangeDaylight.aspx");
-            Click(b, "13001", "Select", "txtForward1=1", "txtForward2=2", "txtBackward1=6", "txtBackward2=30");
+            Click(b, Dev.ToString(), "Select", "txtForward1=1", "txtForward2=2", "txtBackward1=6", "txtBackward2=30");
             Assert.Contains(Ok, b.Last.Body);
             Assert.Equal("1 2 6 30 60", string.Join(" ", new[] { "AdvanceMonth", "AdvanceDay", "DecreaseMonth", "DecreaseDay", "DayLightMinutes" }.Select(f => State(Dev, f))));
         }
@@ -220,7 +220,7 @@ namespace Site.Tests
         {
             Device(Dev);
             var b = Open("/Hardware/adjustTitles.aspx");
-            Click(b, "13001", "Select");
+            Click(b, Dev.ToString(), "Select");
             Assert.Contains(Ok, b.Last.Body);
             string titles = State(Dev, "Titles");
             Assert.Contains("1,19,   ورود خروج", titles);
@@ -232,7 +232,7 @@ namespace Site.Tests
         {
             Device(Dev);
             var b = Open("/Hardware/adjustKeyCards.aspx");
-            Post(b, "hdCode=13001", "IsSearch=1");
+            Post(b, "hdCode=" + Dev, "IsSearch=1");
             Post(b, "txtKeyNo=0", "txtCardNo=13001", "btnSave=x");
             Click(b, "3", "Select");
             Post(b, "txtCardNo=13003", "drplKeyAct=1", "drplCardPsw=1", "btnSave=x");
@@ -253,7 +253,7 @@ namespace Site.Tests
             if (core.Device_Users_GetOneRow(Gate, "hw13crd") == null)
                 core.Device_Users_Insert(new Device_User { DEVICENUM = Gate, USERS_ID = "hw13crd" });
             var b = Open("/Hardware/allowCards.aspx", "hw13crd");
-            Post(b, "hdCode=13001", "IsSearch=1", "cmbSections=1");
+            Post(b, "hdCode=" + Dev, "IsSearch=1", "cmbSections=1");
             Post(b, "hdCodeS=13003", "IsSearchS=1");
             Post(b, RowInput(b, "13003", "chkSelect") + "=on", "imgbtnOneLeft.x");
             Assert.Contains(core.FIDS_VIGetAllRowsByDeviceNo(Dev, "0"), f => f.CARDNO == 13003);
@@ -274,7 +274,7 @@ namespace Site.Tests
             Employee(13001);
             Device(Dev);
             var b = Open("/Hardware/CardsWithoutFingerPrint.aspx");
-            Post(b, "hdCode=13001", "IsSearch=1");
+            Post(b, "hdCode=" + Dev, "IsSearch=1");
             Post(b, "hdCodeS=13001", "IsSearchS=1");
             Post(b, RowInput(b, "13001", "chkSelect") + "=on", "imgbtnOneLeft.x");
             Post(b, "txtPassword=4321", "BtnOk=x");
@@ -293,7 +293,7 @@ namespace Site.Tests
         {
             Device(Dev);
             var b = Open("/Hardware/activeTimes.aspx");
-            Post(b, "hdCode=13001", "IsSearch=1");
+            Post(b, "hdCode=" + Dev, "IsSearch=1");
             Post(b, "txtStart1_1=08:00", "txtStop1_1=16:00", "txtStart1_2=09:30", "txtStop1_2=17:00", "btnSave=x");
             Assert.Equal(new short?[] { 480, 960, 570, 1020 }, core.ACT_GetAllRowsByDeviceNo(Dev).OrderBy(a => a.DayOfWeek).Take(2).SelectMany(a => new[] { a.Start1, a.Stop1 }));
             Post(b, "btnSend=x");
@@ -306,7 +306,7 @@ namespace Site.Tests
         {
             Device(Dev);
             var b = Open("/Hardware/AZHIRSTIMES.aspx");
-            Post(b, "hdCode=13001", "IsSearch=1");
+            Post(b, "hdCode=" + Dev, "IsSearch=1");
             Post(b, "txtAzhTm1_1=07:30", "txtAzhL1_1=00:10", "txtAzhTm1_3=12:00", "txtAzhL1_3=01:05", "btnSave=x");
             var days = core.AZHIR_GetAllRowsByDeviceNo(Dev).OrderBy(a => a.DayOfWeek).ToList();
             Assert.Equal(new int?[] { 450, 10, 720, 65 }, new int?[] { days[0].AzhTm1, days[0].AzhL1, days[2].AzhTm1, days[2].AzhL1 });
@@ -363,7 +363,7 @@ namespace Site.Tests
             var b = Open("/Hardware/TestLink.aspx", "hw13op2");
             Click(b, "13007", "Select");
             Assert.Contains(Ok, b.Last.Body);
-            Assert.Throws<ArgumentException>(() => Row(b, "13001"));
+            Assert.Throws<ArgumentException>(() => Row(b, Dev.ToString()));
         }
 
         [Theory]
