@@ -40,9 +40,9 @@ namespace SeldaFen.Hardware
         //------------------- OnLoad ---------------------------//
         protected void Page_Load(object sender, EventArgs e)
         {
-            if (IsSearch.Value == "1") txtDeviceNo.Text = hdCode.Value;
             if (IsSearch.Value == "1")
             {
+                txtDeviceNo.Text = hdCode.Value;
                 var channelVi = stCoreProvider.CHANNEL_GetOneRow(Int16.Parse(txtDeviceNo.Text));
                 List<KEYBOARD> lstKeyboard = channelVi != null ? stCoreProvider.KEYBOARD_GetAllRowsByDeviceNo(channelVi.DEVICENUM).ToList() : new List<KEYBOARD>();
                 gdvKeyboard.DataSource = lstKeyboard;
