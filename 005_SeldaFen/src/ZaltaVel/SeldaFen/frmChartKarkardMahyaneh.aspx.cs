@@ -133,11 +133,11 @@ namespace SeldaFen
 
             if (drpVaTa.SelectedIndex == 0)
             {
-                Filter = "(" + "Year_" + ">= " + short.Parse(txtYearS.Text) + " and " + "Year_" + "<=" + txtYearE.Text + ")";
+                Filter = "(" + "Year_" + ">= " + short.Parse(txtYearS.Text) + " and " + "Year_" + "<=" + short.Parse(txtYearE.Text) + ")";
             }
             else
             {
-                Filter = "(" + "Year_" + "= " + short.Parse(txtYearS.Text) + " or " + "Year_" + "=" + txtYearE.Text + ")";
+                Filter = "(" + "Year_" + "= " + short.Parse(txtYearS.Text) + " or " + "Year_" + "=" + short.Parse(txtYearE.Text) + ")";
             }
 
             var lstKarKard = _stProvider.KarkardByYearorYear(FilterForEmployroom, Filter, drpKarkerd.SelectedValue);
