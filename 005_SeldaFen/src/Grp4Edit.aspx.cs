@@ -36,6 +36,10 @@ namespace SeldaFen
 
         protected void btnOk_Click(object sender, EventArgs e)
         {
+            string _User = Session["UserName"] as string;
+            short? _Access = _User == null ? -1 : _User.ToLower() == "admin" ? 2 : _stProvider.CheckMenuAccess(_User, "acN36");
+            if (_Access != 0 && _Access != 2)
+                return;
             if (Request.QueryString["ID"] != null)
             {
                 try

@@ -38,6 +38,10 @@ namespace SeldaFen
         {
           int _cardno = int.Parse(Request.QueryString["ID"]);
           var m = _stProvider.GetCardDataByID(_cardno);
+          string _User = Session["UserName"] as string;
+          short? _Access = _User == null ? -1 : _User.ToLower() == "admin" ? 2 : _stProvider.CheckMenuAccess(_User, m.CARD_TYPE == 3 ? "acN36" : "acN35");
+          if (_Access != 0 && _Access != 2)
+            return;
           if (rdActiveDisactive.SelectedValue == "0")
             m.SYS_ACTIVE = true;
           else
