@@ -17,6 +17,8 @@ namespace SeldaFen.LoginForms
                     int MessageID = int.Parse(s);
                     CoreProvider coreProvider = new CoreProvider();
                     Core.Message mess = coreProvider.GetUsersMessageByMessageID(MessageID);
+                    if (!string.Equals(mess.ToUserID, Session["UserName"] as string, StringComparison.OrdinalIgnoreCase))
+                        return;
                     this.txtMessage.Text = mess.Message1;
                     this.txtUserName.Text = mess.FromUserID;
                 }
