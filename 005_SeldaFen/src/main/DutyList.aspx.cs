@@ -39,7 +39,7 @@ namespace SeldaFen
             }
             if (!IsPostBack)
             {
-                if (Request.QueryString["EmpID"] != null)
+                if (Request.QueryString["EmpID"] != null && _stProvider.SearchEmployee("", "", "", "", 1, "Sec_No in(" + Session["SectionsNo"] + ") and EMP_No=" + double.Parse(Request.QueryString["EmpID"])).Count == 1)
                 {
                     this.hdEmp_No.Value = Request.QueryString["EmpID"];
                     EMPLOYEE _employee = _stProvider.EMPLOYEE_GetByID(double.Parse(hdEmp_No.Value));
