@@ -143,9 +143,9 @@ namespace Core
             using (ZaltaVelDBDataContext db = new ZaltaVelDBDataContext(ConfigurationManager.ConnectionStrings["ZaltaVelConnection"].ToString()))
             {
                 if (UserName.ToLower() == "admin")
-                    return db.EMPLOYEEs.Where(xEmpLOYEE => xEmpLOYEE.IsCut == false).OrderBy(xEmpLOYEE => (xEmpLOYEE.FAMILY)).First().EMP_NO;
+                    return db.EMPLOYEEs.Where(xEmpLOYEE => xEmpLOYEE.IsCut == false).OrderBy(xEmpLOYEE => xEmpLOYEE.SEC_NO).ThenBy(xEmpLOYEE => xEmpLOYEE.EMP_NO).First().EMP_NO;
                 else
-                    return db.WebSp_EmployeeSelect(UserName, Groups, 0, "").OrderBy(c => c.FAMILY).First().EMP_NO;
+                    return db.WebSp_EmployeeSelect(UserName, Groups, 0, "").OrderBy(c => c.SEC_NO).ThenBy(c => c.EMP_NO).First().EMP_NO;
             }
         }
 
