@@ -266,33 +266,33 @@ namespace Core
                         }
                     }
                 }
-                if (moranData.Count > 0)
-                {
-                    List<MyTempKardex> NotAfter;
-                    NotAfter = myTempKardex.Where(c => c.S_Date <= Date_.Date.ToOADate()).ToList();
-                    if (IsForceLeaveInNextYear)
-                        Rem_tmp = NotAfter[0].Saved.Value;
-                    else
-                        Rem_tmp = NotAfter[0].Remtime.Value;
-
-                    double dt = NotAfter[0].S_Date.Value;
-
-                    for (int j = 0; j < NotAfter.Count; j++)
-                    {
-                        if (!((NotAfter[j].S_Date == Date_.Date.ToOADate()) || NotAfter[0].S_Date == dt))
-                        {
-                            break;
-                        }
-                        if (IsForceLeaveInNextYear)
-                            Rem_tmp = NotAfter[j].Saved.Value;
-                        else
-                            Rem_tmp = NotAfter[j].Remtime.Value;
-                    }
-                }
+            }
+            if (moranData.Count > 0)
+            {
+                List<MyTempKardex> NotAfter;
+                NotAfter = myTempKardex.Where(c => c.S_Date <= Date_.Date.ToOADate()).ToList();
+                if (IsForceLeaveInNextYear)
+                    Rem_tmp = NotAfter[0].Saved.Value;
                 else
+                    Rem_tmp = NotAfter[0].Remtime.Value;
+
+                double dt = NotAfter[0].S_Date.Value;
+
+                for (int j = 0; j < NotAfter.Count; j++)
                 {
-                    Rem_tmp = SaveTime;
+                    if (!((NotAfter[j].S_Date == Date_.Date.ToOADate()) || NotAfter[0].S_Date == dt))
+                    {
+                        break;
+                    }
+                    if (IsForceLeaveInNextYear)
+                        Rem_tmp = NotAfter[j].Saved.Value;
+                    else
+                        Rem_tmp = NotAfter[j].Remtime.Value;
                 }
+            }
+            else
+            {
+                Rem_tmp = SaveTime;
             }
             cp.getDayAndTimestring(Emp_No, Rem_tmp, out RemainedDays, out RemainedHours);
             out_myTempKardex = myTempKardex;
