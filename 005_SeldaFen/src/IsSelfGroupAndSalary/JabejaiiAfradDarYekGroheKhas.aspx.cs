@@ -71,7 +71,8 @@ namespace SeldaFen
                 double dblEmpNo = 0;
                 double.TryParse(txtPersonnlCode.Text, out dblEmpNo);
 
-                GridView1.DataSource = emps.Where(current => current.Emp_No == dblEmpNo);
+                var persEmps = _stProvider.SearchEmployee("", "", "", dblEmpNo.ToString(), 0, "");
+                GridView1.DataSource = emps.Where(current => persEmps.Any(c => c.Emp_No == current.Emp_No));
                 this.GridView1.DataBind();
 
             }
