@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
@@ -35,6 +36,16 @@ namespace SeldaFen.ReportsForm
         protected void btnReport_Click(object sender, System.EventArgs e)
         {
             List<Log_Comm> st = _stProvider.GetLogCom();
+            short _From, _To;
+            if (DateStartt.SelectedDateTime.HasValue) st = st.Where(c => c.LogDate.Date >= DateStartt.SelectedDateTime.Value.Date).ToList();
+            if (DateEnd.SelectedDateTime.HasValue) st = st.Where(c => c.LogDate.Date <= DateEnd.SelectedDateTime.Value.Date).ToList();
+            if (short.TryParse(txtTimeStart.Text.Replace(":", ""), out _From)) st = st.Where(c => c.LogTime >= _From).ToList();
+            if (short.TryParse(txtTimeEnd.Text.Replace(":", ""), out _To)) st = st.Where(c => c.LogTime <= _To).ToList();
+            if (short.TryParse(txtFromNumber.Text, out _From)) st = st.Where(c => c.DeviceNo >= _From).ToList();
+            if (short.TryParse(txtToNumber.Text, out _To)) st = st.Where(c => c.DeviceNo <= _To).ToList();
+            if (short.TryParse(txtGateNumberFrom.Text, out _From)) st = st.Where(c => _stProvider.CHANNEL_GetOneRow(c.DeviceNo) != null && _stProvider.CHANNEL_GetOneRow(c.DeviceNo).GateID >= _From).ToList();
+            if (short.TryParse(txtGateNumberTo.Text, out _To)) st = st.Where(c => _stProvider.CHANNEL_GetOneRow(c.DeviceNo) != null && _stProvider.CHANNEL_GetOneRow(c.DeviceNo).GateID <= _To).ToList();
+            st = drpOrder.SelectedValue == "1" ? st.OrderBy(c => c.DeviceNo).ToList() : st.OrderBy(c => c.LogDate).ThenBy(c => c.LogTime).ToList();
             List<VwXrep> vw = _stProvider.GetXrepLogCom();
             String Str = "Column";
             String NewStr = "";
