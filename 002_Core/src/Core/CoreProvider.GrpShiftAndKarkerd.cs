@@ -397,8 +397,8 @@ namespace Core
                     grp.GrpShift_GrpNo = _grpShift.GrpShift_GrpNo;
                     grp.GrpShift_Month = _grpShift.GrpShift_Month;
                     grp.GrpShift_Year = _grpShift.GrpShift_Year;
-                    pwk.SubmitChanges();
                 }
+                pwk.SubmitChanges();
             }
             finally
             {
