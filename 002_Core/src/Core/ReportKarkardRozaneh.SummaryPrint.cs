@@ -372,7 +372,7 @@ namespace Core
                     _SummaryforPrint.TSHABKARI = v.TSHABKARI;
                     _SummaryforPrint.NOWBAT = v.NOWBAT.Trim() + " " + v.S_PRSNT.Trim();
                     if (v.MAZAD_FLAG && !v.KAR6)
-                        _SummaryforPrint.TTOTAL_W = v.TTOTAL_W / 100;
+                        _SummaryforPrint.TTOTAL_W = _SummaryforPrint.TTOTAL_W / 100;
                     _SummaryforPrint.TEz_Pay = v.TEz_Pay;
                     _SummaryforPrint.TEzafe_T = v.TEzafe_T;
                     _SummaryforPrint.TEzafe_S = v.TEzafe_S;
