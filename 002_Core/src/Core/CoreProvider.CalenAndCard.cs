@@ -120,6 +120,11 @@ namespace Core
                             Days = Days + 1;
                     }
                 }
+                else if (StartYear * 100 + StartMount < EndYear * 100 + EndMount)
+                {
+                    Days = CalculateCalenOffDays(StartYear, StartMount, startDay, StartYear, StartMount, Common.csFunctions.FindDayWithYear(StartMount, StartYear))
+                        + CalculateCalenOffDays(StartMount == 12 ? StartYear + 1 : StartYear, StartMount % 12 + 1, 1, EndYear, EndMount, EndDay);
+                }
                 return Days;
             }
         }
