@@ -229,7 +229,8 @@ namespace SeldaFen
 
         protected void btnSave_Click(object sender, EventArgs e)
         {
-            if (CheckTime(txtMorTime.Text)== 0)
+            double parsedTime;
+            if (CheckTime(txtMorTime.Text) == 0 || !double.TryParse(txtMorTime.Text.Replace(":", ""), out parsedTime))
             {
                 lblMsg.Text = "زمان  صحیح وارد شود";
                 return;
