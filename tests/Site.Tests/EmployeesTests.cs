@@ -117,6 +117,12 @@ namespace Site.Tests
             Assert.Contains("غیر فعال", Text(Search("/NewUI/EmployeeIsActiveList.aspx", 8008)));
             Post(Open("/NewUI/EmployeeSysActiveEdit.aspx?ID=8008"), "btnOk", "rdActiveDisactive=0");
             Assert.True(p.EMPLOYEE_GetByID(8008).SYS_ACTIVE);
+            // a user without the list's rights changes nothing
+            ReadOnlyUser("acN36");
+            var user = new Browser(site, "emp8read");
+            user.Get("/NewUI/EmployeeSysActiveEdit.aspx?ID=8008");
+            Post(user, "btnOk", "rdActiveDisactive=1");
+            Assert.True(p.EMPLOYEE_GetByID(8008).SYS_ACTIVE);
         }
 
         [Fact]
@@ -250,6 +256,33 @@ namespace Site.Tests
                 Parm(f => { f.GRP4_TIT = ""; f.GRP5_TIT = ""; });
             }
             Assert.DoesNotContain("<a href=\"" + listUrl + "\">", Open("/Default.aspx").Last.Body);
+        }
+
+        /// <summary>An edit page saves nothing for a user who may only read its list.</summary>
+        [Theory]
+        [InlineData("/Code/SeldaFen/PositionEdit.aspx", "acN36", "txtGradeNo", "POSITIONS WHERE POS_NO")]
+        [InlineData("/GradeEdit.aspx", "AcGrades74", "txtGradeNo", "GRADES WHERE GRADE_NO")]
+        [InlineData("/Grp4Edit.aspx", "acN36", "txtGradeNo", "SPECIAL_GRP WHERE spgrp_no")]
+        [InlineData("/Grp5Edit.aspx", "acN36", "txtGradeNo", "SPECIAL_GRP5 WHERE Spgrp5_No")]
+        [InlineData("/WZaltaVel/Apps/SeldaFen/EmployeeTypeEdit.aspx", "AcEmpTypes72", "txtEmpTypeNo", "EmpTypes WHERE Emptype_no")]
+        public void EditPagesSaveNothingForAUserWhoMayOnlyRead(string url, string form, string number, string rows)
+        {
+            Sql("DELETE FROM " + rows + " = 8003");
+            ReadOnlyUser(form);
+            var b = new Browser(site, "emp8read");
+            b.Get(url);
+            Post(b, "btnOk", number + "=8003", "txtTitle=Read");
+            using (var dc = SiteHost.Db())
+                Assert.Equal(0, dc.ExecuteQuery<int>("SELECT COUNT(*) FROM " + rows + " = 8003").Single());
+        }
+
+        /// <summary>The user emp8read, with read access (1) to the form.</summary>
+        void ReadOnlyUser(string form)
+        {
+            if (p.Get_UserByID("emp8read") == null)
+                p.UserInsert(new User { USERS_ID = "emp8read", USERS_PASSWORD = "-", USERS_NAME = "emp8read" });
+            if (p.CheckMenuAccess("emp8read", form) == -1)
+                p.UserAOPRInsert(new UserAOPR { USRAOPR_USER = "emp8read", USRAOPR_CODE = form.ToUpper(), USRAOPR_ACKind = 1 });
         }
 
         [Fact]

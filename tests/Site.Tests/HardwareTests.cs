@@ -334,6 +334,7 @@ namespace Site.Tests
             string row = Row(b, "1403/02/12");
             foreach (string cell in new[] { "09:30", "13001", "hw13log", "OK13", "link13" })
                 Assert.Contains(">" + cell + "<", row);
+            Assert.DoesNotContain("hw13log", Post(b, "btnReport=x", "txtFromNumber=13002").Body);
         }
 
         [Theory]

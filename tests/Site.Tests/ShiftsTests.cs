@@ -78,6 +78,12 @@ namespace Site.Tests
             Post(b, "drpGroups=9004", "DatePickerStart=1405/03/01", "txtDuration=10", "btnOk=x");
             Assert.Equal(new[] { "1405/02/01:9004", "1405/02/15:1", "1405/03/01:9004", "1405/03/11:1" }, Moves(9004));
             b = Open("/IsSelf/JabejaiiAfradDarYekGroheKhas.aspx");
+            using (var dc = SiteHost.Db())
+            {
+                dc.EMPLOYEEs.Single(e => e.EMP_NO == 9004).PERS_NO = 19004;
+                dc.SubmitChanges();
+            }
+            Assert.Contains("1405-03-11", Post(b, "txtPersNo=19004", "UCSearch1$btnOk=x").Body);
             Click(b, "btnDelete", "", "1405-03-11");
             Assert.Equal(3, Moves(9004).Length);
         }

@@ -261,6 +261,8 @@ namespace Site.Tests
             Assert.Matches("id=\"ctl00_lnkUnreadMeaasge\"[^>]*LoginForms/MessagesList.aspx", Ok(b.Get("/Default.aspx")).Body);
             Assert.Contains("href=\"ReadMessagePopUp.aspx?MessageID=" + id + "\"", Ok(b.Get("/LoginForms/MessagesList.aspx")).Body);
             Assert.Matches("txtMessage\">\\s*گزارش ماهانه<", Ok(b.Get("/LoginForms/ReadMessagePopUp.aspx?MessageID=" + id)).Body);
+            P.Message_Insert(new Message { ID = id + 1, FromUserID = "admin", ToUserID = "u7011", Message1 = "فیش حقوق", SenderName = "", Priority = 0, Status = false, ReplyID = 0, DateSend = DateTime.Now });
+            Assert.DoesNotContain("فیش حقوق", Ok(b.Get("/LoginForms/ReadMessagePopUp.aspx?MessageID=" + (id + 1))).Body);
             Assert.Matches("txtMessage\">\\s*گزارش ماهانه<", Ok(b.Get("/LoginForms/ReadMessage.aspx")).Body);
             Assert.NotNull(P.GetUsersMessageByMessageID(id).DateRead);
             Post(b, "btnOk");
