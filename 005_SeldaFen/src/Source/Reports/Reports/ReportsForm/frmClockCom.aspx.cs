@@ -43,8 +43,8 @@ namespace SeldaFen.ReportsForm
             if (short.TryParse(txtTimeEnd.Text.Replace(":", ""), out _To)) st = st.Where(c => c.LogTime <= _To).ToList();
             if (short.TryParse(txtFromNumber.Text, out _From)) st = st.Where(c => c.DeviceNo >= _From).ToList();
             if (short.TryParse(txtToNumber.Text, out _To)) st = st.Where(c => c.DeviceNo <= _To).ToList();
-            if (short.TryParse(txtGateNumberFrom.Text, out _From)) st = st.Where(c => _stProvider.CHANNEL_GetOneRow(c.DeviceNo) != null && _stProvider.CHANNEL_GetOneRow(c.DeviceNo).GateID >= _From).ToList();
-            if (short.TryParse(txtGateNumberTo.Text, out _To)) st = st.Where(c => _stProvider.CHANNEL_GetOneRow(c.DeviceNo) != null && _stProvider.CHANNEL_GetOneRow(c.DeviceNo).GateID <= _To).ToList();
+            if (short.TryParse(txtGateNumberFrom.Text, out _From)) st = st.Where(c => _stProvider.CHANNEL_GetOneRow(c.DeviceNo)?.GateID >= _From).ToList();
+            if (short.TryParse(txtGateNumberTo.Text, out _To)) st = st.Where(c => _stProvider.CHANNEL_GetOneRow(c.DeviceNo)?.GateID <= _To).ToList();
             st = drpOrder.SelectedValue == "1" ? st.OrderBy(c => c.DeviceNo).ToList() : st.OrderBy(c => c.LogDate).ThenBy(c => c.LogTime).ToList();
             List<VwXrep> vw = _stProvider.GetXrepLogCom();
             String Str = "Column";
