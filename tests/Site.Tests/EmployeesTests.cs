@@ -118,7 +118,7 @@ namespace Site.Tests
             Post(Open("/NewUI/EmployeeSysActiveEdit.aspx?ID=8008"), "btnOk", "rdActiveDisactive=0");
             Assert.True(p.EMPLOYEE_GetByID(8008).SYS_ACTIVE);
             // a user without the list's rights changes nothing
-            ReadOnlyUser("acN36");
+            SiteHost.User("emp8read", null, 1, "acN36");
             var user = new Browser(site, "emp8read");
             user.Get("/NewUI/EmployeeSysActiveEdit.aspx?ID=8008");
             Post(user, "btnOk", "rdActiveDisactive=1");
@@ -268,21 +268,12 @@ namespace Site.Tests
         public void EditPagesSaveNothingForAUserWhoMayOnlyRead(string url, string form, string number, string rows)
         {
             Sql("DELETE FROM " + rows + " = 8003");
-            ReadOnlyUser(form);
+            SiteHost.User("emp8read", null, 1, form);
             var b = new Browser(site, "emp8read");
             b.Get(url);
             Post(b, "btnOk", number + "=8003", "txtTitle=Read");
             using (var dc = SiteHost.Db())
                 Assert.Equal(0, dc.ExecuteQuery<int>("SELECT COUNT(*) FROM " + rows + " = 8003").Single());
-        }
-
-        /// <summary>The user emp8read, with read access (1) to the form.</summary>
-        void ReadOnlyUser(string form)
-        {
-            if (p.Get_UserByID("emp8read") == null)
-                p.UserInsert(new User { USERS_ID = "emp8read", USERS_PASSWORD = "-", USERS_NAME = "emp8read" });
-            if (p.CheckMenuAccess("emp8read", form) == -1)
-                p.UserAOPRInsert(new UserAOPR { USRAOPR_USER = "emp8read", USRAOPR_CODE = form.ToUpper(), USRAOPR_ACKind = 1 });
         }
 
         [Fact]

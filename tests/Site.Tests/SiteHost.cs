@@ -98,6 +98,21 @@ namespace Site.Tests
             return e;
         }
 
+        /// <summary>A user (made once) of the sections given ("1;", null for none), with this access (1 read, 2 write) to each form it does not have yet.</summary>
+        public static void User(string name, string sections, short access, params string[] forms)
+        {
+            var core = new Core.CoreProvider();
+            if (core.Get_UserByID(name) == null)
+            {
+                core.UserInsert(new Core.User { USERS_ID = name, USERS_PASSWORD = "-", USERS_NAME = name });
+                if (sections != null)
+                    core.USRGRP_Insert(name, sections);
+            }
+            foreach (string form in forms)
+                if (core.CheckMenuAccess(name, form) == -1)
+                    core.UserAOPRInsert(new Core.UserAOPR { USRAOPR_USER = name, USRAOPR_CODE = form.ToUpper(), USRAOPR_ACKind = access });
+        }
+
         /// <summary>The tests' own connection to Database.</summary>
         public static Core.ZaltaVelDBDataContext Db()
         {
