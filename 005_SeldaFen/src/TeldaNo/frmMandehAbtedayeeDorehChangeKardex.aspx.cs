@@ -68,7 +68,7 @@ public class frmMandehAbtedayeeDorehChangeKardex : System.Web.UI.Page
                     int j = 0;
                     foreach (EMPLOYEE item in emList)
                     {
-                        var EsteSave_main = item.Esteh_Save_Main.Value;
+                        var EsteSave_main = item.Esteh_Save_Main ?? 0;
                         _stProvider.EMPLOYEE_SetEstehSave(EsteSave_main, item.EMP_NO);
                         j++;
                     }  
