@@ -28,10 +28,15 @@ namespace Site.Tests
         {
             var b = Open("/BraroNia/Kara/frmShifts.aspx");
             Post(b, "btnNew=x");
-            Post(b, "txtshftNo=901", "txtshftName=Shift901", "txtshftTitle=S901", "txtStartTime=07:30", "txtEndTime=15:30", "txtShift5=06:00", "btnSave=x");
+            Post(b, "txtshftNo=901", "txtshftName=Shift901", "txtshftTitle=S901", "txtStartTime=07:30", "txtEndTime=15:30", "txtShift5=05:30", "btnSave=x");
             var s = core.GetShiftByShiftNo(901);
             // Thursday's end: start plus the Thursday length
-            Assert.Equal(new short?[] { 730, 1530, 800, 1330 }, new[] { s.START_TIME, s.END_TIME, s.SHIF_TIME, s.END5_TIME });
+            Assert.Equal(new short?[] { 730, 1530, 800, 1300 }, new[] { s.START_TIME, s.END_TIME, s.SHIF_TIME, s.END5_TIME });
+            // opened for editing it shows that length, and a length typed there is saved as on insert
+            Post(b, "__EVENTTARGET=" + Regex.Match(b.Last.Body, @"__doPostBack\(&#39;([^&]*\$btnEdit)&#39;(?:(?!</tr>).)*<td>901</td>", RegexOptions.Singleline).Groups[1].Value);
+            Assert.Equal("05:30", Value(b, "txtShift5"));
+            Post(b, "txtShift5=05:00", "btnSave=x");
+            Assert.Equal((short?)1230, core.GetShiftByShiftNo(901).END5_TIME);
         }
 
         [Fact]

@@ -91,7 +91,7 @@ namespace SeldaFen
                     lblEndTime.Text = "";
                 }
                 txtShiftTime.Text = _Shift.SHIF_TIME.Value.ShortToTimeString();
-                txtShift5.Text = (_Shift.END5_TIME.Value - _Shift.START_TIME.Value).IntToTimeString();
+                txtShift5.Text = csFunctions.TimeSub(_Shift.END5_TIME.Value, _Shift.START_TIME.Value).IntToTimeString();
                 txtDelay.Text = _Shift.DELAY_TIME.Value.ShortToTimeString();
                 txtHurry.Text = _Shift.HUR_TIME.Value.ShortToTimeString();
                 txtThursdayKarkarad.Text = _Shift.END5_TIME.Value.ShortToTimeString();
@@ -416,7 +416,7 @@ namespace SeldaFen
                         _Shift.SHIF_TIME = txtShiftTime.TimeToSort();
                         _Shift.DELAY_TIME = txtDelay.TimeToSort();
                         _Shift.HUR_TIME = txtHurry.TimeToSort();
-                        _Shift.END5_TIME = txtThursdayKarkarad.TimeToSort();
+                        _Shift.END5_TIME = (Int16)(Common.csFunctions.TimePlus(txtShift5.TimeToSort(), txtStartTime.TimeToSort()));
                         _Shift.HOLID_TIME = txtOffKarkarad.TimeToSort();
                         _Shift.MAX_OVER = txtOverTime.TimeToSort();
                         _Shift.KASR_GH = txtKasrKarAbsent.TimeToSort();
