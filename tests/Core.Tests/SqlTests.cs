@@ -31,7 +31,7 @@ namespace Core.Tests
             ("EMPLOYEE_WOFNG_VIGetAllRowsByDeviceNo", () => Wofngs((61, 91002), (67, 91001)) + J(P.EMPLOYEE_WOFNG_VIGetAllRowsByDeviceNo(61).Where(e => e.EMP_NO < 91010).OrderBy(e => e.EMP_NO), e => e.EMP_NO + " " + e.FullName), "91001 Ali Ahmadi,91004 Guest Mehman,91005 Hami Saati"),
             ("EMPLOYEE_WOFNG_VIGetOneRowsByDeviceNo", () => Wofngs((61, 91002)) + J(P.EMPLOYEE_WOFNG_VIGetOneRowsByDeviceNo("61", "91001"), e => e.PERS_NO + " " + e.FullName) + J(P.EMPLOYEE_WOFNG_VIGetOneRowsByDeviceNo("61", "91002"), e => e.EMP_NO), "1091001 Ali Ahmadi"),
             ("FIDS_VIGetAllRowsByDeviceNo", () => Fids((62, 91001), (62, 91003), (63, 91001)) + J(P.FIDS_VIGetAllRowsByDeviceNo(62, "9101").OrderBy(f => f.CARDNO), f => f.CARDNO + " " + f.FullName), "91001 Ali Ahmadi,91003 "),
-            ("FID_DeleteALL", () => { Fids((62, 91001)); P.FID_DeleteALL(); return Db.Context().FIDs.Count().ToString(); }, "0"),
+            ("FID_DeleteALL", () => { Fids((62, 91001), (62, 91002), (63, 91001)); P.FID_DeleteALL("62", "9101"); return J(Db.Context().FIDs.OrderBy(f => f.DEVICENO), f => f.DEVICENO + ":" + f.CARDNO); }, "62:91002,63:91001"),
             ("FID_InsertALL", () => { Fids((62, 91002)); P.FID_InsertALL("62", "9101"); return J(Db.Context().FIDs.OrderBy(f => f.CARDNO), f => f.CARDNO); }, "91001,91002,91004"),
             ("FID_DeleteOne", () => { Fids((62, 91001), (62, 91002), (63, 91001)); P.FID_DeleteOne("62", 91001); return J(Db.Context().FIDs.OrderBy(f => f.DEVICENO), f => f.DEVICENO + ":" + f.CARDNO); }, "62:91002,63:91001"),
             ("FID_GetAll", () => Fids((62, 91001), (62, 91003), (63, 91002)) + J(P.FID_GetAll("9101").OrderBy(f => f.CARDNO), f => f.CARDNO), "91001,91002"),
@@ -188,7 +188,7 @@ namespace Core.Tests
 
         static string Fids(params (short Device, double Card)[] rows)
         {
-            P.FID_DeleteALL();
+            Db.Context().ExecuteCommand("delete from FIDS");
             foreach (var (device, card) in rows)
                 P.FID_InsertOne(new FID { DEVICENO = device, CARDNO = card, Emp_No = card, sec_no = P.EMPLOYEE_GetByID(card).SEC_NO.Value });
             return "";

@@ -266,6 +266,10 @@ namespace Site.Tests
             Assert.Equal("False", State(Dev, "AllowedCardsAreAllowed"));
             Post(b, "btnCopy=x");
             Assert.Contains(core.FIDS_VIGetAllRowsByDeviceNo(13002, "0"), f => f.CARDNO == 13003);
+            // moving all back empties this device's list in the section, not the other device's
+            Post(b, "imgbtnTwoRight.x");
+            Assert.Empty(core.FIDS_VIGetAllRowsByDeviceNo(Dev, "1"));
+            Assert.Contains(core.FIDS_VIGetAllRowsByDeviceNo(13002, "0"), f => f.CARDNO == 13977);
         }
 
         [Fact]

@@ -329,13 +329,13 @@ WHERE  DEVICENO = " + DeviceNo.ToString() + " and " + Sec_No;
         }
 
         /// <summary>
-        /// پاک کردن تمام پرسنل در حضور و غیاب
+        /// پاک کردن تمام پرسنل یک دستگاه و قسمت در حضور و غیاب
         /// </summary>
-        public void FID_DeleteALL()
+        public void FID_DeleteALL(String DeviceNum, String Sec_No)
         {
             using (ZaltaVelDBDataContext _dc = new ZaltaVelDBDataContext(ConfigurationManager.ConnectionStrings["ZaltaVelConnection"].ConnectionString))
             {
-                _dc.ExecuteCommand("Truncate table FIDS");
+                _dc.ExecuteCommand("delete from FIDS where DEVICENO = {0} and (Sec_No = {1} or ({1} = 0 and Sec_No > 0))", DeviceNum, Int32.Parse(Sec_No));
 
             }
         }

@@ -169,7 +169,7 @@ namespace SeldaFen.Hardware
 
         protected void imgbtnTwoRight_Click(object sender, ImageClickEventArgs e)
         {
-            stCoreProvider.FID_DeleteALL();
+            stCoreProvider.FID_DeleteALL(txtDEVICENO.Text, cmbSections.SelectedValue);
             FillgdvAllowCard(short.Parse(txtDEVICENO.Text));
             FillgdvNotAllowed(short.Parse(txtDEVICENO.Text));
         }
