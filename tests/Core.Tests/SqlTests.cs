@@ -96,7 +96,7 @@ namespace Core.Tests
                 return J(Db.Context().ACTs.Where(a => a.DeviceNo == 66).OrderBy(a => a.DayOfWeek), a => a.DayOfWeek + " " + a.Start1);
             }, "2 800,3 "),
             ("WOFNG_VIGetAllRowsByDeviceNo", () => Wofngs((61, 91002), (61, 91003), (67, 91001)) + J(P.WOFNG_VIGetAllRowsByDeviceNo(61).OrderBy(w => w.WOFNG_CARD), w => w.WOFNG_CARD + " " + w.FullName), "91002 Sara Karimi,91003 "),
-            ("WOFNG_DeleteALL", () => { Wofngs((61, 91002)); P.WOFNG_DeleteALL(); return Db.Context().WOFNGs.Count().ToString(); }, "0"),
+            ("WOFNG_DeleteALL", () => { Wofngs((61, 91002), (67, 91001)); P.WOFNG_DeleteALL("61"); return J(Db.Context().WOFNGs, w => w.WOFNG_DEVICENO + ":" + w.WOFNG_CARD); }, "67:91001"),
             ("WOFNG_InsertALL", () => { Wofngs((67, 91002)); P.WOFNG_InsertALL("67", "1234"); return J(Db.Context().WOFNGs.Where(w => w.WOFNG_CARD < 91010).OrderBy(w => w.WOFNG_CARD), w => w.WOFNG_CARD + " " + w.WOFNG_PASSWORD); }, "91001 1234,91002 0,91004 1234,91005 1234"),
             ("WOFNG_DeleteOne", () => { Wofngs((61, 91001), (61, 91002), (67, 91001)); P.WOFNG_DeleteOne("61", 91001); return J(Db.Context().WOFNGs.OrderBy(w => w.WOFNG_DEVICENO), w => w.WOFNG_DEVICENO + ":" + w.WOFNG_CARD); }, "61:91002,67:91001"),
             ("WOFNG_GetAll", () => Wofngs((61, 91001), (61, 91003)) + J(P.WOFNG_GetAll(), w => w.WOFNG_CARD), "91001"),
@@ -196,7 +196,7 @@ namespace Core.Tests
 
         static string Wofngs(params (short Device, double Card)[] rows)
         {
-            P.WOFNG_DeleteALL();
+            Db.Context().ExecuteCommand("delete from WOFNG");
             foreach (var (device, card) in rows)
                 P.WOFNG_InsertOne(new WOFNG { WOFNG_DEVICENO = device, WOFNG_CARD = card, WOFNG_EMPNo = card, WOFNG_PASSWORD = 0 });
             return "";

@@ -290,6 +290,10 @@ namespace Site.Tests
             Assert.Contains(Ok, b.Last.Body);
             Assert.Contains("[13001, 4321]", State(Dev, "WithoutFingers"));
             Assert.DoesNotContain("[13977,", State(Dev, "WithoutFingers"));
+            // moving all back empties this device's list, not the other device's
+            Post(b, "imgbtnTwoRight.x");
+            Assert.Empty(core.WOFNG_VIGetAllRowsByDeviceNo(Dev));
+            Assert.Contains(core.WOFNG_VIGetAllRowsByDeviceNo(13002), w => w.WOFNG_CARD == 13977);
         }
 
         [Fact]

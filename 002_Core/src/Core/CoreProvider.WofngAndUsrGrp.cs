@@ -258,11 +258,11 @@ WHERE  WOFNG_DEVICENO = " + DeviceNo.ToString();
 
         #region WOFNG_DeleteALL
 
-        public void WOFNG_DeleteALL()
+        public void WOFNG_DeleteALL(string DeviceNum)
         {
             using (var db = new ZaltaVelDBDataContext(ConfigurationManager.ConnectionStrings["ZaltaVelConnection"].ConnectionString))
             {
-                db.ExecuteCommand("Truncate table WOFNG");
+                db.ExecuteCommand("delete from WOFNG where WOFNG_DEVICENO = {0}", DeviceNum);
             }
         }
 

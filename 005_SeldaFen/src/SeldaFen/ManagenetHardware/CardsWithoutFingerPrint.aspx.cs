@@ -168,7 +168,7 @@ namespace SeldaFen.Hardware
         }
         protected void imgbtnTwoRight_Click(object sender, System.Web.UI.ImageClickEventArgs e)
         {
-            stCoreProvider.WOFNG_DeleteALL();
+            stCoreProvider.WOFNG_DeleteALL(txtWOFNG_DEVICENO.Text);
             FillgdvWithFingerPrint(short.Parse(txtWOFNG_DEVICENO.Text));
             FillgdvWithoutFingerPrint(short.Parse(txtWOFNG_DEVICENO.Text));
         }
